@@ -1,0 +1,14 @@
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
+
+namespace MRXManager.Event {
+    /// <summary>
+    /// Wraps a single menu configuration value, so each raised event reports one setting.
+    /// </summary>
+    public class SettingEventArgs : System.EventArgs {
+        public MRXOptionData.MenuConfigurationValue mMenuConfigurationValue;
+
+        public SettingEventArgs(MRXOptionData.MenuConfigurationValue menuConfigurationValue) {
+            mMenuConfigurationValue = menuConfigurationValue;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Rentadex.Bellelor.Data.Security.Ciphering
+{
+    public interface IDecipherer
+    {
+        string Decipher(string @string);
+    }
+}

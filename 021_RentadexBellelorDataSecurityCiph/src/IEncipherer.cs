@@ -1,0 +1,7 @@
+namespace Rentadex.Bellelor.Data.Security.Ciphering
+{
+    public interface IEncipherer
+    {
+        string Encipher(string @string);
+    }
+}
