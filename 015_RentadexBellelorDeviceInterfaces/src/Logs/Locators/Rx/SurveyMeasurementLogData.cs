@@ -9,7 +9,7 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
     using Device.Interfaces.Settings.Locators.Rx.Properties;
     using Newtonsoft.Json;
     using Reflection;
-    using PropertyGroups = Device.Interfaces.Settings.Locators.Rx.PropertyGroups;
+    using SettingsPropertyGroups = Device.Interfaces.Settings.Locators.Rx.PropertyGroups;
 
     /// <summary>
     /// Encapsulates the data recorded in the survey log of an Rx locator.
@@ -30,7 +30,7 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
         /// <summary>
         /// Backing store for the <see cref="Utility"/> property.
         /// </summary>
-        private readonly PropertyGroups.Utility utility;
+        private readonly SettingsPropertyGroups.Utility utility;
         #endregion
 
         #region Constructors
@@ -176,7 +176,7 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
             float signalStrength,
             float gain,
             GpsMode gpsMode,
-            PropertyGroups.Utility utility,
+            SettingsPropertyGroups.Utility utility,
             float markerDepth,
             float markerSignalStrength,
             float markerGain,
@@ -515,7 +515,7 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
         /// A value that specifies the utility.
         /// </value>
         [IgnorableReference]
-        public PropertyGroups.Utility Utility => this.utility;
+        public SettingsPropertyGroups.Utility Utility => this.utility;
 
         /// <summary>
         /// Gets the depth of the marker, in <b>metres</b>.

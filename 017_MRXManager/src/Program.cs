@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace MRXManager
+{
+    /// <summary>
+    /// The start of MRXManager.
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MRXManagerForm());
+        }
+    }
+}
