@@ -36,7 +36,7 @@ namespace Rentadex.Bellelor.Device.Communication
 
         public static string GenerateCommandInvoker(CommandType commandType)
             => string.Format("{0}{1}", messagePrefix, commandTypeType.GetAmbientValue(commandType));
-        public static string GenerateResponseIdentifier(ResponseType responseType, Version overallFirmwareVersion)
+        public static string GenerateResponseIdentifier(this ResponseType responseType, Version overallFirmwareVersion)
         {
             // NoReply gets no prefix: its identifier is its ambient value alone.
             if (responseType == ResponseType.NoReply)

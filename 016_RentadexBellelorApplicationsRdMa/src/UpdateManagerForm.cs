@@ -642,7 +642,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                         Invoke(
                             new Action<Processing.Progress>(
                                 mainThreadProgress => downloadProgressBar.Value =
-                                    (int)Math.Round(mainThreadProgress.CurrentProgressPercentage)), progress),
+                                    (int)System.Math.Round(mainThreadProgress.CurrentProgressPercentage)), progress),
                     filePathsToOverwrite => (bool)Invoke(new Func<IEnumerable<string>, object>(
                                                             mainThreadFilePathsToOverwrite => {
                                                                 fileOverwriteConfirmationDialog.FilePaths =

@@ -18,7 +18,7 @@ namespace Rentadex.Bellelor.Binary
                 return 0;
             }
 
-            // Log base 2 of the smallest set flag gives its bit position, e.g. Fourth (8) gives 3,
+            // Log base 2 of the smallest set flag gives its bit position, e.g. FourthNumberedBit (8) gives 3,
             // so the masked bits shift down to start at zero.
             return (int)System.Math.Log((int)activeBitValues.Min(), 2);
         }
@@ -28,12 +28,12 @@ namespace Rentadex.Bellelor.Binary
             return (uint)(System.Math.Pow(2, bitOrdinal));
         }
 
-        public static byte GetBits(byte @byte, Bits bits)
+        public static byte GetBits(this byte @byte, Bits bits)
         {
             return (byte)((@byte & (byte)bits) >> GetLowestBitOrdinal(bits));
         }
 
-        public static uint GetBits(uint @uint, Signed32BitIntegerRange bits)
+        public static uint GetBits(this uint @uint, Signed32BitIntegerRange bits)
         {
             if (bits.Start <= bits.End)
             {

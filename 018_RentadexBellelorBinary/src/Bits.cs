@@ -8,13 +8,13 @@ namespace Rentadex.Bellelor.Binary
     [Flags]
     public enum Bits : int
     {
-        First = 1,
-        Second = 2,
-        Third = 4,
-        Fourth = 8,
-        Fifth = 16,
-        Sixth = 32,
-        Seventh = 64,
-        Eigth = 128
+        FirstNumberedBit = 1,
+        SecondNumberedBit = 2,
+        ThirdNumberedBit = 4,
+        FourthNumberedBit = 8,
+        FifthNumberedBit = 16,
+        SixthNumberedBit = 32,
+        SeventhNumberedBit = 64,
+        EighthNumberedBit = 128
     }
 }

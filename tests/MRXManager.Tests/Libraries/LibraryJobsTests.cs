@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Rentadex.Bellelor.Data.Security.Ciphering;
 using Rentadex.Bellelor.DateTime;
 using Rentadex.Bellelor.Linq;
 using Rentadex.Bellelor.Managers.Desktop.Encoding;
@@ -15,7 +16,7 @@ using Xunit;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// One test for each job of the small libraries (003, 004, 007, 027, 029, 030, 031).
+    /// One test for each job of the small libraries (003, 004, 007, 021, 027, 029, 030, 031).
     /// </summary>
     public class LibraryJobsTests
     {
@@ -56,6 +57,27 @@ namespace MRXManager.Tests.Libraries
 
             Assert.Equal(new[] { new[] { 1, 2, 3 }, new[] { 7, 8 }, new[] { 20 } }, groups);
             Assert.Empty(new int[0].GroupAdjacentBy((previous, next) => true));
+        }
+
+        [Fact]
+        public void BatchifySplitsInOrderAndRefusesAnEmptyBatch()
+        {
+            var batches = Enumerable.Range(1, 7).Batchify(3).Select(batch => batch.ToArray()).ToArray();
+
+            Assert.Equal(new[] { new[] { 1, 2, 3 }, new[] { 4, 5, 6 }, new[] { 7 } }, batches);
+            Assert.Throws<ArgumentOutOfRangeException>(() => Enumerable.Range(1, 2).Batchify(0u).ToArray());
+        }
+
+        [Fact]
+        public void VigenereCiphererRoundTripsAndLeavesOtherCharacters()
+        {
+            var cipherer = new VigenereCipherer("KEY", "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789");
+
+            var enciphered = cipherer.Encipher("82MRX-1234 (2024-5-1)");
+
+            Assert.NotEqual("82MRX-1234 (2024-5-1)", enciphered);
+            Assert.Equal("-", enciphered.Substring(5, 1));
+            Assert.Equal("82MRX-1234 (2024-5-1)", cipherer.Decipher(enciphered));
         }
 
         [Fact]
