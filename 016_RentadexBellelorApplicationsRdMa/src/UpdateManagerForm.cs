@@ -90,7 +90,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
         }
 
         private void UpdateManagerForm_Load(object sender, EventArgs e) {
-            InitializeDownloadsList(FileManagement.GetFolderPath(FileManagement.FolderType.Data), currentDateFormat,
+            InitializeDownloadsList(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), currentDateFormat,
                 mainAssembly);
             try {
                 SetLanguages(this, new EventArgs());
@@ -222,7 +222,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
         }
 
         private void RefreshButton_Click(object sender, EventArgs e) =>
-            InitializeDownloadsList(FileManagement.GetFolderPath(FileManagement.FolderType.Data), currentDateFormat,
+            InitializeDownloadsList(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), currentDateFormat,
                 mainAssembly);
 
         private void DownloadAndInstallButton_Click(object sender, EventArgs e) {

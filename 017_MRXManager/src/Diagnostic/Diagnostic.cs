@@ -25,7 +25,7 @@ namespace MRXManager.Diagnostic
                 text += LanguageData.Instance.GetTagFromName("MRXManager.Diagnostic.Run.BitCount", "Bit Count ") + bitsCount + Environment.NewLine;
                 text += LanguageData.Instance.GetTagFromName("MRXManager.Diagnostic.Run.Locale", "Locale ") + System.Globalization.CultureInfo.CurrentUICulture.Name + Environment.NewLine;
 
-                string dataDirectory = Common.FileManagement.GetFolderPath(Common.FileManagement.FolderType.OtherProgramDataFilesDataDirectory);
+                string dataDirectory = Common.FileManagement.GetFolderPath(Common.FileManagement.FolderType.OtherProgramData);
 
                 var VersionFinder = VersionXmlFinder.EnumerateVersionXmlFiles(dataDirectory, recursive: true);
                 // The entry assembly's version is always listed first, followed by one line per

@@ -93,7 +93,7 @@ namespace MRXManager.ExtendedWarrantyInformationForm
                 // fails here.
                 var process = new Process
                 {
-                    StartInfo = new ProcessStartInfo(System.IO.Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.ApplicationExecutioningRegistered), "Languages", LanguageData.Instance.CurrentLanguage, "RDManagerWarranty.pdf"))
+                    StartInfo = new ProcessStartInfo(System.IO.Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), "Languages", LanguageData.Instance.CurrentLanguage, "RDManagerWarranty.pdf"))
                 };
                 process.Start();
             }

@@ -72,7 +72,7 @@ namespace MRXManager.LanguageControl
             {
                 // Each subfolder of the Languages folder is one language. The folder name is the
                 // value that gets saved.
-                strLanguagesDir = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.PreferenceFolder), "Languages");
+                strLanguagesDir = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), "Languages");
 
                 SuspendLayout();
 
@@ -168,7 +168,7 @@ namespace MRXManager.LanguageControl
                 Button languageButton = (Button)sender;
                 // The choice is saved before the owner is notified, so a handler can read the new
                 // language from Control.xml. If this write throws, the owner is never notified.
-                ControlXml.Write(Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.PreferenceFolder), "Languages", "Control.xml"), languageButton.Tag.ToString());
+                ControlXml.Write(Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), "Languages", "Control.xml"), languageButton.Tag.ToString());
 
                 // Triggers and event to close all the forms
                 mLanguageEvent(sender, e);

@@ -247,7 +247,7 @@ namespace MRXManager.LogRecordControls
 		/// The folder is resolved once per process from the user application-data path plus the
 		/// configured folder name.
 		/// </summary>
-		private static readonly string serializedSurveyMeasurementLogsDirectory = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.UserApplicationData), commonSettings.SurveyMeasurementLogsFolderName);
+		private static readonly string serializedSurveyMeasurementLogsDirectory = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.SerializedLogRecords), commonSettings.SurveyMeasurementLogsFolderName);
 		private static readonly Regex declassifiedIntegratedFinancialSystemsSerialNumberRegex = new Regex(commonSettings.DeclassifiedIntegratedFinancialSystemsRegexString, RegexOptions.IgnoreCase);
 		private static readonly string[] suffixes = new[]{"Bytes", "KB", "MB", "GB", "TB", "PB"};
 

@@ -52,7 +52,7 @@ namespace MRXManager.LogRecordControls
 
         private static readonly Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings commonSettings = Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default;
 
-        private static readonly String serializedUsageLogGroupsDirectory = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.ApplicationLocal), commonSettings.UsageLogGroupFolderName);
+        private static readonly String serializedUsageLogGroupsDirectory = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.SerializedLogRecords), commonSettings.UsageLogGroupFolderName);
 
         private static readonly Regex fileNameDateRegex = new Regex(commonSettings.FileNameDateRegexString);
 
@@ -64,7 +64,7 @@ namespace MRXManager.LogRecordControls
             Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings settings
         ) => Directory.CreateDirectory(
             Path.Combine(
-                FileManagement.GetFolderPath(FileManagement.FolderType.ApplicationLocal),
+                FileManagement.GetFolderPath(FileManagement.FolderType.SerializedLogRecords),
                 settings.UsageLogGroupFolderName
             )
         ).FullName;

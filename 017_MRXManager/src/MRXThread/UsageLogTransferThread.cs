@@ -192,7 +192,7 @@ namespace MRXManager.MRXThread
 
                     // Empty folder names are removed before Path.Combine. If the setting is empty,
                     // the logs go straight into the application data folder.
-                    var logFilePath = Path.Combine(new[] { Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.FileManagement.GetFolderPath(Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.FileManagement.FolderType.ApplicationData), applicationSettings.UsageLogGroupFolderName }.Where(folder => !string.IsNullOrEmpty(folder)).ToArray());
+                    var logFilePath = Path.Combine(new[] { Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.FileManagement.GetFolderPath(Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.FileManagement.FolderType.SerializedLogRecords), applicationSettings.UsageLogGroupFolderName }.Where(folder => !string.IsNullOrEmpty(folder)).ToArray());
                     var fileExtension = applicationSettings.SerializedLogRecordFileFormat;
 
                     // CreateDirectory does nothing if the folder already exists.

@@ -384,7 +384,7 @@ namespace MRXManager.UserAccountForm
                 // The path is the application folder, then Languages, then the current language,
                 // then the file name. A missing file or no handler for it ends in the catch, which
                 // logs at Info and posts an error message.
-                string szFilename = Path.Combine(Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.FileManagement.GetFolderPath(Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.FileManagement.FolderType.ApplicationFolder), "Languages", LanguageData.Instance.CurrentLanguage, Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.PrivacyPolicyProtectedDataFileFileName);
+                string szFilename = Path.Combine(Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.FileManagement.GetFolderPath(Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.FileManagement.FolderType.OtherProgramData), "Languages", LanguageData.Instance.CurrentLanguage, Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.PrivacyPolicyProtectedDataFileFileName);
 
                 Process pdf = new Process()
                 {

@@ -810,7 +810,7 @@ namespace MRXManager.UserDetailsForm
             {
                 var privacyStatementProcess = new System.Diagnostics.Process();
 
-                privacyStatementProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.Base), @"Languages", LanguageData.LanguageData.Instance.CurrentLanguage, Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.PrivacyPolicyProtectedDataFileFileName));
+                privacyStatementProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), @"Languages", LanguageData.LanguageData.Instance.CurrentLanguage, Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.PrivacyPolicyProtectedDataFileFileName));
 
                 // On .NET Framework, ProcessStartInfo uses the shell by default, so the file opens
                 // in its associated viewer. A missing file or viewer throws, and the catch below

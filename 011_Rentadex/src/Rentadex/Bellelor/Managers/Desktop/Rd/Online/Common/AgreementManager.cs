@@ -15,7 +15,11 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
     {
         #region Enumerations & Constants
 
-        public enum AgreementType { EndUserLicenseAgreement, PrivacyPolicy };
+        /// <summary>
+        /// ProtectedData is the privacy policy as agreed to before personal (protected) data is
+        /// given, so it shares the privacy policy's text and versions.
+        /// </summary>
+        public enum AgreementType { EndUserLicenseAgreement, PrivacyPolicy, ProtectedData };
 
         #endregion Enumerations & Constants
 
@@ -63,6 +67,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
 
                 case AgreementType.PrivacyPolicy:
                     return IsAgreementAccepted(settings.PrivacyPolicyRichTextFileName, nameof(settings.CurrentPrivacyAgreementVersion), nameof(settings.PrivacyVersionLastAgreedTo), settings, "Privacy Policy");
+
+                case AgreementType.ProtectedData:
+                    return IsAgreementAccepted(settings.PrivacyPolicyRichTextFileName, nameof(settings.CurrentPrivacyAgreementVersion), nameof(settings.PrivacyVersionLastAgreedTo), settings, "Protected Data");
 
                 default:
                     throw new EnumValueNotSupportedException(agreementType);

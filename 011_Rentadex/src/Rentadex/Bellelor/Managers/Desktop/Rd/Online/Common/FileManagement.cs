@@ -21,10 +21,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
         /// </summary>
         public enum DataDirectory { RoamingApplicationData, LocalApplicationData, Documents }
         /// <summary>
-        /// CertificateResources shares its root with OtherProgramData and differs only in its
-        /// subfolder name.
+        /// CertificateResources and FirmwareUpgrade share their root with OtherProgramData and
+        /// differ only in their subfolder names.
         /// </summary>
-        public enum FolderType { OtherProgramData, CertificateResources, CertificatePdfs, SerializedLogRecords, ErrorLogs }
+        public enum FolderType { OtherProgramData, CertificateResources, CertificatePdfs, SerializedLogRecords, ErrorLogs, FirmwareUpgrade }
 
 #pragma warning disable CC0057 // Unused parameters
         public enum FileType { Configuration, SetupTabSettings
@@ -124,6 +124,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
             {
                 case FolderType.OtherProgramData:
                 case FolderType.CertificateResources:
+                case FolderType.FirmwareUpgrade:
                     return settings.OtherProgramDataFilesDataDirectory;
 
                 case FolderType.CertificatePdfs:
@@ -184,6 +185,11 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
 
                 case FolderType.SerializedLogRecords:
                     return settings.SerializedDataFolderName;
+
+                // The firmware packages the updater downloads, one folder for each product type
+                // (MRXRegistry mirrors them into the same subfolder).
+                case FolderType.FirmwareUpgrade:
+                    return settings.ExpectedFirmwareDownloadSubdirectory;
 
                 default:
                     throw new ExceptionManagement.Exceptions.EnumValueNotSupportedException(folderType);

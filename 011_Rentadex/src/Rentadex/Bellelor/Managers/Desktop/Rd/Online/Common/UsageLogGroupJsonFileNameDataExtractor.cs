@@ -25,9 +25,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
 			var dateMatch = (fileNameDateRegex ?? UsageLogGroupJsonFileNameDataExtractor.fileNameDateRegex).Match(fileNameNoExt);
 			var dateMatchGroups = dateMatch.Groups;
 			return new UsageLogGroupFileNameInformation(
-				FilePath: filePath,
-				IntegratedFinancialSystemsSerialNumber: snMatch.Success ? IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(snMatch.Value) : null,
-				Date: dateMatch.Success ? new DateTime(int.Parse(dateMatchGroups["Year"].Value), int.Parse(dateMatchGroups["Month"].Value), int.Parse(dateMatchGroups["Day"].Value)) : default(DateTime?)
+				filePath,
+				snMatch.Success ? IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(snMatch.Value) : null,
+				dateMatch.Success ? new DateTime(int.Parse(dateMatchGroups["Year"].Value), int.Parse(dateMatchGroups["Month"].Value), int.Parse(dateMatchGroups["Day"].Value)) : default(DateTime?)
 			);
 		}
 

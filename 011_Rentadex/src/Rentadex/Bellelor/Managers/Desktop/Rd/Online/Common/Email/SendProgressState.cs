@@ -1,4 +1,5 @@
 using System;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities;
 
 
 namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Email
