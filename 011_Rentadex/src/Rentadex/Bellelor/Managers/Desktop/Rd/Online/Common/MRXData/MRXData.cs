@@ -2,9 +2,7 @@ using System;
 using System.Data;
 
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterface;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.UserSetup;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXAntennaData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXConfigData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXOptionData;

@@ -3,16 +3,7 @@ using System.Runtime.Serialization;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXConstants;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXFrequencies;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXTxDepth;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXTxMiscellaneous;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRxMiscellaneous;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXTxData;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXOptions;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXConductorList;
 using System.Collections.Generic;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRdmPolling;
 using System.Reflection;
 using log4net;
 
