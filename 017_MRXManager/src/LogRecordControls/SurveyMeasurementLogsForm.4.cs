@@ -29,9 +29,6 @@ using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry.MRX
 using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData.MRXSurveyData;
 using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData.UnitSurveyData;
 using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WinForms.FieldChooserForm;
-using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WinForms.WorkerFormMessageBox;
-using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WinForms.WorkerThreadForm;
-using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WinForms.WorkerThreadForm.CancellableFunctions;
 
 using ExceptionLog = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog.ExceptionLog;
 using LanguageData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData.LanguageData;
