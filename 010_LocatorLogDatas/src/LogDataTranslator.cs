@@ -47,8 +47,8 @@ namespace LocatorLogDatas
             // Newlines become commas so that a record split across lines forms one comma list; the
             // entry separator followed by a comma then marks record boundaries.
             logData = Regex.Replace(logData, @"\n", @",");
-            string[] logsRecords = Regex.Split(logData, LogDataConstants.LOG_ENTRY_SEPARATOR + ",");
-            string[] fieldsNames = logFields.Replace(LogDataConstants.LOG_FIELD_SEPARATOR, "").
+            string[] logsRecords = Regex.Split(logData, Regex.Escape(LogDataConstants.LOG_ENTRY_SEPARATOR) + ",");
+            string[] fieldsNames = logFields.Replace(LogDataConstants.LOG_FIELD_SEPARATOR + ",", "").
                 Replace("*4D\r\n", "").Split(',');
             translatedLogData.Headers.AddRange(fieldsNames);
             string TranslatedValue = "";

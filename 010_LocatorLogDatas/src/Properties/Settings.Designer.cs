@@ -1,0 +1,28 @@
+namespace LocatorLogDatas.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.8.1.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w" +
+            "3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  " +
+            "<string>None</string>\r\n  <string>Owner 1</string>\r\n  <string>Owner 2</string>\r\n  <s" +
+            "tring>Owner 3</string>\r\n</ArrayOfString>")]
+        public global::System.Collections.Specialized.StringCollection UtilityOwnerSettingNames {
+            get {
+                return ((global::System.Collections.Specialized.StringCollection)(this["UtilityOwnerSettingNames"]));
+            }
+        }
+    }
+}
