@@ -6,7 +6,6 @@ using Rentadex.Bellelor.Data.MarkUp.Xml.Kml;
 using Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties;
 using Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.PropertyGroups;
 using Rentadex.Bellelor.Device.Interfaces.Settings.Transmitters.Tx.Properties;
-using Rentadex.Bellelor.Device.Interfaces.Text.Rx.Settings;
 using Rentadex.Bellelor.Reflection;
 using System;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties;
 using Newtonsoft.Json;
 using Rentadex.Bellelor.Data;
-using Rentadex.Bellelor.Reflection.Sections;
 using System;
 using System.ComponentModel;
 using Newtonsoft.Json.Converters;

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Rentadex.Bellelor.Data.DataSymbols;
 using Rentadex.Bellelor.Data.MarkUp.Xml.Kml;
 using Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties;
-using Rentadex.Bellelor.Reflection.Sections;
 using System;
 using System.ComponentModel;
 using Newtonsoft.Json.Converters;
