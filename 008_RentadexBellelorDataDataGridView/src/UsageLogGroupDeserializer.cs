@@ -479,7 +479,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                                     throw
                                                                         new InvalidDataException(
                                                                             $"Failed to find a " +
-                                                                            $"{nameof(UsageLogGroup.LogRecordIdentifier)} for the current" +
+                                                                            $"{nameof(UsageLogGroupIdentities.LogRecordIdentifier)} for the current" +
                                                                             $" {nameof(UsageLogGroup)}."
                                                                         );
                                                                 }
@@ -509,7 +509,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                     {
                                                         throw
                                                             new InvalidDataException(
-                                                                $"{nameof(LowResolutionLog)} token not found"
+                                                                $"{nameof(UsageLogGroup.LowResolutionUsageLog)} token not found"
                                                             );
                                                     }
 
@@ -550,7 +550,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                             return new
                                                 FileAssociatedObject<IEnumerable<UsageLogGroupIdentities>>(
                                                     filePath: jsonFilePath,
-                                                    fileAssociatedObject: usageLogGroups
+                                                    @object: usageLogGroups
                                                 );
                                         }
                                     )
@@ -594,7 +594,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
 
                     return new FileAssociatedObject<IEnumerable<UsageLogGroup>>(
                         filePath: usageLogGroupJsonPath,
-                        fileAssociatedObject: new StreamReader(usageLogGroupJsonPath)
+                        @object: new StreamReader(usageLogGroupJsonPath)
                             .UseThenClose(
                                 streamReader => new JsonTextReader(streamReader)
                                     .Use(

@@ -78,8 +78,8 @@ namespace Rentadex.Bellelor.Device.Interfaces.ElectronicCertification
             DateTime issueDateTime, CertificateType certificateType,
             VigenereCipherer fileNameCipherer, string electronicCertificateFileExtension) => FromResult(outputDirectory,
                 declassifiedIntegratedFinancialSystemsSerialNumber, stati.All(
-                    status => string.Equals(status, "PASS", System.StringComparison.OrdinalIgnoreCase)) ? CertificateStatus.Passed :
-                    CertificateStatus.Failed, issueDateTime, certificateType, fileNameCipherer, electronicCertificateFileExtension);
+                    status => string.Equals(status, "PASS", System.StringComparison.OrdinalIgnoreCase)) ? CertificateStatus.Pass :
+                    CertificateStatus.Fail, issueDateTime, certificateType, fileNameCipherer, electronicCertificateFileExtension);
 
         public static bool operator ==(Certificate left, Certificate right)
         {
