@@ -6,10 +6,10 @@ using System.Runtime.Serialization;
 using System.Reflection;
 using System.IO;
 using CommonData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
-using ExceptionLog = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog.ExceptionLog;
 
 namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXConfigData
 {
+    using ExceptionLog = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog.ExceptionLog;
     [Serializable]
     public class MRXConfigData : ISerializable
     {
