@@ -20,10 +20,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService
         /// </summary>
         public static string DefaultUrl { get; set; }
 
-        /// <summary>Creates a proxy that calls <see cref="DefaultUrl"/>.</summary>
+        /// <summary>Creates a proxy that calls <see cref="DefaultUrl"/> (no address while it is null).</summary>
         public MrxWebService()
         {
-            this.Url = DefaultUrl;
+            if (DefaultUrl != null)
+            {
+                this.Url = DefaultUrl;
+            }
         }
 
         /// <summary>Adds a config alphanumeric record; returns the new record ID, or -1.</summary>
