@@ -122,7 +122,7 @@ namespace MrxWebServiceStandIn
         /// <summary>Opens the store now (seeding a new data file), so that files/ exists before any request.</summary>
         public static void Open()
         {
-            GC.KeepAlive(Instance);
+            _ = Instance;
         }
 
         /// <summary>The data directory.</summary>

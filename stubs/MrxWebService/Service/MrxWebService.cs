@@ -25,8 +25,8 @@ namespace MrxWebServiceStandIn
     /// The web methods, with the proxy's names, parameters and namespace. Each stores or reads records
     /// of <see cref="Database"/>; fields the client encrypted are stored and compared as sent. A refusal
     /// (unknown user, wrong password, e-mail address taken, duplicate registration, unknown record)
-    /// answers -1. Add methods answer the new ID, edits and deletions the number of records touched,
-    /// list methods the number of rows, other finds 0.
+    /// answers -1 and writes the reason to the output. Add methods answer the new ID, edits and
+    /// deletions the number of records touched, list methods the number of rows, other finds 0.
     /// </summary>
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
@@ -65,7 +65,7 @@ namespace MrxWebServiceStandIn
             var row = Read(database => Find("T_SYSTEM", found => Equals(found["Name"], name)));
             if (row == null)
             {
-                return Error;
+                return Refuse("GetSystemRecord", "no system record " + name);
             }
 
             value = (string)row["Value"];
@@ -88,18 +88,24 @@ namespace MrxWebServiceStandIn
         [WebMethod]
         public int AddUserRecord(string emailAddress, string passWord, string realName, string access, string company, string addressLine1, string addressLine2, string postCode, string countyState, string countryRegion, string telephoneNumber, string mobileNumber, string ecertCount, string privilege, string notification, string marketingNotification)
         {
-            return Change(database => FindUser(emailAddress, null) != null ? Error : database.Insert("T_USER", emailAddress, passWord, realName, access, company, addressLine1, addressLine2, postCode, countyState, countryRegion, telephoneNumber, mobileNumber, ecertCount, privilege, notification, marketingNotification));
+            return Change(database => FindUser(emailAddress, null) != null ? Refuse("AddUserRecord", "the e-mail address is taken") : database.Insert("T_USER", emailAddress, passWord, realName, access, company, addressLine1, addressLine2, postCode, countyState, countryRegion, telephoneNumber, mobileNumber, ecertCount, privilege, notification, marketingNotification));
         }
 
         /// <summary>Reads a user by e-mail address and password hash; -1 for an unknown user or a wrong password.</summary>
         [WebMethod]
         public int GetUserRecord(ref string emailAddress, ref string passWord, ref string realName, ref string access, ref string company, ref string addressLine1, ref string addressLine2, ref string postCode, ref string countyState, ref string countryRegion, ref string telephoneNumber, ref string mobileNumber, ref string ecertCount, ref string privilege, ref string notification, ref string marketingNotification, ClientSoftware software, int clientVersionMajor, int clientVersionMinor, int clientVersionBuild, int clientVersionRevision)
         {
+            // Copies: a lambda cannot use ref parameters.
             string e = emailAddress, p = passWord;
+            if (Read(database => FindUser(e, null)) == null)
+            {
+                return Refuse("GetUserRecord", "unknown user");
+            }
+
             var row = Read(database => FindUser(e, p));
             if (row == null)
             {
-                return Error;
+                return Refuse("GetUserRecord", "wrong password");
             }
 
             var values = UserFields.Select(field => row[field] as string).ToArray();
@@ -134,7 +140,7 @@ namespace MrxWebServiceStandIn
                     var owner = FindUser(newEmailAddress, null);
                     if (row == null || (owner != null && owner != row))
                     {
-                        return Error;
+                        return Refuse("EditUserRecord2", row == null ? "unknown user or wrong password" : "the new e-mail address is taken");
                     }
 
                     object[] values = { newEmailAddress, newPassWord, realName, access, company, addressLine1, addressLine2, postCode, countyState, countryRegion, telephoneNumber, mobileNumber, ecertCount, privilege, notification, marketingNotification };
@@ -157,7 +163,7 @@ namespace MrxWebServiceStandIn
                     var row = FindUser(emailAddress, passWord);
                     if (row == null)
                     {
-                        return Error;
+                        return Refuse("DeleteUserRecord2", "unknown user or wrong password");
                     }
 
                     row.Delete();
@@ -180,7 +186,7 @@ namespace MrxWebServiceStandIn
         [WebMethod]
         public int AddExtendedWarrantyRecord(string user, string serialNumber, string purchaseDate, string registrationDate)
         {
-            return Change(database => FindRegistration(user, serialNumber) != null ? Error : database.Insert("T_EXTENDED_WARRANTY", user, serialNumber, purchaseDate, registrationDate));
+            return Change(database => FindRegistration(user, serialNumber) != null ? Refuse("AddExtendedWarrantyRecord", "duplicate registration") : database.Insert("T_EXTENDED_WARRANTY", user, serialNumber, purchaseDate, registrationDate));
         }
 
         /// <summary>Tells whether the user registered the unit.</summary>
@@ -235,7 +241,7 @@ namespace MrxWebServiceStandIn
         [WebMethod]
         public int AddMessageToRecord(int messageID, string username, string status)
         {
-            return Change(database => Find("T_MESSAGE", row => (int)row["ID"] == messageID) == null ? Error : database.Insert("T_MESSAGE_TO", messageID, username, status));
+            return Change(database => Find("T_MESSAGE", row => (int)row["ID"] == messageID) == null ? Refuse("AddMessageToRecord", "no message " + messageID) : database.Insert("T_MESSAGE_TO", messageID, username, status));
         }
 
         /// <summary>Lists the message-to records addressed to the user.</summary>
@@ -252,7 +258,7 @@ namespace MrxWebServiceStandIn
             var row = Read(database => Find("T_MESSAGE", found => (int)found["ID"] == messageID));
             if (row == null)
             {
-                return Error;
+                return Refuse("GetMessageRecordForID", "no message " + messageID);
             }
 
             username = (string)row["Username"];
@@ -324,7 +330,7 @@ namespace MrxWebServiceStandIn
                     .FirstOrDefault());
             if (row == null)
             {
-                return Error;
+                return Refuse("GetVersionRecord", "no " + bitCount + "-bit version of " + product);
             }
 
             majorVersion = (int)row["Major"];
@@ -447,6 +453,16 @@ namespace MrxWebServiceStandIn
         #endregion
 
         #region Store access
+
+        /// <summary>
+        /// Answers -1. The int web methods have no way to carry the reason to the client (whose
+        /// WebServiceInterface supplies its own text), so the stand-in writes it to its output.
+        /// </summary>
+        private static int Refuse(string webMethod, string reason)
+        {
+            Console.WriteLine("{0}: refused, {1}", webMethod, reason);
+            return Error;
+        }
 
         private static Database Store => Database.Instance;
 
