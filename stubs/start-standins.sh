@@ -2,11 +2,11 @@
 # Starts the stand-ins the programs talk to, in the background, on 127.0.0.1:
 #   the MrxWebService web service (seeded on first start) and its files/ folder, and the SMTP sink.
 # usage: stubs/start-standins.sh [web-port] [smtp-port] [data-dir]
-# Defaults: 8731, 2525, ${XDG_DATA_HOME:-~/.local/share}/MRXManager-stand-ins. A stand-in whose port
+# Defaults: 8087, 2525, ${XDG_DATA_HOME:-~/.local/share}/MRXManager-stand-ins. A stand-in whose port
 # already answers is left as it is. Stop them with: kill $(cat <data-dir>/*.pid)
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
-web_port="${1:-8731}"
+web_port="${1:-8087}"
 smtp_port="${2:-2525}"
 data="${3:-${XDG_DATA_HOME:-$HOME/.local/share}/MRXManager-stand-ins}"
 mkdir -p "$data/web" "$data/mail"

@@ -16,7 +16,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService
     {
         /// <summary>
         /// The address of MrxWebService.asmx that each new proxy calls, for example
-        /// http://127.0.0.1:8731/MrxWebService.asmx; null until set.
+        /// http://127.0.0.1:8087/MrxWebService.asmx; null until set.
         /// </summary>
         public static string DefaultUrl { get; set; }
 
