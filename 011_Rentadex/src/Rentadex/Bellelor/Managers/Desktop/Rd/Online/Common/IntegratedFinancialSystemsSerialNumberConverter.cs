@@ -24,7 +24,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
 		/// </summary>
 		public static string CreateDeclassifiedIntegratedFinancialSystemsSerialNumber(string classifiedIntegratedFinancialSystemsSerialNumber) => declassifiedIntegratedFinancialSystemsSerialNumberRegex.Match(classifiedIntegratedFinancialSystemsSerialNumber).Value;
 
-		private static readonly Common.Settings settings = Common.Settings.Default;
+		private static readonly Common::Settings settings = Common::Settings.Default;
 
 		/// <summary>
 		/// Built once from settings when the class is first used, so settings changes made later

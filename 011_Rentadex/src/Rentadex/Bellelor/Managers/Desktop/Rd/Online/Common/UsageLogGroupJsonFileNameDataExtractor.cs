@@ -31,7 +31,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
 			);
 		}
 
-		private static readonly Common.Settings settings = Common.Settings.Default;
+		private static readonly Common::Settings settings = Common::Settings.Default;
 		/// <summary>
 		/// Created once at type initialization from settings.
 		/// </summary>

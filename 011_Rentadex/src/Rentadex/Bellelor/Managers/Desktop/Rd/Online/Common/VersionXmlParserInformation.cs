@@ -16,10 +16,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
 		/// <para>A <see cref="Common::Settings"/> object containing all the necessary configuration values used to fill the <see cref="VersionXmlParserInformation"/> object with.</para>
 		/// </param>
 		/// <returns>Returns a new instance of the <see cref="VersionXmlParserInformation"/> structure, filled with values from a <see cref="Common::Settings"/> object.</returns>
-		internal static VersionXmlParserInformation CreateFromSettings(Common.Settings settings = null)
+		internal static VersionXmlParserInformation CreateFromSettings(Common::Settings settings = null)
 		{
 			// A null argument falls back to the shared default settings, so callers can omit it.
-			settings = settings ?? Common.Settings.Default;
+			settings = settings ?? Common::Settings.Default;
 			// Each name is copied from settings at this moment; later changes to the settings
 			// object do not reach an instance already created.
 			return new VersionXmlParserInformation(
