@@ -8,6 +8,7 @@ using log4net;
 using Rentadex.Bellelor.Data;
 using Rentadex.Bellelor.Device.Communication.LogRetrieval;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.USBInterface;
 

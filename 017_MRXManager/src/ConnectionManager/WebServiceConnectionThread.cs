@@ -3,6 +3,7 @@ using System;
 using MRXManager.SystemMessageData;
 using Rentadex.Bellelor.Data;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterface;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Email;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;

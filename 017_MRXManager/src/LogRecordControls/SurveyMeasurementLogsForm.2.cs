@@ -19,6 +19,7 @@ using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx;
 using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LogReaders;

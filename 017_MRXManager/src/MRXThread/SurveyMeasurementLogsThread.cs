@@ -4,6 +4,7 @@ using Rentadex.Bellelor.Device.Communication.Exceptions;
 using Rentadex.Bellelor.Device.Communication.LogRetrieval;
 using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData;

@@ -6,6 +6,7 @@ using Rentadex.Bellelor.EventArguments;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Common = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 
 namespace MRXManager.SoftwareForm

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterface;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterface;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Email;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 using MRXManager.ConnectionManager;

@@ -1,5 +1,6 @@
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.AccessProtection;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.DataValidation;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Encryption;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
