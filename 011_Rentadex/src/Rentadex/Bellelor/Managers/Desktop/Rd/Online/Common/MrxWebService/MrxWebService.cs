@@ -7,26 +7,17 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService
     /// </summary>
     /// <remarks>
     /// The service namespace is http://tempuri.org/ (that of an ASMX service with no namespace set). The
-    /// address comes from <see cref="DefaultUrl"/>, which the program sets from its settings.
+    /// address comes from the Common library's settings.
     /// </remarks>
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name = "MrxWebServiceSoap", Namespace = "http://tempuri.org/")]
     public partial class MrxWebService : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
-        /// <summary>
-        /// The address of MrxWebService.asmx that each new proxy calls, for example
-        /// http://127.0.0.1:8087/MrxWebService.asmx; null until set.
-        /// </summary>
-        public static string DefaultUrl { get; set; }
-
-        /// <summary>Creates a proxy that calls <see cref="DefaultUrl"/> (no address while it is null).</summary>
+        /// <summary>Creates a proxy that calls the address in the settings.</summary>
         public MrxWebService()
         {
-            if (DefaultUrl != null)
-            {
-                this.Url = DefaultUrl;
-            }
+            this.Url = global::Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.Rentadex_Bellelor_Managers_Desktop_Rd_Online_Common_MrxWebService_MrxWebService;
         }
 
         /// <summary>Adds a config alphanumeric record; returns the new record ID, or -1.</summary>
