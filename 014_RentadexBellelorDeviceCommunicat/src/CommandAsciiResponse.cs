@@ -1,12 +1,15 @@
 #region Using Directives
 
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 
 using Rentadex.Bellelor.Device.Communication.ErrorCodes;
 
 using Rentadex.Bellelor.Reflection;
+
+using Newtonsoft.Json;
 
 #endregion
 
@@ -33,6 +36,15 @@ namespace Rentadex.Bellelor.Device.Communication
         /// initialisation unless exactly one name is found, and then every use of this type fails.
         /// </summary>
         private static readonly string deviceResponseErrorPropertyDisplayName = DataLister.GetPropertyDisplayNames(typeof(CommandAsciiResponse).GetProperty(nameof(DeviceResponseError))).Single();
+
+        #endregion
+
+        #region Constructors
+
+        [JsonConstructor()]
+        public CommandAsciiResponse(UsbErrorCodes commandResponseCodes, IEnumerable<UsbErrorCodes> responseCodes, string responseMessage, DeviceResponseError? deviceResponseError) : base(commandResponseCodes, responseCodes, responseMessage, deviceResponseError)
+        {
+        }
 
         #endregion
 

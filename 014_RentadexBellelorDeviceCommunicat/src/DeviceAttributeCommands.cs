@@ -151,7 +151,7 @@ namespace Rentadex.Bellelor.Device.Communication
 
                 // An attribute-level error in the value text becomes an exception, so callers only
                 // receive values from replies without an error.
-                if (deviceAttributeError != DeviceAttributeResponseError.NoError)
+                if (deviceAttributeError != DeviceAttributeResponseError.Ok)
                 {
                     throw new UnexpectedResponseException(command, commandAsciiResponse, $"The device returned a \"{Enum.GetName(deviceResponseErrorType, deviceAttributeError)}\" {nameof(DeviceAttributeResponseError)} for the command of \"{command}\".");
                 }

@@ -464,7 +464,7 @@ Arguments:
                 groups["Classification"].Value,
                 groups["Model"],
                 groups["Option"],
-                region == DeviceRegion.NotSet || !Enum.IsDefined(deviceRegionType, region) ? null : "-" + region.GetEnumFieldAttributeString<AmbientValueAttribute>(
+                region == DeviceRegion.Undefined || !Enum.IsDefined(deviceRegionType, region) ? null : "-" + region.GetEnumFieldAttributeString<AmbientValueAttribute>(
                     ambientValue => (string)ambientValue.Value,
                     (ambientValue1, ambientValue2) => string.Join("-", ambientValue1, ambientValue2),
                     region.ToString()

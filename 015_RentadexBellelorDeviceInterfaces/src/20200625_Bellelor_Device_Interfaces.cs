@@ -166,7 +166,11 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx {
         public enum BatteryTargets {
             Main = 1,
             [Display(ShortName = "RTC", Name = "Real-Time Clock", Description = "A Battery which powers the Real-Time Clock")]
-            RealTimeClock = 2
+            RealTimeClock = 2,
+            /// <summary>
+            /// The battery of the transmitter the locator works with, as its usage logs report it.
+            /// </summary>
+            Transmitter = 4
         }
         
         public enum ElectricalDirection {

@@ -34,7 +34,7 @@ namespace Rentadex.Bellelor.Device.Communication.BatteryStatus
             // other text, including null, throws.
             switch (batteryStateString) {
                 case "FULL":
-                    return BatteryState.Good;
+                    return BatteryState.Full;
                 case "HIGH":
                     return BatteryState.High;
                 case "MED":
@@ -128,7 +128,7 @@ namespace Rentadex.Bellelor.Device.Communication.BatteryStatus
             // to keep its own number style. A voltage above 255 or any fractional text makes
             // Byte.Parse throw.
             return new SpecifcBatteryInformation(
-                BatteryTargets.MainBattery,
+                BatteryTargets.Main,
                 Byte.Parse(attributes[DeviceAttributes.MainBatteryVoltage]),
                 ParseBatteryState(attributes[DeviceAttributes.MainBatteryState]),
                 Byte.Parse(attributes[DeviceAttributes.MainBatteryPercentage], NumberStyles.HexNumber));
@@ -146,7 +146,7 @@ namespace Rentadex.Bellelor.Device.Communication.BatteryStatus
         {
             // The RTC battery voltage is read as a hex byte; for example "7F" gives 127.
             return new GenericBatteryInformation(
-                BatteryTargets.RtcBattery,
+                BatteryTargets.RealTimeClock,
                 Byte.Parse(DeviceAttributeCommands.GetDeviceAttribute(commandSender, DeviceAttributes.RtcBatteryVoltage, overallFirmwareVersion), NumberStyles.HexNumber));
         }
 

@@ -113,7 +113,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 DateTime? autonomousGpsDateTime=autonomousGpsFixReceived ? (DateTime?)ParseAutonomousGpsDateTime(unparsedFieldValues.ParseUint(19,false),unparsedFieldValues.ParseFloat(20)) : null;
                 // Only for a satellite fix. Each unit of field 24 is 1000 ticks (100 µs), so 5
                 // gives 5000 ticks = 0.5 ms.
-                DateTime? satelliteGpsDateTime=gpsFix==GpsFix.Satellite ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000u) : null;
+                DateTime? satelliteGpsDateTime=gpsFix==GpsFix.Differential ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000u) : null;
                 uint? gpsRangeValue=autonomousGpsFixReceived ? (uint?)unparsedFieldValues.ParseUint(25,false) : null;
                 float? ggaSatelliteAltitudeValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(21) : null;
                 float? ggaGeoidHeightValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(22) : null;

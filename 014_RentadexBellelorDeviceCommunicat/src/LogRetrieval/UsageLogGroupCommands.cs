@@ -105,7 +105,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 (KeypadButtonEvents)usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 13),
                 new BatteryInformation[]
                 {
-                    new DepletableBatteryInformation(BatteryTargets.Locator,
+                    new DepletableBatteryInformation(BatteryTargets.Main,
                     usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 16).ConvertScaledMilliVoltsToVolts(), // 20 mV
                     (BatteryState)usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 14)),
                     new BatteryInformation(BatteryTargets.Transmitter,
@@ -329,7 +329,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         {
             // Only forward and backward reads are supported. Any other direction throws before a
             // command is sent.
-            var usageLogGroupLines = commandSender.ReadLogRecordLines(readDirection == ReadDirection.Forwards ? CommandType.UsageLogGroupsForward : readDirection == ReadDirection.Backwards ? CommandType.UsageLogGroupsBackward : throw new EnumValueNotSupportedException(readDirection), readDirection, numberOfUsageLogGroupsToRead, 0, lineSeparationCharacter, progressReporter, overallFirmwareVersion, readBatchSize);
+            var usageLogGroupLines = commandSender.ReadLogRecordLines(readDirection == ReadDirection.Forwards ? CommandType.ReadUsageLogGroupsForwards : readDirection == ReadDirection.Backwards ? CommandType.ReadUsageLogGroupsBackwards : throw new EnumValueNotSupportedException(readDirection), readDirection, numberOfUsageLogGroupsToRead, 0, lineSeparationCharacter, progressReporter, overallFirmwareVersion, readBatchSize);
 
             return usageLogGroupLines;
         }
@@ -376,7 +376,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                                            // This maps each component to its captured value by its
                                            // numeric enum value. The enum order must therefore
                                            // match the field order in the response.
-                                           var unparsedValuesDictionary = Enumerable.Range(0, typeof(DirectoryInformationComponent).GetEnumValues().Length).ToDictionary((index) => (DirectoryInformationComponent)index, (index) => matchGroupValues[index]);
+                                           var unparsedValuesDictionary = Enumerable.Range(0, matchGroupValues.Length).ToDictionary((index) => (DirectoryInformationComponent)index, (index) => matchGroupValues[index]);
                                            var valueParsingStatusDictionary = new Dictionary<DirectoryInformationComponent, bool>
                                            {
                                                { DirectoryInformationComponent.DirectoryIndex, uint.TryParse(unparsedValuesDictionary[DirectoryInformationComponent.DirectoryIndex], out uint directoryIndex) },

@@ -87,8 +87,8 @@ namespace MRXManager.MRXMessage
             // Attribute queries go through a handler bound to the parsed overall version, unlike
             // the first handler.
             Func<string, CommandAsciiResponse> NewProtocolSendCommandAndReceiveAsciiReply_handler2 = (command) => NewProtocol.SendCommandAndReceiveAsciiReply(command, overallFirmwareVersion);
-            versionInformation.Product = DeviceAttributeCommands.GetDeviceAttribute(NewProtocolSendCommandAndReceiveAsciiReply_handler2, DeviceAttributes.PRODUCT, overallFirmwareVersion);
-            versionInformation.ProductType = DeviceAttributeCommands.GetDeviceAttribute(NewProtocolSendCommandAndReceiveAsciiReply_handler2, DeviceAttributes.PRODUCT_TYPE, overallFirmwareVersion);
+            versionInformation.Product = DeviceAttributeCommands.GetDeviceAttribute(NewProtocolSendCommandAndReceiveAsciiReply_handler2, DeviceAttributes.ProductName, overallFirmwareVersion);
+            versionInformation.ProductType = DeviceAttributeCommands.GetDeviceAttribute(NewProtocolSendCommandAndReceiveAsciiReply_handler2, DeviceAttributes.ProductType, overallFirmwareVersion);
 
             return 0;
         }

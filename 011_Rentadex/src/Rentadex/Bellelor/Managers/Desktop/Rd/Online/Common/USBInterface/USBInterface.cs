@@ -528,7 +528,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.USBInterface
         public static UsbErrorCodes WriteBytesToDevice(
             byte[] pu8Data,
             uint u32NoBytes,
-            uint u32Timeout)
+            uint u32Timeout = 1000)
         {
             // The log decodes the whole array as ASCII, not just the first u32NoBytes bytes, so
             // binary payloads show up as '?' characters. GetFrame(1) is the method that called

@@ -230,7 +230,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.USBInterface
                 byteCommand = Encoding.ASCII.GetBytes(szCommand);
                 USBInterface.WriteBytesToDevice(Encoding.ASCII.GetBytes(szCommand), (U32)byteCommand.Length);
                 Common.Utilities.Utilities.ReceiveReply(ref szResult, 3);
-                batteryId = MessageInterpretter.IsResponseOfType(szResult, ResponseType.ERROR, overallFirmwareVersion) ? 0 : uint.Parse(szResult);
+                batteryId = MessageInterpretter.IsResponseOfType(szResult, ResponseType.Error, overallFirmwareVersion) ? 0 : uint.Parse(szResult);
 
                 // Battery Low Threshold Check
                 szCommand = "$RDARC,BATT\n";
@@ -305,7 +305,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.USBInterface
             USBInterface.WriteBytesToDevice(Encoding.ASCII.GetBytes(szCommand), (U32)byteCommand.Length);
             Common.Utilities.Utilities.ReceiveReply(ref szResult, 2);
 
-            if (!MessageInterpretter.IsResponseOfType(szResult, ResponseType.ERROR, overallFirmwareVersion))
+            if (!MessageInterpretter.IsResponseOfType(szResult, ResponseType.Error, overallFirmwareVersion))
                 return float.Parse(szResult);
 
             return 0;
