@@ -32,8 +32,8 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// <summary>
         /// Reads the appropriate number of survey measurement log record lines.
         /// </summary>
-        private static IEnumerable<string> ReadSurveyMeasurementLogLines(this Func<string,uint,CommandAsciiResponse> commandSender,Func<string,CommandAsciiResponse> setLogPointerCommandSender,uint numberOfSurveyMeasurementLogsToRead,char lineSeparationCharacter,Action<Progress> progressReporter,Version overallFirmwareVersion,uint? readBatchSize=null) =>
-            commandSender.ReadLogRecordLines(CommandType.ReadSurveyMesasurementLogsBackwards,ReadDirection.Backwards,numberOfSurveyMeasurementLogsToRead,1,lineSeparationCharacter,progressReporter,overallFirmwareVersion,readBatchSize,pointerIndex=>SetSurveyMeasurementLogPointer(setLogPointerCommandSender,pointerIndex,overallFirmwareVersion));
+        private static IEnumerable<string> ReadSurveyMeasurementLogLines(this Func<string,uint,CommandAsciiResponse> commandSender,Func<string,CommandAsciiResponse> setLogPointerCommandSender,Unsigned32BitIntegerRange surveyMeasurementLogIndexRange,char lineSeparationCharacter,Action<Progress> progressReporter,Version overallFirmwareVersion,uint? readBatchSize=null) =>
+            commandSender.ReadLogRecordLines(CommandType.ReadSurveyMesasurementLogsBackwards,ReadDirection.Backwards,surveyMeasurementLogIndexRange.End+1-surveyMeasurementLogIndexRange.Start,(int)surveyMeasurementLogIndexRange.Start+1,lineSeparationCharacter,progressReporter,overallFirmwareVersion,readBatchSize,pointerIndex=>SetSurveyMeasurementLogPointer(setLogPointerCommandSender,pointerIndex,overallFirmwareVersion));
 
         /// <summary>
         /// Reads survey measurement log records at the appropriate pointer index
@@ -46,7 +46,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// times.  This list reflects that potential fact.
         /// </returns>
         public static IEnumerable<LocatorSurveyMeasurementLogData> ReadSurveyMeasurementLogs(this Func<string,uint,CommandAsciiResponse> commandSender,Func<string,CommandAsciiResponse> setLogPointerCommandSender,Unsigned32BitIntegerRange expectedIndexRange,int maximumNumberOfLogRetrievalReattempts,char fieldSeparationCharacter,char lineSeparationCharacter,Version overallFirmwareVersion,int expectedFieldCount,Action<Progress>? progressReporter=null,uint? readBatchSize=null) =>
-            ConvertSurveyMeasurementLogLinesIntoSurveyMeasurementLogs(commandSender,setLogPointerCommandSender,commandSender.ReadSurveyMeasurementLogLines(setLogPointerCommandSender,expectedIndexRange.End+1-expectedIndexRange.Start,lineSeparationCharacter,progressReporter,overallFirmwareVersion,readBatchSize),MessageInterpretter.CreateCommandResponseFieldsCaptureRegex(fieldSeparationCharacter,lineSeparationCharacter),expectedIndexRange,maximumNumberOfLogRetrievalReattempts,overallFirmwareVersion,fieldSeparationCharacter,lineSeparationCharacter,expectedFieldCount,readBatchSize);
+            ConvertSurveyMeasurementLogLinesIntoSurveyMeasurementLogs(commandSender,setLogPointerCommandSender,commandSender.ReadSurveyMeasurementLogLines(setLogPointerCommandSender,expectedIndexRange,lineSeparationCharacter,progressReporter,overallFirmwareVersion,readBatchSize),MessageInterpretter.CreateCommandResponseFieldsCaptureRegex(fieldSeparationCharacter,lineSeparationCharacter),expectedIndexRange,maximumNumberOfLogRetrievalReattempts,overallFirmwareVersion,fieldSeparationCharacter,lineSeparationCharacter,expectedFieldCount,readBatchSize);
 
         /// <summary>
         /// Only lines matching the field regex are decoded, and of those only ones with exactly

@@ -212,7 +212,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// count equals the expected total. With no groups expected, the base is 0 and the sequence
         /// is not read.
         /// </summary>
-        private static Unsigned32BitIntegerRange FindFirstMissingLogGroupIdRange(IEnumerable<uint> usageLogGroupIds, uint expectedNumberOfUsageLogGroups)
+        private static Unsigned32BitIntegerRange? FindFirstMissingLogGroupIdRange(IEnumerable<uint> usageLogGroupIds, uint expectedNumberOfUsageLogGroups)
         {
             uint baseLogGroupId = expectedNumberOfUsageLogGroups > 0 ? usageLogGroupIds.First() : 0;
             int numberOfIterativelyIncrementedIds = usageLogGroupIds.Where((usageLogGroupId, index) => usageLogGroupId == baseLogGroupId + index).Count();
@@ -352,7 +352,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// </summary>
         public static int SetUsageLogGroupPointer(Func<string, CommandAsciiResponse> commandSender, uint index, Version overallFirmwareVersion)
         {
-            return SetLogRecordPointer(commandSender, index, CommandType.UsageLogGroupPointer, Rentadex.Bellelor.Device.Communication.ResponseType.UsageLogGroupPointer, overallFirmwareVersion, $"Ensure that {nameof(ChangeDirectories)} has returned a {nameof(DirectoryInformation)} with a Start and End {"LogRecordIndexRange"} which contains this number.");
+            return commandSender.SetLogRecordPointer(index, CommandType.UsageLogGroupPointer, Rentadex.Bellelor.Device.Communication.ResponseType.UsageLogGroupPointer, overallFirmwareVersion, $"Ensure that {nameof(ChangeDirectories)} has returned a {nameof(DirectoryInformation)} with a Start and End {"LogRecordIndexRange"} which contains this number.");
         }
 
         public static IEnumerable<ParseableObject<UnparseableDirectoryInformation, DirectoryInformation>> ParseChangeDirectoriesResponseMessage(IEnumerable<string> responseMessages, Version overallFirmwareVersion)
