@@ -168,6 +168,19 @@ namespace MRXManager.Tests.Device
         }
 
         [Fact]
+        public void FindsNoLocatorWhenNoneIsPluggedIn()
+        {
+            using (var locator = new LocatorSession())
+            {
+                Environment.SetEnvironmentVariable("MRX_LOCATOR_PLUGGED", "0");
+
+                Assert.False(USBInterface.GetConnected());
+                var exception = Assert.Throws<UnexpectedResponseException>(() => locator.CommandSender.GetOverallFirmwareVersion());
+                Assert.Equal((uint)USBInterface.USB_NOT_CONNECTED, exception.CommandResponse.CommandResponseCodes.UsbInterfaceErrorCode);
+            }
+        }
+
+        [Fact]
         public void ReportsADeviceErrorReply()
         {
             using (var locator = new LocatorSession())
