@@ -67,7 +67,7 @@ namespace MRXManager.EcertDisclaimerForm
         private void SetLanguages(object sender, EventArgs e)
         {
             // Display name of the eCert value, spliced into the English fallback texts below.
-            String szTagName = EnumExtensions.GetEnumDisplayName(Ecert.eCert);
+            String szTagName = EnumExtensions.GetEnumDisplayName(Ecert.EcertTrademark);
 
             try
             {

@@ -225,7 +225,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
         {
             try
             {
-                string szDateFormat = MRXRegistry.Instance.GetDateFormat();
+                var szDateFormat = MRXRegistry.Instance.GetDateFormat();
 
 
                 StringBuilder html = new StringBuilder();

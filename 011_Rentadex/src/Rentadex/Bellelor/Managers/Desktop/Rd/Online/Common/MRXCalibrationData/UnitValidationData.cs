@@ -210,7 +210,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
                 szHtml.AppendLine("<body>");
                 szHtml.AppendLine("<div id=\"header\">");
                 string szCertificateText = string.Empty;
-                string ecert = EnumExtensions.GetEnumDisplayName(Ecert.ECert);
+                string ecert = EnumExtensions.GetEnumDisplayName(Ecert.EcertTrademark);
                 // Any serial number containing "MRX" anywhere takes the status that also requires
                 // EMS. The longer tokens all contain "MRX", so "XMRXSG01" and "MRX123" behave the
                 // same. Other serials are judged on the frequency results only. A null serial
@@ -230,7 +230,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
                 }
                 else
                 {
-                    // The failure title is prefixed with the display name of Ecert.ECert, for
+                    // The failure title is prefixed with the display name of Ecert.EcertTrademark, for
                     // example "<name> Failure Report". The passing title has no prefix.
                     szCertificateText = ecert + " " +
                                         LanguageData.LanguageData.Instance.GetTagFromName(
@@ -533,7 +533,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
                     "1. This certifies that the above product was tested and calibrated to to the company's specifications and that the purpose-built \r\nequipment performing these functions has been calibrated by instruments whose calibration is traceable to national standards.\r\n2. The calibration was performed using procedures that are subject to periodic review.\r\n3. The Company's Quality Management System  is in accordance with BS EN ISO 9001:2015 Cert Number FM12608.");
                 szHtml.AppendLine("</div>");
                 szHtml.AppendLine("<div id=\"Body\">");
-                // The default text embeds the runtime display name of Ecert.ECert, so the English
+                // The default text embeds the runtime display name of Ecert.EcertTrademark, so the English
                 // heading follows that name without a change here.
                 string eCertCalTraceabilityText =
                     LanguageData.LanguageData.Instance.GetTagFromName(
