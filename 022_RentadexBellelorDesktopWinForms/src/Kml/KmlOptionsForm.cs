@@ -495,9 +495,9 @@ namespace Rentadex.Bellelor.Desktop.WinForms.Kml
                             (
                                 (Image)Resources.ResourceManager.GetObject(resourceName),
 
-                                Convert.ToInt32(Math.Ceiling(iconSize.Width * scale)),
+                                Convert.ToInt32(System.Math.Ceiling(iconSize.Width * scale)),
 
-                                Convert.ToInt32(Math.Ceiling(iconSize.Height * scale))
+                                Convert.ToInt32(System.Math.Ceiling(iconSize.Height * scale))
                             )
                 )
             );
