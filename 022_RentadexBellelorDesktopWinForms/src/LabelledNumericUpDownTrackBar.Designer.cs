@@ -54,7 +54,6 @@ namespace Rentadex.Bellelor.Desktop.WinForms
             this.mNumericUpDown.Name = "mNumericUpDown";
             this.mNumericUpDown.Size = new System.Drawing.Size(60, 20);
             this.mNumericUpDown.TabIndex = 1;
-            this.mNumericUpDown.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.mNumericUpDown.ValueChanged += new System.EventHandler(this.MNumericUpDown_ValueChanged);
             // 
             // mSymbolLabel
