@@ -44,8 +44,11 @@ namespace Rentadex.Bellelor.Desktop.WinForms
         #region Public Properties
 
         /// <summary>
-        /// A value outside <see cref="Minimum"/>..<see cref="Maximum"/> throws
-        /// <see cref="ArgumentOutOfRangeException"/>, as it does on a <see cref="TrackBar"/>.
+        /// A value outside <see cref="Minimum"/>..<see cref="Maximum"/> is moved to the nearer
+        /// limit. Designer code adds the "Value" binding before it sets the range, and a binding
+        /// that pushes its value at once (as under Mono) would otherwise fail on a saved value
+        /// above the default maximum of 100; the designer sets the value again once the range is
+        /// in place.
         /// </summary>
         [Bindable(true)]
         public int Value
@@ -57,12 +60,7 @@ namespace Rentadex.Bellelor.Desktop.WinForms
 
             set
             {
-                if (value < this.Minimum || value > this.Maximum)
-                {
-                    throw new ArgumentOutOfRangeException(nameof(this.Value), value, $"{nameof(this.Value)} must lie between {this.Minimum} and {this.Maximum}.");
-                }
-
-                this.SetValue(value);
+                this.SetValue(System.Math.Min(System.Math.Max(value, this.Minimum), this.Maximum));
             }
         }
 
