@@ -64,6 +64,14 @@ namespace Rentadex.Bellelor.Desktop.WinForms.Kml {
         }
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool altitudeSpecified {
+            get {
+                return this.altitudeField.HasValue;
+            }
+        }
+        
+        /// <remarks/>
         public decimal heading {
             get {
                 return this.headingField;
