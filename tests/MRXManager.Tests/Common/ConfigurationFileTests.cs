@@ -3,7 +3,7 @@ using System.Linq;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXConfigData;
 using Xunit;
-using MRXData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData;
+using CommonMRXData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData;
 
 namespace MRXManager.Tests.Common
 {
@@ -30,9 +30,9 @@ namespace MRXManager.Tests.Common
             Directory.CreateDirectory(Path.GetDirectoryName(configurationFilePath));
             configData.Write();
 
-            Assert.True(MRXData.Instance.ReadConfigFile());
+            Assert.True(CommonMRXData.Instance.ReadConfigFile());
 
-            var readConfigData = MRXData.Instance.ConfigData;
+            var readConfigData = CommonMRXData.Instance.ConfigData;
             var config = readConfigData.ConfigData.Single();
             Assert.Equal(new object[] { 7, 82, "RD8200", "1,2", "RD8200G", true, false, true, 1, 3 },
                 new object[] { config.ID, config.Code, config.Product, config.ModeID, config.RDMDisplay, config.Bluetooth, config.Iloc, config.PowerDepth, config.GPS, config.AntennaSingleMenu });
