@@ -10,6 +10,7 @@ web_port="${1:-8087}"
 smtp_port="${2:-2525}"
 data="${3:-${XDG_DATA_HOME:-$HOME/.local/share}/MRXManager-stand-ins}"
 mkdir -p "$data/web" "$data/mail"
+"$here/WindowsRegistry/seed-defaults.sh"
 
 answers() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 

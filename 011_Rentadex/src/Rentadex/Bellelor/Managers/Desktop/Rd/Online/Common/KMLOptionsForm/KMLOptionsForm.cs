@@ -1,6 +1,5 @@
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Miscellaneous;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 using System;
 using System.Drawing;
