@@ -4,11 +4,12 @@ using System.Windows.Forms;
 using MRXManager.SystemMessageData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Language;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 
 namespace MRXManager.ExtendedWarrantyInformationForm
 {
+    using SystemMessageData = MRXManager.SystemMessageData.SystemMessageData;
+
     /// <summary>
     /// Extended Warranty Information Form.
     /// </summary>

@@ -111,7 +111,7 @@ namespace MRXManager.MRXThread
                 extendedWarrantyListTable.TableName = "T_EXTENDED_WARRANTY";
                 WebServiceInterface.Instance.GetAllExtendedWarrantyRecords(ref extendedWarrantyListTable, ref reason);
 
-                string dateFormat = MRXRegistry.Instance.GetDateFormat();
+                DateFormat dateFormat = MRXRegistry.Instance.GetDateFormat();
 
                 foreach (DataRow row in extendedWarrantyListTable.Rows)
                 {

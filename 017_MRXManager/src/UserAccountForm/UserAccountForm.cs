@@ -300,6 +300,9 @@ namespace MRXManager.UserAccountForm
                 messageToRecordsTable.Clear();
                 // For example, 2 unread and 5 read give "  (2/7)".
                 string messageCount = string.Format("  ({0}/{1})", unreadCount, unreadCount + readCount);
+                // The counts follow the name of the main window's message menu.
+                if (this.MailMessageToolStripMenuItem != null)
+                    this.MailMessageToolStripMenuItem.Text = LanguageData.Instance.GetTagFromName("MRXManager.UserAccountForm.MailMessageToolStripMenuItem.Text", "&Messages") + messageCount;
 
                 this.mSystemMessageTimer.Start();
             }
@@ -518,7 +521,7 @@ namespace MRXManager.UserAccountForm
         {
         }
 
-        private void mMailMessageToolStripMenuItem_Click(object sender, EventArgs e)
+        internal void mMailMessageToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -529,7 +532,7 @@ namespace MRXManager.UserAccountForm
             catch (Exception ex) { ExceptionLog.Instance.Write("UserAccountForm.mMailMessageToolStripMenuItem_Click", ex); }
         }
 
-        private void mServiceRequestMessageToolStripMenuItem_Click(object sender, EventArgs e)
+        internal void mServiceRequestMessageToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -541,7 +544,7 @@ namespace MRXManager.UserAccountForm
             catch (Exception ex) { ExceptionLog.Instance.Write("UserAccountForm.mServiceRequestMessageToolStripMenuItem_Click", ex); }
         }
 
-        private void mCustomerSupportMessageToolStripMenuItem_Click(object sender, EventArgs e)
+        internal void mCustomerSupportMessageToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -648,7 +651,7 @@ namespace MRXManager.UserAccountForm
             catch (Exception ex) { ExceptionLog.Instance.Write("UserAccountForm.mPrintDocument_PrintPage", ex); }
         }
 
-        private void mMessageRecoverToolStripButton_Click(object sender, EventArgs e)
+        internal void mMessageRecoverToolStripButton_Click(object sender, EventArgs e)
         {
             try
             {
