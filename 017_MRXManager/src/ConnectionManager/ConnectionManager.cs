@@ -86,6 +86,33 @@ namespace MRXManager.ConnectionManager
             Unknown = 4
         }
 
+        /// <summary>
+        /// "Connected" for any of the statuses above: their connected values (Connected, Online)
+        /// are all 0, and a constant 0 compares with every enum.
+        /// </summary>
+        public static class ConnectionType
+        {
+            public const int Yes = 0;
+        }
+
+        /// <summary>
+        /// The USBConnectionStatus values under the spelling some screens use.
+        /// </summary>
+        public static class UsbConnectionStatus
+        {
+            public const USBConnectionStatus Connected = USBConnectionStatus.Connected;
+            public const USBConnectionStatus Disconnected = USBConnectionStatus.Disconnected;
+        }
+
+        /// <summary>
+        /// The WebServiceConnectionStatus values as connected or not.
+        /// </summary>
+        public static class MyWebServiceConnectionStatusType
+        {
+            public const WebServiceConnectionStatus Connected = WebServiceConnectionStatus.Online;
+            public const WebServiceConnectionStatus Disconnected = WebServiceConnectionStatus.Offline;
+        }
+
         public WebServiceConnectionStatus MyWebServiceConnectionStatus
         {
             get

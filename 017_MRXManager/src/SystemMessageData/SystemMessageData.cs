@@ -9,7 +9,9 @@ namespace MRXManager.SystemMessageData
         {
             Information,
             Warning,
-            Error
+            Error,
+            Success,
+            Working
         }
 
         public static SystemMessageData Instance { get; } = new SystemMessageData();
@@ -30,6 +32,8 @@ namespace MRXManager.SystemMessageData
             switch (message)
             {
                 case Message.Information:
+                case Message.Success:
+                case Message.Working:
                     fontColor = messagePadInformationColors.MessagePadInformationColour;
                     break;
                 case Message.Warning:

@@ -1,0 +1,35 @@
+namespace MRXManager.MRXData
+{
+    /// <summary>
+    /// The outcome of the last firmware write (FirmwareWriteThread), read by the firmware tab.
+    /// </summary>
+    public class SoftwareData
+    {
+        #region Properties
+
+        /// <summary>
+        /// The one instance the firmware tab and its write thread share.
+        /// </summary>
+        public static SoftwareData Instance { get; } = new SoftwareData();
+
+        /// <summary>
+        /// False when the last write stopped before updating the locator.
+        /// </summary>
+        public bool Status { get; set; }
+
+        /// <summary>
+        /// What the last write did, as sent to the web service's activity log.
+        /// </summary>
+        public string Log { get; set; } = string.Empty;
+
+        #endregion
+
+        #region Constructor
+
+        private SoftwareData()
+        {
+        }
+
+        #endregion
+    }
+}
