@@ -1130,6 +1130,64 @@ public class MRXData
     }
 
     /// <summary>
+    /// Loads the configuration tables (version, menus, configurations, markers) from the web
+    /// service into ConfigData and, when every table was read, writes them to the configuration
+    /// file. Returns true only then; ConfigData is cleared first, so after a failure it holds only
+    /// the tables read until then.
+    /// </summary>
+    public bool ReadConfigDatabase()
+    {
+        try
+        {
+            mConfigData.Clear();
+
+            if (ReadProductVersion() == -1)
+                return false;
+
+            // Every table is read even after one fails, so each failure is logged.
+            int[] tableResults =
+            {
+                ReadMenuDBTable(),
+                ReadMenuOptionDBTable(),
+                ReadMenuPageDBTable(),
+                ReadMenuWidgetDBTable(),
+                ReadConfigDBTable(),
+                ReadConfigModeDBTable(),
+                ReadConfigModeLinkDBTable(),
+                ReadConfigMarkerLinkDBTable(),
+                ReadConfigFeatureLinkDBTable(),
+                ReadConfigAlphanumericDBTable(),
+                ReadConfigAntennaModeDBTable(),
+                ReadConfigCalibrationFrequencyIndexDBTable(),
+                ReadConfigDepthSwitchDBTable(),
+                ReadConfigDSPFunctionDBTable(),
+                ReadConfigFIRBandwidthDBTable(),
+                ReadConfigGradientMethodDBTable(),
+                ReadConfigPassiveFunctionDBTable(),
+                ReadConfigPowerSwitchDBTable(),
+                ReadConfigSignalPathDBTable(),
+                ReadConfigSignalUnitsDBTable(),
+                ReadConfigSoundDBTable(),
+                ReadConfigTransformDBTable(),
+                ReadConfigWaveformDBTable(),
+                ReadMarkerDBTable(),
+                ReadMarkerModeDBTable()
+            };
+
+            if (Array.Exists(tableResults, tableResult => tableResult != 1))
+                return false;
+
+            mConfigData.Write();
+            return true;
+        }
+        catch (Exception ex)
+        {
+            ExceptionLog.ExceptionLog.Instance.Write("MRXData.ReadConfigDatabase", ex);
+        }
+        return false;
+    }
+
+    /// <summary>
     /// Loads configuration data from the local configuration file. Returns true only when the file
     /// exists and Read reports success. Exceptions are logged and turn into false.
     /// </summary>
