@@ -410,5 +410,23 @@ namespace MRXManager.Properties {
                 return ((global::System.Collections.Specialized.StringCollection)(this["CFISupportedProducts"]));
             }
         }
+
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("BELLELOR")]
+        public string LogFileNameCipherKey {
+            get {
+                return ((string)(this["LogFileNameCipherKey"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789")]
+        public string LogFileNameCipherableCharacters {
+            get {
+                return ((string)(this["LogFileNameCipherableCharacters"]));
+            }
+        }
     }
 }
