@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using MRXManager.FirmwareUpdates.models;
-using MRXManager.Manager;
 using log4net;
 using System.Reflection;
 using System.Text;

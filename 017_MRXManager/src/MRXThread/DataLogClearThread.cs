@@ -1,6 +1,5 @@
 using MRXManager.ConnectionManager;
 using MRXManager.MRXData;
-using MRXManager.MRXMessage.Commands;
 using MRXManager.Properties;
 using Rentadex.Bellelor.Device.Communication;
 using Rentadex.Bellelor.Device.Communication.LogRetrieval;

@@ -4,8 +4,6 @@ namespace MRXManager.SetupForm {
     using MRXManager.Event;
     using MRXManager.MRXData;
     using MRXManager.Properties;
-    using MRXManager.ScriptForm;
-    using Rentadex.Bellelor.Device.Common;
     using Rentadex.Bellelor.Device.Communication.Firmware;
     using Rentadex.Bellelor.EventArguments;
     using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
