@@ -14,6 +14,7 @@ using Rentadex.Bellelor.Device.Communication.Firmware;
 using Rentadex.Bellelor.Device.Communication.LogRetrieval;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.USBInterface;

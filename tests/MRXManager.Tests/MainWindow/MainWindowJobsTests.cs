@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MRXManager.ConnectionManager;
+using MRXManager.MRXData;
+using MRXManager.MRXMessage;
+using MRXManager.MRXThread;
+using MRXManager.Tests.Device;
+using Rentadex.Bellelor.Data.Security.Ciphering;
+using Rentadex.Bellelor.Device.Communication;
+using Rentadex.Bellelor.Device.Communication.Firmware;
+using Rentadex.Bellelor.Device.Communication.LogRetrieval;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
+using Xunit;
+using DeviceCustomFrequency = Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.PropertyGroups.CustomFrequency;
+using LocateMode = Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties.LocateMode;
+
+namespace MRXManager.Tests.MainWindow
+{
+    /// <summary>
+    /// The main window's device jobs, each run through MRXManager's own classes against the locator stand-in
+    /// (stubs/DelphiUsbInterfaceDll), with what was written read back from the stand-in's state file.
+    /// </summary>
+    [Collection("Locator")]
+    public class MainWindowJobsTests
+    {
+        private static readonly MRXManager.ConnectionManager.ConnectionManager connectionManager = MRXManager.ConnectionManager.ConnectionManager.Instance;
+
+        /// <summary>
+        /// Plugs the stand-in in and identifies it as the USB connection thread does.
+        /// </summary>
+        private static DirectoryInformation[] Identify()
+        {
+            connectionManager.Clear();
+            connectionManager.MyUSBConnectionStatus = MRXManager.ConnectionManager.ConnectionManager.USBConnectionStatus.Connected;
+            var directories = IdentifyThread.Run(1, 3, 0, null, ClientSoftware.MRXManager, new Version(1, 0), Properties.Settings.Default.SupportedProducts.Cast<string>().ToArray(), new ManualResetEvent(false), new ManualResetEvent(false), connectionManager).ToArray();
+            return directories.Where(directory => directory.WasObjectParsedSuccessfully).Select(directory => directory.ParsedObject).ToArray();
+        }
+
+        private static Version ConnectedVersion => VersionCommands.ParseOverallFirmwareVersion(connectionManager.MRXFirmwareVersion.OverallVersion);
+
+        /// <summary>
+        /// The stand-in's state file: its key=value lines, several for a repeated key.
+        /// </summary>
+        private static ILookup<string, string> ReadState(LocatorSession locator)
+        {
+            return File.ReadAllLines(locator.StateFile)
+                .Where(line => !line.StartsWith("#") && line.Contains('='))
+                .ToLookup(line => line.Substring(0, line.IndexOf('=')), line => line.Substring(line.IndexOf('=') + 1));
+        }
+
+        [Fact]
+        public void Identify_FillsTheConnectionManagerFromTheLocator()
+        {
+            using (new LocatorSession())
+            {
+                var directories = Identify();
+
+                Assert.Equal(MRXManager.ConnectionManager.ConnectionManager.LocatorConnectionStatus.Identified, connectionManager.MyLocatorConnectionStatus);
+                Assert.Equal(3002004u, connectionManager.MRXFirmwareVersion.OverallVersion);
+                Assert.Equal("RD8200", connectionManager.MRXFirmwareVersion.Product);
+                Assert.EndsWith("120034", connectionManager.UnitHeader.IntegratedFinancialSystemsSerialNumber);
+                Assert.Equal(82, connectionManager.UnitHeader.Model);
+                Assert.Equal("MRXSG", connectionManager.UnitHeader.Option);
+                Assert.Equal(connectionManager.EcertData.CalibrationValidToDate, connectionManager.EcertData.CalSafeDate);
+                Assert.True(connectionManager.EcertData.DispatchDate > 0);
+                Assert.Equal(new[] { 33000u, 65000u, 83000u, 131000u, 200000u }, connectionManager.LocatorSettingData.CustomFrequencies.Select(customFrequency => customFrequency.frequency));
+                Assert.Equal(5u, connectionManager.NumberOfSurveyMeasurementLogsOnLocator);
+                Assert.NotEmpty(directories);
+            }
+        }
+
+        [Fact]
+        public void WriteSettings_WritesTheCustomFrequenciesToTheLocator()
+        {
+            using (var locator = new LocatorSession())
+            {
+                Identify();
+                var customFrequencies = new[]
+                {
+                    new DeviceCustomFrequency(12000, true, LocateMode.Line, true),
+                    new DeviceCustomFrequency(8000, true, LocateMode.Sonde),
+                    new DeviceCustomFrequency(83000, false, LocateMode.Line),
+                    new DeviceCustomFrequency(131000, false, LocateMode.Line),
+                    new DeviceCustomFrequency(200000, false, LocateMode.Line)
+                };
+                Exception result = new Exception("not called back");
+
+                WriteSettingsThread.Run(new WriteSettingsThread.Parameter(customFrequencies, ConnectedVersion, exception => result = exception));
+
+                Assert.Null(result);
+                Assert.Equal(new[] { "1,12000,2", "1,8000,1", "0,83000,0", "0,131000,0", "0,200000,0" }, ReadState(locator)["customfreq"]);
+            }
+        }
+
+        [Fact]
+        public void SetupWrite_WritesTheCalSafeDateToTheLocator()
+        {
+            using (var locator = new LocatorSession())
+            using (var setupForm = new MRXManager.SetupForm.SetupForm())
+            {
+                Identify();
+                var ecertData = connectionManager.EcertData;
+                uint newCalSafeDate = ecertData.DispatchDate + 100u * 86400u;
+                ecertData.CalSafeDate = newCalSafeDate;
+                ecertData.CalSafeEnabled = 0;
+                // The thread reports to the tab through Invoke, which needs the tab's window.
+                IntPtr handle = setupForm.Handle;
+
+                new SetupWriteThread(new ManualResetEvent(false), new ManualResetEvent(false), setupForm).Run(ConnectedVersion);
+
+                Assert.True(SetupData.Instance.Status);
+                string[] ecert = ReadState(locator)["ecert"].Single().Split(',');
+                Assert.Equal(newCalSafeDate.ToString(), ecert[1]);
+                Assert.Equal("0", ecert[7]);
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdate_InstallsThePackagesVersionOnTheLocator()
+        {
+            using (var locator = new LocatorSession())
+            {
+                Identify();
+                string firmwareFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Firmware", "RD8200");
+
+                MRXManager.FirmwareUpdates.FUpdate.Update(firmwareFolder, ConnectedVersion, new ManualResetEvent(true));
+
+                Assert.Equal("3003000", ReadState(locator)["version"].Single());
+            }
+        }
+
+        [Fact]
+        public void UsageLogs_AreTransferredToDailyJsonFilesAndThenClearedOnTheLocator()
+        {
+            using (var locator = new LocatorSession())
+            {
+                MRXRegistry.Instance.Create();
+                var directories = Identify();
+                var cipherer = new VigenereCipherer(Properties.Settings.Default.LogFileNameCipherKey, Properties.Settings.Default.LogFileNameCipherableCharacters);
+                string logFolder = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.SerializedLogRecords), Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.UsageLogGroupFolderName);
+                string declassifiedIdentifier = connectionManager.UnitHeader.DeclassifiedIdentifier;
+                Func<string[]> filesOfLocator = () => Directory.Exists(logFolder) ? Directory.GetFiles(logFolder).Where(file => cipherer.Decipher(Path.GetFileNameWithoutExtension(file)).StartsWith(declassifiedIdentifier + " (")).ToArray() : new string[0];
+                foreach (string file in filesOfLocator())
+                {
+                    File.Delete(file);
+                }
+                Exception transferResult = new Exception("not called back");
+
+                UsageLogTransferThread.Run(new UsageLogTransferThread.Parameter(directories, null, exception => transferResult = exception, ReadDirection.Forwards, ConnectedVersion, cipherer, 1));
+
+                Assert.Null(transferResult);
+                Assert.NotEmpty(filesOfLocator());
+                Assert.NotEmpty(ReadState(locator)["usage"]);
+
+                bool? cleared = null;
+                DataLogClearThread.Run(new DataLogClearThread.Parameter(wasCleared => cleared = wasCleared, ConnectedVersion));
+
+                Assert.True(cleared);
+                Assert.Empty(ReadState(locator)["usage"]);
+            }
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System.Reflection;
+using System.Windows.Forms;
+using MRXManager.MRXMessage;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Xunit;
+
+namespace MRXManager.Tests.MainWindow
+{
+    /// <summary>
+    /// The rules the device jobs rest on: firmware is written only when the PC holds a newer version than
+    /// the locator, and settings only to a locator of the model the menu tab shows.
+    /// </summary>
+    [Collection("Locator")]
+    public class MainWindowRuleTests
+    {
+        private static T GetField<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        [Theory]
+        [InlineData(3003000u, 3002004u, true)]   // 3.3.0 on the PC, 3.2.4 on the locator
+        [InlineData(3010000u, 3009005u, true)]   // 3.10.0 is newer than 3.9.5, though its number reads smaller digit by digit
+        [InlineData(3002004u, 3002004u, false)]  // the same version
+        [InlineData(3002004u, 3003000u, false)]  // the locator is newer
+        [InlineData(0u, 3002004u, false)]        // no firmware package for the locator's product
+        public void FirmwareWrite_IsEnabledOnlyWhenThePCVersionIsNewer(uint pcVersion, uint locatorVersion, bool isEnabled)
+        {
+            var connectionManager = MRXManager.ConnectionManager.ConnectionManager.Instance;
+            using (var softwareForm = new MRXManager.SoftwareForm.SoftwareForm(string.Empty, new System.Threading.ManualResetEvent(true)))
+            {
+                connectionManager.PCFirmwareVersion.OverallVersion = pcVersion;
+
+                softwareForm.ConnectedDeviceFirmwareVersion = new FirmwareVersion { OverallVersion = locatorVersion };
+
+                Assert.Equal(isEnabled, GetField<ToolStripButton>(softwareForm, "mWriteSoftwareToolStripButton").Enabled);
+
+                softwareForm.ConnectedDeviceFirmwareVersion = null;
+
+                Assert.False(GetField<ToolStripButton>(softwareForm, "mWriteSoftwareToolStripButton").Enabled);
+            }
+        }
+
+        [Fact]
+        public void MenuWrite_IsEnabledOnlyWhileTheConnectedModelIsSelected()
+        {
+            var connectionManager = MRXManager.ConnectionManager.ConnectionManager.Instance;
+            using (var menuForm = new MRXManager.MenuForm.MenuForm(connectionManager))
+            {
+                var deviceModelComboBox = GetField<ToolStripComboBox>(menuForm, "deviceModelComboBox");
+                var writeSettingsToolStripButton = GetField<ToolStripButton>(menuForm, "writeSettingsToolStripButton");
+                deviceModelComboBox.Items.AddRange(new object[] { "RD8200", "MRX SG", "RD7200" });
+                var unitHeader = new UnitHeader { IntegratedFinancialSystemsSerialNumber = "10/82MRXSG-120034" };
+
+                // Plugging in an RD8200 MRX SG selects its model, so Write is enabled.
+                menuForm.CurrentDeviceUnitHeader = unitHeader;
+                Assert.Equal("MRX SG", deviceModelComboBox.SelectedItem);
+                Assert.True(writeSettingsToolStripButton.Enabled);
+
+                // Another model chosen: its settings must not reach this locator.
+                deviceModelComboBox.SelectedItem = "RD7200";
+                Assert.False(writeSettingsToolStripButton.Enabled);
+
+                deviceModelComboBox.SelectedItem = "MRX SG";
+                Assert.True(writeSettingsToolStripButton.Enabled);
+
+                // Unplugged: nothing to write to.
+                menuForm.CurrentDeviceUnitHeader = null;
+                Assert.False(writeSettingsToolStripButton.Enabled);
+            }
+        }
+    }
+}
