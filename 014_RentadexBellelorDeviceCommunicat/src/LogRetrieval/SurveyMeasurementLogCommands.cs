@@ -32,8 +32,8 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// <summary>
         /// Reads the appropriate number of survey measurement log record lines.
         /// </summary>
-        private static IEnumerable<string> ReadSurveyMeasurementLogLines(this Func<string,uint,CommandAsciiResponse> commandSender,Func<string,CommandAsciiResponse> setLogPointerCommandSender,uint numberOfSurveyMeasurementLogsToRead,char lineSeparationCharacter,Action<Progress> progressReporter,Version overallFirmwareVersion,uint? readBatchSize=null) =>
-            commandSender.ReadLogRecordLines(CommandType.ReadSurveyMesasurementLogsBackwards,ReadDirection.Backwards,numberOfSurveyMeasurementLogsToRead,1,lineSeparationCharacter,progressReporter,overallFirmwareVersion,readBatchSize,pointerIndex=>SetSurveyMeasurementLogPointer(setLogPointerCommandSender,pointerIndex,overallFirmwareVersion));
+        private static IEnumerable<string> ReadSurveyMeasurementLogLines(this Func<string,uint,CommandAsciiResponse> commandSender,Func<string,CommandAsciiResponse> setLogPointerCommandSender,Unsigned32BitIntegerRange surveyMeasurementLogIndexRange,char lineSeparationCharacter,Action<Progress> progressReporter,Version overallFirmwareVersion,uint? readBatchSize=null) =>
+            commandSender.ReadLogRecordLines(CommandType.ReadSurveyMesasurementLogsBackwards,ReadDirection.Backwards,surveyMeasurementLogIndexRange.End+1-surveyMeasurementLogIndexRange.Start,(int)surveyMeasurementLogIndexRange.Start+1,lineSeparationCharacter,progressReporter,overallFirmwareVersion,readBatchSize,pointerIndex=>SetSurveyMeasurementLogPointer(setLogPointerCommandSender,pointerIndex,overallFirmwareVersion));
 
         /// <summary>
         /// Reads survey measurement log records at the appropriate pointer index
@@ -46,7 +46,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// times.  This list reflects that potential fact.
         /// </returns>
         public static IEnumerable<LocatorSurveyMeasurementLogData> ReadSurveyMeasurementLogs(this Func<string,uint,CommandAsciiResponse> commandSender,Func<string,CommandAsciiResponse> setLogPointerCommandSender,Unsigned32BitIntegerRange expectedIndexRange,int maximumNumberOfLogRetrievalReattempts,char fieldSeparationCharacter,char lineSeparationCharacter,Version overallFirmwareVersion,int expectedFieldCount,Action<Progress>? progressReporter=null,uint? readBatchSize=null) =>
-            ConvertSurveyMeasurementLogLinesIntoSurveyMeasurementLogs(commandSender,setLogPointerCommandSender,commandSender.ReadSurveyMeasurementLogLines(setLogPointerCommandSender,expectedIndexRange.End+1-expectedIndexRange.Start,lineSeparationCharacter,progressReporter,overallFirmwareVersion,readBatchSize),MessageInterpretter.CreateCommandResponseFieldsCaptureRegex(fieldSeparationCharacter,lineSeparationCharacter),expectedIndexRange,maximumNumberOfLogRetrievalReattempts,overallFirmwareVersion,fieldSeparationCharacter,lineSeparationCharacter,expectedFieldCount,readBatchSize);
+            ConvertSurveyMeasurementLogLinesIntoSurveyMeasurementLogs(commandSender,setLogPointerCommandSender,commandSender.ReadSurveyMeasurementLogLines(setLogPointerCommandSender,expectedIndexRange,lineSeparationCharacter,progressReporter,overallFirmwareVersion,readBatchSize),MessageInterpretter.CreateCommandResponseFieldsCaptureRegex(fieldSeparationCharacter,lineSeparationCharacter),expectedIndexRange,maximumNumberOfLogRetrievalReattempts,overallFirmwareVersion,fieldSeparationCharacter,lineSeparationCharacter,expectedFieldCount,readBatchSize);
 
         /// <summary>
         /// Only lines matching the field regex are decoded, and of those only ones with exactly
@@ -83,7 +83,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 float signalLevel=unparsedFieldValues.ParseFloat(2);
                 // Field 3 holds four ASCII characters in one integer. The bytes are reversed so
                 // the most significant byte comes first, e.g. 0x41424344 gives "ABCD".
-                string additionalDetailsValue=MessageInterpretter.ParseDisplayText(Encoding.ASCII.GetString(BitConverter.GetBytes(unparsedFieldValues.ParseUint(3,false)).Reverse().ToArray()));
+                string additionalDetailsValue=MessageInterpretter.ParseDisplayText(Encoding.ASCII.GetString(BitConverter.GetBytes(unparsedFieldValues.ParseUint(3,false)).AsEnumerable().Reverse().ToArray()));
                 uint communicationProtocolValue=indexStatus.GetBits(new Signed32BitIntegerRange(29,31));
                 // Nine bits (20-28), so depth ranges 0-511.
                 ushort depthValue=(ushort)indexStatus.GetBits(new Signed32BitIntegerRange(20,28));
@@ -113,7 +113,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 DateTime? autonomousGpsDateTime=autonomousGpsFixReceived ? (DateTime?)ParseAutonomousGpsDateTime(unparsedFieldValues.ParseUint(19,false),unparsedFieldValues.ParseFloat(20)) : null;
                 // Only for a satellite fix. Each unit of field 24 is 1000 ticks (100 µs), so 5
                 // gives 5000 ticks = 0.5 ms.
-                DateTime? satelliteGpsDateTime=gpsFix==GpsFix.Satellite ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000u) : null;
+                DateTime? satelliteGpsDateTime=gpsFix==GpsFix.Differential ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000u) : null;
                 uint? gpsRangeValue=autonomousGpsFixReceived ? (uint?)unparsedFieldValues.ParseUint(25,false) : null;
                 float? ggaSatelliteAltitudeValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(21) : null;
                 float? ggaGeoidHeightValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(22) : null;
