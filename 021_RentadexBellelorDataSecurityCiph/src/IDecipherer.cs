@@ -2,6 +2,6 @@ namespace Rentadex.Bellelor.Data.Security.Ciphering
 {
     public interface IDecipherer
     {
-        string Decipher(string @string);
+        string Decipher(string source);
     }
 }

@@ -2,6 +2,6 @@ namespace Rentadex.Bellelor.Data.Security.Ciphering
 {
     public interface IEncipherer
     {
-        string Encipher(string @string);
+        string Encipher(string source);
     }
 }

@@ -17,14 +17,14 @@ namespace Rentadex.Bellelor.Data.Security.Ciphering
             CipherableCharacters = new ReadOnlyCollection<char>((cipherableCharacters ?? Enumerable.Empty<char>()).ToList());
         }
 
-        public string Encipher(string @string)
+        public string Encipher(string source)
         {
-            return Shift(@string, 1);
+            return Shift(source, 1);
         }
 
-        public string Decipher(string @string)
+        public string Decipher(string source)
         {
-            return Shift(@string, -1);
+            return Shift(source, -1);
         }
 
         private string Shift(string @string, int direction)

@@ -1,4 +1,5 @@
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
+using MRXOptionData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXOptionData;
 
 namespace MRXManager.Event {
     /// <summary>

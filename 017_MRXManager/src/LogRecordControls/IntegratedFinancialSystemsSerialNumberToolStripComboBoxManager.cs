@@ -38,7 +38,7 @@ namespace MRXManager.LogRecordControls
                                                                                   .Select(Path.GetFileNameWithoutExtension)
                                                                                   .Select(fileNameWithoutExtension => fileNameDecipherer is null ? fileNameWithoutExtension : fileNameDecipherer.Decipher(source: fileNameWithoutExtension))
                                                                                   .Where(decipheredFileNameWithoutExtension => declassifiedIntegratedFinancialSystemsSerialNumberRegex.IsMatch(input: decipheredFileNameWithoutExtension))
-                                                                                  .Select(decipheredFileNameWithoutExtension => IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(declassifiedSerialNumber: decipheredFileNameWithoutExtension))
+                                                                                  .Select(decipheredFileNameWithoutExtension => IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(decipheredFileNameWithoutExtension))
                                                                                   .Where(classifiedIntegratedFinancialSystemsSerialNumber => !integratedFinancialSystemsSerialNumberItems.Contains(value: classifiedIntegratedFinancialSystemsSerialNumber))
                                                                                   .Distinct()
                                                                                   .ToArray());
@@ -75,7 +75,7 @@ namespace MRXManager.LogRecordControls
 
             if (declassifiedIntegratedFinancialSystemsSerialNumberRegex.IsMatch(input: decipheredFileNameWithoutExtension))
             {
-                string classifiedIntegratedFinancialSystemsSerialNumber = IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(declassifiedSerialNumber: decipheredFileNameWithoutExtension);
+                string classifiedIntegratedFinancialSystemsSerialNumber = IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(decipheredFileNameWithoutExtension);
 
                 ComboBox.ObjectCollection integratedFinancialSystemsSerialNumberItems = integratedFinancialSystemsSerialNumberToolStripComboBox.Items;
 
@@ -106,7 +106,7 @@ namespace MRXManager.LogRecordControls
 
             string fileExtension = Path.GetExtension(fileName);
 
-            string classifiedIntegratedFinancialSystemsSerialNumber = IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(declassifiedSerialNumber: decipheredFileNameWithoutExtension);
+            string classifiedIntegratedFinancialSystemsSerialNumber = IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(decipheredFileNameWithoutExtension);
 
             bool isCurrentDeviceIntegratedFinancialSystemsSerialNumber = string.Equals(a: classifiedIntegratedFinancialSystemsSerialNumber, b: currentDeviceIntegratedFinancialSystemsSerialNumber, comparisonType: StringComparison.OrdinalIgnoreCase);
 
@@ -195,7 +195,7 @@ namespace MRXManager.LogRecordControls
 
             string newDeciphredFileNameWithoutExtension = fileNameDecipherer is null ? newFileNameWithoutExtension : fileNameDecipherer.Decipher(source: newFileNameWithoutExtension);
 
-            string newExtensionlessClassifiedIntegratedFinancialSystemsSerialNumber = IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(declassifiedSerialNumber: newDeciphredFileNameWithoutExtension);
+            string newExtensionlessClassifiedIntegratedFinancialSystemsSerialNumber = IntegratedFinancialSystemsSerialNumberConverter.CreateClassifiedIntegratedFinancialSystemsSerialNumber(newDeciphredFileNameWithoutExtension);
             bool isDeviceIntegratedFinancialSystemsSerialNumber = declassifiedIntegratedFinancialSystemsSerialNumberRegex.IsMatch(newDeciphredFileNameWithoutExtension);
 
             // This is computed before any removal, because removing the old entry changes

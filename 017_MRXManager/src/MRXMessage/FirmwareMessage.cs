@@ -14,6 +14,8 @@ using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.USBInterface;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 
+using UsbInterfaceErrorInfo = Rentadex.Bellelor.Device.Communication.UsbErrorCodes;
+
 namespace MRXManager.MRXMessage
 {
     /// <summary>

@@ -101,7 +101,7 @@ namespace MRXManager.MenuForm
         }
         private void UpdateWriteButtonEnabledState(bool isDeviceConnected)
         {
-            this.UpdateWriteButtonEnabledState(isDeviceConnected, this.GetModelComboBoxTextForConnectedDevice(isDeviceConnected, this.CurrentDeviceUnitHeader?.Model, this.CurrentDeviceUnitHeader?.Option, this.CurrentDeviceUnitHeader?.Region ?? DeviceRegion.Unknown));
+            this.UpdateWriteButtonEnabledState(isDeviceConnected, this.GetModelComboBoxTextForConnectedDevice(isDeviceConnected, this.CurrentDeviceUnitHeader?.Model, this.CurrentDeviceUnitHeader?.Option, this.CurrentDeviceUnitHeader?.Region ?? DeviceRegion.Undefined));
         }
         private string GetModelComboBoxTextForConnectedDevice(bool isDeviceConnected, int? model, string option, DeviceRegion region)
         {
@@ -142,7 +142,7 @@ namespace MRXManager.MenuForm
                 constructedModelComboBoxText = new StringBuilder("RD").Append(model.HasValue ? (model.Value * 100).ToString() : String.Empty).Append(String.IsNullOrEmpty(option) ? String.Empty : " " + option).ToString();
             }
             var constructedModelComboBoxTextIncludingRegion = constructedModelComboBoxText;
-            if (!isIfsModel && region != DeviceRegion.Unknown)
+            if (!isIfsModel && region != DeviceRegion.Undefined)
             {
                 var regionCode = UnitHeader.GetRegionCodeFromRegion(region);
                 constructedModelComboBoxTextIncludingRegion = constructedModelComboBoxText + " " + regionCode;
@@ -155,7 +155,7 @@ namespace MRXManager.MenuForm
         {
             var unitHeader = e.CurrentValue;
             var isDeviceConnected = (unitHeader != null);
-            var expectedModelComboBoxTextForConnectedDevice = this.GetModelComboBoxTextForConnectedDevice(isDeviceConnected, unitHeader?.Model, unitHeader?.Option, unitHeader?.Region ?? DeviceRegion.Unknown);
+            var expectedModelComboBoxTextForConnectedDevice = this.GetModelComboBoxTextForConnectedDevice(isDeviceConnected, unitHeader?.Model, unitHeader?.Option, unitHeader?.Region ?? DeviceRegion.Undefined);
             var beforeMenuOptionsConfigurationUpdateSelectedIndex = this.deviceModelComboBox.SelectedIndex;
             if (isDeviceConnected)
             {
