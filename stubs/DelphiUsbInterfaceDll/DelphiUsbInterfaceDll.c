@@ -207,7 +207,7 @@ static void initial_state(void)
     memcpy(state.versions, versions, sizeof versions);
     snprintf(state.product, sizeof state.product, "RD8200");
     snprintf(state.product_type, sizeof state.product_type, "82MRXSG");
-    snprintf(state.serial, sizeof state.serial, "10/RD82MRXSG-120034");
+    snprintf(state.serial, sizeof state.serial, "10/82MRXSG-120034");
     state.region = 1;
     state.usb_pid = 10;
     state.battery_percent = 85;

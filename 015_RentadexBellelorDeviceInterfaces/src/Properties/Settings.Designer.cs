@@ -15,7 +15,7 @@ namespace Rentadex.Bellelor.Device.Interfaces.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("^(?<Classification>[A-Z0-9]+)/(?<Model>[A-Z]+)(?<Option>[A-Z0-9]*?)(-(?<Region>[A-Z]+))?-(?<SerialNumber>[0-9]+)$")]
+        [global::System.Configuration.DefaultSettingValueAttribute("^(?<Classification>[A-Z0-9]+)/(?<Model>[A-Z]*[0-9]+)(?<Option>[A-Z0-9]*?)(-(?<Region>[A-Z]+))?-(?<SerialNumber>[0-9]+)$")]
         public string IntegratedFinancialSystemsSerialNumberRegexString {
             get {
                 return ((string)(this["IntegratedFinancialSystemsSerialNumberRegexString"]));

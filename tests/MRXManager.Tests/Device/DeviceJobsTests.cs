@@ -35,7 +35,7 @@ namespace MRXManager.Tests.Device
                 Assert.Equal(new Version(3, 2, 4), overallFirmwareVersion);
                 Assert.Equal(new FirmwareModuleVersions(3002004, 3002001, 1204, 31045, 102034, 1305, 31002, 2024), firmwareModuleVersions);
                 Assert.Equal("82MRXSG", DeviceAttributeCommands.GetDeviceAttribute(locator.CommandSender, DeviceAttributes.ProductType, overallFirmwareVersion));
-                Assert.Equal("10/RD82MRXSG-US-120034", IdentificationCommands.GetIntegratedFinancialSystemsSerialNumber(locator.CommandSender, overallFirmwareVersion));
+                Assert.Equal("10/82MRXSG-US-120034", IdentificationCommands.GetIntegratedFinancialSystemsSerialNumber(locator.CommandSender, overallFirmwareVersion));
             }
         }
 
