@@ -147,8 +147,9 @@ namespace MRXManager
         {
             try
             {
+                // The tab joins its page once the window is shown (MRXManagerForm_Shown): its Load
+                // may wait on a dialog while it loads the menu configuration.
                 mMenuForm = new MenuForm.MenuForm(connectionManager) { Dock = DockStyle.Fill, AutoScroll = true };
-                mMenuTabPage.Controls.Add(mMenuForm);
             }
             catch (Exception ex)
             {
@@ -477,6 +478,10 @@ namespace MRXManager
         {
             try
             {
+                if (mMenuForm != null)
+                {
+                    mMenuTabPage.Controls.Add(mMenuForm);
+                }
                 StartThreads();
                 RefreshWebServiceConnection();
                 SignInOnStartup();

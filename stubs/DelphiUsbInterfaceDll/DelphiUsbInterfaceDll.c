@@ -199,7 +199,7 @@ static void utc(int64_t seconds, struct tm *tm)
 /* A locator fresh from the factory: a few survey logs and two usage-log directories. */
 static void initial_state(void)
 {
-    static const int frequencies[CUSTOM_FREQUENCIES] = { 33000, 65000, 83000, 131000, 200000 };
+    static const int frequencies[CUSTOM_FREQUENCIES] = { 512, 640, 760, 870, 980 };
     int64_t start = 1715677200;  /* 2024-05-14 09:00:00 UTC */
     memset(&state, 0, sizeof state);
     state.version = 3002004;

@@ -5,6 +5,10 @@
 # user's data folder at every start (MRXRegistry.Create). This copies that data from the source tree:
 #   Languages/  the interface texts and the licence and privacy agreement texts (011 .../Common/LanguageData/Languages)
 #   Firmware/   the firmware packages the firmware tab writes to the locator (017_MRXManager/ProgramData/Firmware)
+# It also marks a "Configuration Upgrade" for the user who runs it (registry value HKCU\Software\Bellelor\
+# MRXManager [(Debug)]\Configuration Upgrade = True, in Mono's registry files), as an installation does: the menu
+# tab then loads the menu configuration tables from the web service at its first start and keeps them in
+# the configuration file (MRXConfig.dat), which this source tree does not ship.
 # usage: stubs/Installer/install-programdata.sh [target-dir]   (default /usr/share/Bellelor/MRXManager; needs write access)
 set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
@@ -12,4 +16,9 @@ target="${1:-/usr/share/Bellelor/MRXManager}"
 mkdir -p "$target"
 cp -r "$root/011_Rentadex/src/Rentadex/Bellelor/Managers/Desktop/Rd/Online/Common/LanguageData/Languages" "$target/"
 cp -r "$root/017_MRXManager/ProgramData/Firmware" "$target/"
-echo "MRXManager program data installed in $target"
+for product in "mrxmanager" "mrxmanager (debug)"; do
+    key="${MONO_REGISTRY_PATH:-$HOME/.mono/registry}/CurrentUser/software/bellelor/$product/configuration upgrade"
+    mkdir -p "$key"
+    printf '<values>\n<value name=""\ntype="string">True</value>\n</values>\n' >"$key/values.xml"
+done
+echo "MRXManager program data installed in $target; configuration upgrade marked in $HOME"

@@ -58,6 +58,7 @@ namespace MrxWebServiceStandIn
             new[] { "T_CONFIG_WAVEFORM", "ID:int", "Waveform", "Value:int" },
             new[] { "T_MARKER", "ID:int", "Marker", "Value:int" },
             new[] { "T_MARKER_MODE", "ID:int", "ModeID:int", "MarkerID:int", "AdcSample:int", "RepeatControl:int" },
+            new[] { "T_CFI", "ID:int", "SerialNumber", "CommonFlashInterfaceNumber" },
         };
 
         private static readonly object InstanceLock = new object();

@@ -72,6 +72,23 @@ namespace MrxWebServiceStandIn
             return 0;
         }
 
+        /// <summary>
+        /// The common flash interface number recorded for a locator's serial number, Base64-encoded as
+        /// the client decodes it; -1 when the serial number has none.
+        /// </summary>
+        [WebMethod]
+        public int GetCommonFlashInterfaceNumberFromIntegratedFinancialSystemsSerialNumber(string integratedFinancialSystemsSerialNumber, ref string commonFlashInterfaceNumberEncoded)
+        {
+            var row = Read(database => Find("T_CFI", found => Equals(found["SerialNumber"], integratedFinancialSystemsSerialNumber)));
+            if (row == null)
+            {
+                return Refuse("GetCommonFlashInterfaceNumberFromIntegratedFinancialSystemsSerialNumber", "no common flash interface number for " + integratedFinancialSystemsSerialNumber);
+            }
+
+            commonFlashInterfaceNumberEncoded = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes((string)row["CommonFlashInterfaceNumber"]));
+            return 0;
+        }
+
         #endregion
 
         #region Users

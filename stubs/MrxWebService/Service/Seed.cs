@@ -48,11 +48,13 @@ namespace MrxWebServiceStandIn
             database.Insert("T_MENU_WIDGET", "RADIOPAIR", 1);
             database.Insert("T_MENU_WIDGET", "CHECKBOX", 2);
             database.Insert("T_MENU_WIDGET", "CHECKBOXPAIR", 3);
+            database.Insert("T_MENU_WIDGET", "CUSTFREQ", 4);
 
             // Page, Value, DefaultText, LanguageTag
             database.Insert("T_MENU_PAGE", "GENERAL", 0, "General", "MRXManager.MenuForm.GeneralPage.Text");
             database.Insert("T_MENU_PAGE", "MODES", 1, "Modes", "MRXManager.MenuForm.ModesPage.Text");
             database.Insert("T_MENU_PAGE", "MARKERS", 2, "Markers", "MRXManager.MenuForm.MarkersPage.Text");
+            database.Insert("T_MENU_PAGE", "FREQUENCIES", 3, "Custom Frequencies", "MRXManager.MenuForm.FrequenciesPage.Text");
 
             // Option, Value, Text, Tag, OptionsText, OptionsTag, DisclaimerText, DisclaimerTag; options 6
             // and 7 are the markers (017 MenuForm looks marker IDs up as menu option IDs).
@@ -63,6 +65,7 @@ namespace MrxWebServiceStandIn
             database.Insert("T_MENU_OPTION", "ACTIVE8K", 4, "Active 8 kHz", "MRXManager.MenuForm.Active8k.Text", "Enabled", "MRXManager.MenuForm.Enabled.Text", "", "");
             database.Insert("T_MENU_OPTION", "FAULTFIND", 5, "Fault-find marker", "MRXManager.MenuForm.FaultFind.Text", "Enabled", "MRXManager.MenuForm.Enabled.Text", "", "");
             database.Insert("T_MENU_OPTION", "SONDE", 6, "Sonde marker", "MRXManager.MenuForm.Sonde.Text", "Enabled", "MRXManager.MenuForm.Enabled.Text", "Check the sonde frequency before use.", "MRXManager.MenuForm.Sonde.Disclaimer");
+            database.Insert("T_MENU_OPTION", "CUSTOMFREQ", 7, "Custom frequencies", "MRXManager.MenuForm.CustomFrequencies.Text", "", "", "", "");
 
             // PageID, OptionID, WidgetID
             database.Insert("T_MENU", 1, 1, 1);
@@ -72,6 +75,7 @@ namespace MrxWebServiceStandIn
             database.Insert("T_MENU", 2, 5, 3);
             database.Insert("T_MENU", 3, 6, 4);
             database.Insert("T_MENU", 3, 7, 4);
+            database.Insert("T_MENU", 4, 8, 5);
 
             // Lookups: name, value.
             InsertLookup(database, "T_CONFIG_ALPHANUMERIC", "NONE", "FREQUENCY");
@@ -94,6 +98,8 @@ namespace MrxWebServiceStandIn
             // AntennaNullMenu, AntennaSingleMenu
             database.Insert("T_CONFIG", 82, "10/82", "1,2", "RD8200", 1, 1, 1, 300, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1);
             database.Insert("T_CONFIG", 72, "10/72", "1", "RD7200", 0, 0, 1, 300, 0, 0, 0, 1, 0, 0, 1, 0, 1, 1, 0);
+            // The RD8200 MRX SG (the locator stand-in's model): the RD8200's menu and modes.
+            database.Insert("T_CONFIG", 83, "10/82MRXSG", "1,2", "MRX SG", 1, 1, 1, 300, 1, 1, 1, 1, 0, 1, 1, 1, 1, 1, 1);
 
             // DspFunctionID, PassiveFunctionID, ModeIcons, CalibrationFrequencyIndexID, SignalUnitsID,
             // GradientMethodID, K1, PowerSwitchID, DepthSwitchID, ActiveFrequency, CDEnabled, CDRatio,
@@ -107,6 +113,8 @@ namespace MrxWebServiceStandIn
             database.Insert("T_CONFIG_MODE_LINK", 1, 1, 1, 2, 3, 0, 0, 3, 1, 1, 0);
             database.Insert("T_CONFIG_MODE_LINK", 1, 2, 1, 2, 3, 0, 0, 3, 1, 1, 1);
             database.Insert("T_CONFIG_MODE_LINK", 2, 1, 1, 2, 0, 0, 0, 2, 1, 0, 0);
+            database.Insert("T_CONFIG_MODE_LINK", 3, 1, 1, 2, 3, 0, 0, 3, 1, 1, 0);
+            database.Insert("T_CONFIG_MODE_LINK", 3, 2, 1, 2, 3, 0, 0, 3, 1, 1, 1);
 
             // ConfigID, MenuOptionID, Default (an index into the option's choices)
             database.Insert("T_CONFIG_FEATURE_LINK", 1, 1, 2);
@@ -114,6 +122,11 @@ namespace MrxWebServiceStandIn
             database.Insert("T_CONFIG_FEATURE_LINK", 1, 3, 1);
             database.Insert("T_CONFIG_FEATURE_LINK", 2, 1, 1);
             database.Insert("T_CONFIG_FEATURE_LINK", 2, 2, 0);
+            database.Insert("T_CONFIG_FEATURE_LINK", 1, 8, 0);
+            database.Insert("T_CONFIG_FEATURE_LINK", 3, 1, 2);
+            database.Insert("T_CONFIG_FEATURE_LINK", 3, 2, 0);
+            database.Insert("T_CONFIG_FEATURE_LINK", 3, 3, 1);
+            database.Insert("T_CONFIG_FEATURE_LINK", 3, 8, 0);
 
             // Markers keep the IDs of their menu options (6, 7): Marker, Value.
             database["T_MARKER"].Rows.Add(6, "FAULT FIND", 0);
@@ -123,10 +136,15 @@ namespace MrxWebServiceStandIn
             database.Insert("T_CONFIG_MARKER_LINK", 1, 6, 1, 1);
             database.Insert("T_CONFIG_MARKER_LINK", 1, 7, 1, 0);
             database.Insert("T_CONFIG_MARKER_LINK", 2, 6, 1, 1);
+            database.Insert("T_CONFIG_MARKER_LINK", 3, 6, 1, 1);
+            database.Insert("T_CONFIG_MARKER_LINK", 3, 7, 1, 0);
 
             // ModeID, MarkerID, AdcSample, RepeatControl
             database.Insert("T_MARKER_MODE", 1, 6, 32, 1);
             database.Insert("T_MARKER_MODE", 2, 7, 64, 2);
+
+            // SerialNumber, CommonFlashInterfaceNumber: the locator stand-in's (stubs/DelphiUsbInterfaceDll).
+            database.Insert("T_CFI", "10/82MRXSG-US-120034", "0089227E2201");
         }
 
         private static void InsertLookup(Database database, string tableName, params string[] names)

@@ -70,7 +70,7 @@ namespace MRXManager.Tests.MainWindow
                 Assert.Equal("MRXSG", connectionManager.UnitHeader.Option);
                 Assert.Equal(connectionManager.EcertData.CalibrationValidToDate, connectionManager.EcertData.CalSafeDate);
                 Assert.True(connectionManager.EcertData.DispatchDate > 0);
-                Assert.Equal(new[] { 33000u, 65000u, 83000u, 131000u, 200000u }, connectionManager.LocatorSettingData.CustomFrequencies.Select(customFrequency => customFrequency.frequency));
+                Assert.Equal(new[] { 512u, 640u, 760u, 870u, 980u }, connectionManager.LocatorSettingData.CustomFrequencies.Select(customFrequency => customFrequency.frequency));
                 Assert.Equal(5u, connectionManager.NumberOfSurveyMeasurementLogsOnLocator);
                 Assert.NotEmpty(directories);
             }
@@ -84,18 +84,18 @@ namespace MRXManager.Tests.MainWindow
                 Identify();
                 var customFrequencies = new[]
                 {
-                    new DeviceCustomFrequency(12000, true, LocateMode.Line, true),
-                    new DeviceCustomFrequency(8000, true, LocateMode.Sonde),
-                    new DeviceCustomFrequency(83000, false, LocateMode.Line),
-                    new DeviceCustomFrequency(131000, false, LocateMode.Line),
-                    new DeviceCustomFrequency(200000, false, LocateMode.Line)
+                    new DeviceCustomFrequency(480, true, LocateMode.Line, true),
+                    new DeviceCustomFrequency(900, true, LocateMode.Sonde),
+                    new DeviceCustomFrequency(760, false, LocateMode.Line),
+                    new DeviceCustomFrequency(870, false, LocateMode.Line),
+                    new DeviceCustomFrequency(980, false, LocateMode.Line)
                 };
                 Exception result = new Exception("not called back");
 
                 WriteSettingsThread.Run(new WriteSettingsThread.Parameter(customFrequencies, ConnectedVersion, exception => result = exception));
 
                 Assert.Null(result);
-                Assert.Equal(new[] { "1,12000,2", "1,8000,1", "0,83000,0", "0,131000,0", "0,200000,0" }, ReadState(locator)["customfreq"]);
+                Assert.Equal(new[] { "1,480,2", "1,900,1", "0,760,0", "0,870,0", "0,980,0" }, ReadState(locator)["customfreq"]);
             }
         }
 

@@ -532,7 +532,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3" +
             ".org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <" +
-            "string>MRXOption.dat</string>\r\n  <string>MRXCalibration.dat</string>\r\n</ArrayOfS" +
+            "string>MRXOption.dat</string>\r\n  <string>MRXCalibration.dat</string>\r\n  <string>MRXConfig.dat</string>\r\n</ArrayOfS" +
             "tring>")]
         public global::System.Collections.Specialized.StringCollection LocalApplicationGeneratedFileNames {
             get {
