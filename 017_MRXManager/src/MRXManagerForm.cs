@@ -201,6 +201,9 @@ namespace MRXManager
             Action[] updates =
             {
                 () => mMenuForm.CurrentDeviceUnitHeader = isConnected ? connectionManager.UnitHeader : null,
+                // The tab's widgets are built again so that they show the settings just read from the
+                // locator (its SetLanguages rebuilds them), also when its model stays selected.
+                () => { if (isConnected) mMenuForm.SetLanguages(this, EventArgs.Empty); },
                 () => mSetupForm.IsDeviceConnected = isConnected,
                 () => mSoftwareForm.ConnectedDeviceFirmwareVersion = isConnected ? connectionManager.MRXFirmwareVersion.Clone() : null,
                 () => mUsageLogGroupDirectoriesForm.CurrentDeviceIntegratedFinancialSystemsSerialNumber = isConnected ? connectionManager.UnitHeader.IntegratedFinancialSystemsSerialNumber : null,

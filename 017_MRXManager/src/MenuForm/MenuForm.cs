@@ -1543,11 +1543,6 @@ namespace MRXManager.MenuForm
         {
             try
             {
-                // The wait dialog shown by RunLoadMRXConfigThread is closed first, which returns
-                // control to MenuForm_Load.
-                mPleaseWaitLoadConfigForm.Close(true);
-
-
                 MRXData3.Instance.ReadConfigFile();
 
                 CreateMenuEditorDataStructure();
@@ -1584,6 +1579,12 @@ namespace MRXManager.MenuForm
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("MenuForm.LoadMRXConfigComplete", ex);
+            }
+            finally
+            {
+                // Closed last: under Mono closing the dialog at once returns its ShowDialog, and so
+                // MenuForm_Load, which then fills the model list from the structure built above.
+                mPleaseWaitLoadConfigForm.Close(true);
             }
         }
 
