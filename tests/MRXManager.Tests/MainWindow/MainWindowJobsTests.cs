@@ -128,7 +128,8 @@ namespace MRXManager.Tests.MainWindow
             using (var locator = new LocatorSession())
             {
                 Identify();
-                string firmwareFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Firmware", "RD8200");
+                // The package MRXManager ships (017_MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
+                string firmwareFolder = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainWindowJobsTests).Assembly.Location), "..", "..", "..", "..", "..", "017_MRXManager", "ProgramData", "Firmware", "RD8200"));
 
                 MRXManager.FirmwareUpdates.FUpdate.Update(firmwareFolder, ConnectedVersion, new ManualResetEvent(true));
 
@@ -141,6 +142,17 @@ namespace MRXManager.Tests.MainWindow
         {
             using (var locator = new LocatorSession())
             {
+                // The battery test before a clear reads its thresholds from the registry keys Create makes.
+                // Create first mirrors the installed program data (FileManagement.SourceDataDirectory),
+                // which must exist, and reads iMeasure, which Windows always has and Mono's registry lacks.
+                Directory.CreateDirectory(FileManagement.SourceDataDirectory);
+                using (var international = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International"))
+                {
+                    if (international.GetValue("iMeasure") == null)
+                    {
+                        international.SetValue("iMeasure", "0");
+                    }
+                }
                 MRXRegistry.Instance.Create();
                 var directories = Identify();
                 var cipherer = new VigenereCipherer(Properties.Settings.Default.LogFileNameCipherKey, Properties.Settings.Default.LogFileNameCipherableCharacters);
@@ -153,7 +165,7 @@ namespace MRXManager.Tests.MainWindow
                 }
                 Exception transferResult = new Exception("not called back");
 
-                UsageLogTransferThread.Run(new UsageLogTransferThread.Parameter(directories, null, exception => transferResult = exception, ReadDirection.Forwards, ConnectedVersion, cipherer, 1));
+                UsageLogTransferThread.Run(new UsageLogTransferThread.Parameter(directories, progress => { }, exception => transferResult = exception, ReadDirection.Forwards, ConnectedVersion, cipherer, 1));
 
                 Assert.Null(transferResult);
                 Assert.NotEmpty(filesOfLocator());
@@ -164,6 +176,45 @@ namespace MRXManager.Tests.MainWindow
 
                 Assert.True(cleared);
                 Assert.Empty(ReadState(locator)["usage"]);
+            }
+        }
+
+        [Fact]
+        public void LanguageSwitch_SetsTheTextsOfTheWindowAndItsTabsInTheChosenLanguage()
+        {
+            var languageData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData.LanguageData.Instance;
+            string languageFolder = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), "Languages", "Testish");
+            Directory.CreateDirectory(languageFolder);
+            File.WriteAllText(Path.Combine(languageFolder, "Language.xml"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Fields>\n  <Language><![CDATA[Testish]]></Language>\n" +
+                "  <Field name=\"MRXManager.MRXManagerForm.SoftwareTabPage.Text\"><Value><![CDATA[Micrologiciel]]></Value></Field>\n" +
+                "  <Field name=\"MRXManager.SoftwareForm.SoftwareCurrentVersionLabel.Text\"><Value><![CDATA[Actuelle]]></Value></Field>\n</Fields>\n");
+            string originalLanguage = languageData.CurrentLanguage;
+            try
+            {
+                using (var mainWindow = new MRXManagerForm())
+                {
+                    MethodInfo languageEvent = typeof(MRXManagerForm).GetMethod("LanguageEvent", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                    // A click on the language's flag button (LanguageControl), whose Tag is the language.
+                    languageEvent.Invoke(mainWindow, new object[] { new Button { Tag = "Testish" }, EventArgs.Empty });
+
+                    var softwareTabPage = (TabPage)typeof(MRXManagerForm).GetField("mSoftwareTabPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainWindow);
+                    var softwareForm = softwareTabPage.Controls.OfType<MRXManager.SoftwareForm.SoftwareForm>().Single();
+                    var currentVersionLabel = (Label)typeof(MRXManager.SoftwareForm.SoftwareForm).GetField("mSoftwareCurrentVersionLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(softwareForm);
+                    Assert.Equal("Micrologiciel", softwareTabPage.Text);
+                    Assert.Equal("Actuelle", currentVersionLabel.Text);
+
+                    languageEvent.Invoke(mainWindow, new object[] { new Button { Tag = "English" }, EventArgs.Empty });
+
+                    Assert.Equal("Firmware", softwareTabPage.Text);
+                    Assert.Equal("Current", currentVersionLabel.Text);
+                }
+            }
+            finally
+            {
+                languageData.CurrentLanguage = originalLanguage;
+                Directory.Delete(languageFolder, true);
             }
         }
     }
