@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Text;
 using System.Threading;
 using System.Web.Hosting;
 
@@ -128,7 +129,16 @@ namespace MrxWebServiceStandIn
             var filePath = Path.GetFullPath(Path.Combine(filesDirectory, relativePath));
             if (!filePath.StartsWith(filesDirectory + Path.DirectorySeparatorChar, StringComparison.Ordinal) || !File.Exists(filePath))
             {
+                // An error page as a web server sends it: 016 shows it in its HtmlErrorMessageDialog.
+                var page = Encoding.UTF8.GetBytes(
+                    "<!DOCTYPE html>\r\n<html><head><title>404 - File or directory not found.</title></head>\r\n" +
+                    "<body><h1>Server Error</h1>\r\n<h2>404 - File or directory not found.</h2>\r\n" +
+                    "<h3>The resource you are looking for might have been removed, had its name changed, or is temporarily unavailable.</h3>\r\n" +
+                    "<p>/files/" + WebUtility.HtmlEncode(relativePath) + "</p></body></html>\r\n");
                 response.StatusCode = 404;
+                response.ContentType = "text/html; charset=utf-8";
+                response.ContentLength64 = page.Length;
+                response.OutputStream.Write(page, 0, page.Length);
                 return;
             }
 

@@ -2,6 +2,7 @@
 using System;
 using System.CodeDom.Compiler;
 using System.IO;
+using System.Xml.Linq;
 using Microsoft.CSharp;
 
 namespace MrxWebServiceStandIn
@@ -25,10 +26,23 @@ namespace MrxWebServiceStandIn
         internal const string SetupFilePath = "MRXManager/setup.exe";
 
         /// <summary>
-        /// Installer of the configuration version: 016 DownloadThread does not download this path but
-        /// builds the configuration file from the tables (its ServerConfigurationSourceFilePath setting).
+        /// The configuration file's path in the configuration version's installer: 016 DownloadThread does
+        /// not download this path but builds the configuration file from the tables (its
+        /// ServerConfigurationSourceFilePath setting).
         /// </summary>
         internal const string ConfigurationSourceFilePath = "M-CONFIGURATION/MRXConfig.dat";
+
+        /// <summary>
+        /// Path under files/ of the configuration version's Version.xml, which 016 downloads into the
+        /// configuration's download folder and lists as its downloaded version.
+        /// </summary>
+        internal const string ConfigurationVersionXmlPath = "M-CONFIGURATION/Version.xml";
+
+        /// <summary>
+        /// Installer field of the configuration version: its files, separated by ';' (016's
+        /// SourceFileDelimitationCharacter setting).
+        /// </summary>
+        internal const string ConfigurationInstaller = ConfigurationVersionXmlPath + ";" + ConfigurationSourceFilePath;
 
         /// <summary>Fills a new store.</summary>
         internal static void Fill(Database database)
@@ -40,8 +54,15 @@ namespace MrxWebServiceStandIn
             // Product, BitCount, Major, Minor, Build, Revision, Day, Month, Year, Installer, Description, LocalDownloadSubdirectory
             database.Insert("T_VERSION", MainProduct, 32, 1, 1, 0, 0, 2, 6, 2025, SetupFilePath, "MRXManager 1.1 (32-bit)", "MRXManager");
             database.Insert("T_VERSION", MainProduct, 64, 1, 1, 0, 0, 2, 6, 2025, SetupFilePath, "MRXManager 1.1 (64-bit)", "MRXManager");
-            database.Insert("T_VERSION", ConfigurationProduct, 0, 1, 0, null, null, 2, 6, 2025, ConfigurationSourceFilePath, "Locator configuration 1.0", "Configuration");
+            // Bit count 0 is the record 011 MRXData and 016 DownloadThread read for the configuration file;
+            // 32 and 64 are the ones 016's list asks for, by the bit count of the updater's process.
+            foreach (var bitCount in new[] { 0, 32, 64 })
+            {
+                database.Insert("T_VERSION", ConfigurationProduct, bitCount, 1, 0, null, null, 2, 6, 2025, ConfigurationInstaller, "Locator configuration 1.0", "Configuration");
+            }
+
             WriteSetupFile(Path.Combine(database.FilesDirectory, SetupFilePath), "1.1.0.0");
+            WriteVersionXmlFile(Path.Combine(database.FilesDirectory, ConfigurationVersionXmlPath), ConfigurationProduct, 1, 0, 2, 6, 2025, "Locator configuration 1.0", ConfigurationInstaller, "Configuration");
 
             // Widgets as 017 MenuForm draws them.
             database.Insert("T_MENU_WIDGET", "LIST", 0);
@@ -135,6 +156,24 @@ namespace MrxWebServiceStandIn
             {
                 database.Insert(tableName, names[value], value);
             }
+        }
+
+        /// <summary>
+        /// Writes a product's Version.xml (the format 011 ProductVersionInformation reads).
+        /// </summary>
+        private static void WriteVersionXmlFile(string path, string product, int major, int minor, int day, int month, int year, string description, string installer, string localDownloadSubdirectory)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            new XDocument(
+                new XElement(
+                    "ProductDetails",
+                    new XElement("Version", new XElement("Major", major), new XElement("Minor", minor)),
+                    new XElement("Date", new XElement("Day", day), new XElement("Month", month), new XElement("Year", year)),
+                    new XElement("Description", description),
+                    new XElement("Installer", installer),
+                    new XElement("LocalDownloadSubdirectory", localDownloadSubdirectory),
+                    new XElement("Product", product),
+                    new XElement("ReleaseNotes", string.Empty))).Save(path);
         }
 
         /// <summary>
