@@ -9,6 +9,7 @@ using System.Reflection;
 using log4net;
 
 using Rentadex.Bellelor.Extensions.Syntax;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterface;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData;
@@ -49,6 +50,8 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                 Version version = new Version(Convert.ToByte(MajorVersion), Convert.ToByte(MinorVersion), Convert.ToInt16(Revision), Convert.ToInt16(LocalLanguageVersionMajor), Convert.ToInt16(LocalLanguageVersionMinor), Product, VersionDate, Note, "M-CONFIGURATION", "", DateTicksMajor, DateTicksMinor);
 
                 MRXData.Instance.ConfigData.Version = version;
+
+                result = 1;
             }
             catch (Exception exception)
             {
@@ -904,16 +907,21 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                 new ReadResult("ReadMarkerModeDBTable", DownloadThread.ReadMarkerModeDBTable())
             };
 
-            if (assignmentResults.Any(readResult => readResult.ReturnCode != 0))
+            // Each Read method answers 1 when it has read its table (ReadProductVersion: the
+            // configuration's version record) and stored it in the configuration, and 0 or -1 when it
+            // has not; the configuration file is rewritten only when every one of them has succeeded.
+            if (assignmentResults.Any(readResult => readResult.ReturnCode != 1))
             {
                 throw new AggregateException(
-                    "One or more errors occurred when assigning to the so-called \"Read\" singletons." +
+                    "One or more of the configuration's tables could not be read from the web service." +
                         Environment.NewLine + string.Join(Environment.NewLine, 
-                            assignmentResults.Where(readResult => readResult.ReturnCode != 0)
+                            assignmentResults.Where(readResult => readResult.ReturnCode != 1)
                         )
                 );
             }
 
+            // The configuration file's folder is made when nothing has been written to it yet.
+            Directory.CreateDirectory(Path.GetDirectoryName(FileManagement.GetFilePath(FileManagement.FileType.Configuration, false)));
             mrxConfigData.Write();
         }
 

@@ -460,9 +460,22 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 return componentListViewItem;
             });
 
+        /// <summary>
+        /// The installed version of the main program: the version of the InstallShield uninstaller its
+        /// installation leaves, or, where it was not installed by InstallShield (no uninstaller), the
+        /// version of the main program's executable itself.
+        /// </summary>
+        private static Version GetInstalledVersion(Assembly mainAssembly) {
+            try {
+                return ProductVersionInformation.GetProductVersion(mainAssembly, null);
+            } catch (FileNotFoundException) {
+                return new Version(mainAssembly);
+            }
+        }
+
         private static IEnumerable<Product> GetProductsFromLocalVersions(
             IEnumerable<ClassifiedVersion> classifiedLocalVersions, WebServiceInterface webServiceInterface,
-            Assembly mainAssembly) =>
+            Assembly mainAssembly, string dataDirectory) =>
             classifiedLocalVersions.Select(classifiedLocalVersion => {
                 var localProductVersion = classifiedLocalVersion.Version;
                 var classifiedLocalVersionType = classifiedLocalVersion.VersionType;
@@ -497,20 +510,27 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                             "RD Manager™ Online"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                var isItRdManagerOnline = string.Equals(localProductVersion.product, "RD Manager™ Online");
+                // The main program (MRXManager, whose product name was "RD Manager™ Online") is the one
+                // product installed by its setup program.
+                var isItRdManagerOnline = string.Equals(localProductVersion.product, mainAssembly.GetProductName());
                 var productVersion = new Version(Convert.ToByte(versionRecordDay), Convert.ToByte(versionRecordMonth),
                     Convert.ToInt16(versionRecordYear), Convert.ToInt16(latestVersionMajorRelease),
                     Convert.ToInt16(latestVersionMinorRelease), versionRecordOperatingSystem,
-                    versionRecordProductDescription, versionRecordUiCulture, localProductVersion.product, string.Empty, latestVersionBuild,
+                    versionRecordProductDescription,
+                    // The record names the download folder relative to the data folder, as Version.xml does.
+                    Path.Combine(dataDirectory, versionRecordUiCulture ?? string.Empty), localProductVersion.product,
+                    string.Empty, latestVersionBuild,
                     latestVersionRevision);
                 return new Product(productVersion,
                                                      classifiedLocalVersionType == VersionType.Downloaded ? localProductVersion : null,
                                                      classifiedLocalVersionType == VersionType.Installed ? localProductVersion
-                                                    : isItRdManagerOnline ? ProductVersionInformation.GetProductVersion(mainAssembly, null) : null,
+                                                    : isItRdManagerOnline ? GetInstalledVersion(mainAssembly) : null,
                     localProductVersion.product, isItRdManagerOnline);
             });
 
         private void InitializeDownloadsList(string dataDirectory, DateFormat currentDateFormat, Assembly mainAssembly) {
+            // A data folder that nothing has been written to yet holds no downloads.
+            Directory.CreateDirectory(dataDirectory);
             var downloadedSetupExecutableUpgradeCollectionVersions =
                 from downloadedSetupExecutableFilePath in (Directory.EnumerateFiles(dataDirectory,
                     Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.SetupExecutableName, SearchOption.AllDirectories))
@@ -520,7 +540,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 (((downloadedSetupExecutableUpgradeCollectionVersions.Any() ? downloadedSetupExecutableUpgradeCollectionVersions.Select(
                     downloadedSetupExecutableVersion =>
                         new ClassifiedVersion(VersionType.Downloaded, downloadedSetupExecutableVersion))
- : (new [] { new ClassifiedVersion(VersionType.Installed, ProductVersionInformation.GetProductVersion(mainAssembly, null)) }))
+ : (new [] { new ClassifiedVersion(VersionType.Installed, GetInstalledVersion(mainAssembly)) }))
                               .Concat(VersionXmlFinder.EnumerateVersionXmlFiles(dataDirectory, true)
                                                                          .Select(filePath =>
                                                                                      new ClassifiedVersion(
@@ -567,7 +587,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                     .Select(
                         classifiedLocalVersionWithWebSourcabilityStatus =>
                             classifiedLocalVersionWithWebSourcabilityStatus.classifiedLocalVersion),
-                webServiceInterface, mainAssembly).ToArray();
+                webServiceInterface, mainAssembly, dataDirectory).ToArray();
             sourceableProducts = productsToMonitor.Select(product => new SourceableProduct(product,
                 product.Available.localDownloadDirectory,
                 product.Available.installer.Split(Settings.Default.SourceFileDelimitationCharacter)));
