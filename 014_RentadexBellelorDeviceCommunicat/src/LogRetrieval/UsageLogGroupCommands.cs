@@ -105,7 +105,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 (KeypadButtonEvents)usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 13),
                 new BatteryInformation[]
                 {
-                    new DepletableBatteryInformation(BatteryTargets.Locator,
+                    new DepletableBatteryInformation(BatteryTargets.Main,
                     usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 16).ConvertScaledMilliVoltsToVolts(), // 20 mV
                     (BatteryState)usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 14)),
                     new BatteryInformation(BatteryTargets.Transmitter,
@@ -212,7 +212,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// count equals the expected total. With no groups expected, the base is 0 and the sequence
         /// is not read.
         /// </summary>
-        private static Unsigned32BitIntegerRange FindFirstMissingLogGroupIdRange(IEnumerable<uint> usageLogGroupIds, uint expectedNumberOfUsageLogGroups)
+        private static Unsigned32BitIntegerRange? FindFirstMissingLogGroupIdRange(IEnumerable<uint> usageLogGroupIds, uint expectedNumberOfUsageLogGroups)
         {
             uint baseLogGroupId = expectedNumberOfUsageLogGroups > 0 ? usageLogGroupIds.First() : 0;
             int numberOfIterativelyIncrementedIds = usageLogGroupIds.Where((usageLogGroupId, index) => usageLogGroupId == baseLogGroupId + index).Count();
@@ -329,7 +329,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         {
             // Only forward and backward reads are supported. Any other direction throws before a
             // command is sent.
-            var usageLogGroupLines = commandSender.ReadLogRecordLines(readDirection == ReadDirection.Forwards ? CommandType.UsageLogGroupsForward : readDirection == ReadDirection.Backwards ? CommandType.UsageLogGroupsBackward : throw new EnumValueNotSupportedException(readDirection), readDirection, numberOfUsageLogGroupsToRead, 0, lineSeparationCharacter, progressReporter, overallFirmwareVersion, readBatchSize);
+            var usageLogGroupLines = commandSender.ReadLogRecordLines(readDirection == ReadDirection.Forwards ? CommandType.ReadUsageLogGroupsForwards : readDirection == ReadDirection.Backwards ? CommandType.ReadUsageLogGroupsBackwards : throw new EnumValueNotSupportedException(readDirection), readDirection, numberOfUsageLogGroupsToRead, 0, lineSeparationCharacter, progressReporter, overallFirmwareVersion, readBatchSize);
 
             return usageLogGroupLines;
         }
@@ -352,7 +352,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// </summary>
         public static int SetUsageLogGroupPointer(Func<string, CommandAsciiResponse> commandSender, uint index, Version overallFirmwareVersion)
         {
-            return SetLogRecordPointer(commandSender, index, CommandType.UsageLogGroupPointer, Rentadex.Bellelor.Device.Communication.ResponseType.UsageLogGroupPointer, overallFirmwareVersion, $"Ensure that {nameof(ChangeDirectories)} has returned a {nameof(DirectoryInformation)} with a Start and End {"LogRecordIndexRange"} which contains this number.");
+            return commandSender.SetLogRecordPointer(index, CommandType.UsageLogGroupPointer, Rentadex.Bellelor.Device.Communication.ResponseType.UsageLogGroupPointer, overallFirmwareVersion, $"Ensure that {nameof(ChangeDirectories)} has returned a {nameof(DirectoryInformation)} with a Start and End {"LogRecordIndexRange"} which contains this number.");
         }
 
         public static IEnumerable<ParseableObject<UnparseableDirectoryInformation, DirectoryInformation>> ParseChangeDirectoriesResponseMessage(IEnumerable<string> responseMessages, Version overallFirmwareVersion)
@@ -376,7 +376,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                                            // This maps each component to its captured value by its
                                            // numeric enum value. The enum order must therefore
                                            // match the field order in the response.
-                                           var unparsedValuesDictionary = Enumerable.Range(0, typeof(DirectoryInformationComponent).GetEnumValues().Length).ToDictionary((index) => (DirectoryInformationComponent)index, (index) => matchGroupValues[index]);
+                                           var unparsedValuesDictionary = Enumerable.Range(0, matchGroupValues.Length).ToDictionary((index) => (DirectoryInformationComponent)index, (index) => matchGroupValues[index]);
                                            var valueParsingStatusDictionary = new Dictionary<DirectoryInformationComponent, bool>
                                            {
                                                { DirectoryInformationComponent.DirectoryIndex, uint.TryParse(unparsedValuesDictionary[DirectoryInformationComponent.DirectoryIndex], out uint directoryIndex) },
