@@ -477,7 +477,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
                 // The application data folder is mirrored into shared program data first, and then
                 // the firmware download subfolder is synced separately. Firmware folders are
                 // excluded from the first pass so the two passes do not handle the same files.
-                var copiedFiles = SynchronizeDestinationDirectoryToSourceDirectory(
+                // Without the machine-wide data folder (a program run where it was not installed)
+                // there is nothing to mirror: a missing source would be listed as empty, and every
+                // file and folder of the user's data folder would then look extra and be deleted.
+                var copiedFiles = !Directory.Exists(applicationDataDirectoryFilePath) ? new FileInfo[0] : SynchronizeDestinationDirectoryToSourceDirectory(
                             new DirectoryInfo(applicationDataDirectoryFilePath),
                             new DirectoryInfo(applicationDataCommonFolderPath),
                             settings.LocalApplicationGeneratedFolderNames.AsEnumerable(),
