@@ -56,8 +56,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
         /// <summary>
         /// Shared machine-wide source copies. SpecialFolderOption.Create makes the ProgramData
         /// folder if it is missing, so the returned path is never empty for that reason.
+        /// The InstallationDataDirectory setting names another folder (a program's configuration file).
         /// </summary>
-        public static string SourceDataDirectory { get; } = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData, System.Environment.SpecialFolderOption.Create), DataFolderSubDirectory);
+        public static string SourceDataDirectory { get; } = string.IsNullOrEmpty(settings.InstallationDataDirectory) ? Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData, System.Environment.SpecialFolderOption.Create), DataFolderSubDirectory) : settings.InstallationDataDirectory;
 
         /// <remarks><see href="https://docs.microsoft.com/en-us/windows/desktop/shell/knownfolderid"/><para>&quot;FOLDERID_RoamingAppData FOLDERID_AppDataThe Roaming application-specific data. Do not use this field directly; instead, use the SHGetKnownFolderPath function. Default user: %USERPROFILE%\AppData\Roaming Roaming Local User not applicable &quot;ApplicationData Legacy XP path: C:\Documents and Settings&lt;username&gt;AppData\Roaming Windows XP: "</para></remarks>
         public static string RoamingApplicationDataDirectory { get; } = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData, System.Environment.SpecialFolderOption.DoNotVerify), DataFolderSubDirectory);
