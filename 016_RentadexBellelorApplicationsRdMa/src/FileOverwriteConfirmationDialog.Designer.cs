@@ -86,7 +86,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
             this.Name = "FileOverwriteConfirmationDialog";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "MRXUpdateManager.FileOverwriteConfirmationDialog";
             this.Text = "Overwrite Files?";
             this.Load += new System.EventHandler(this.FileOverwriteConfirmationDialog_Load);

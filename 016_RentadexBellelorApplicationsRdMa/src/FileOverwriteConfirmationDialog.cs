@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -30,7 +31,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
             {
                 filePaths = (value ?? Enumerable.Empty<string>()).ToArray();
                 filePathsListBox.Items.Clear();
-                filePathsListBox.Items.AddRange(filePaths.Cast<object>().ToArray());
+                filePathsListBox.Items.AddRange(filePaths.Select(Path.GetFullPath).Cast<object>().ToArray());
             }
         }
 

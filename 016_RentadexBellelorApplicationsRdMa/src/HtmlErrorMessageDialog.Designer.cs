@@ -74,7 +74,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
             this.Name = "HtmlErrorMessageDialog";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "MRXUpdateManager.HtmlErrorMessageDialog";
             this.Text = "Download Failed";
             this.Load += new System.EventHandler(this.HtmlErrorMessageDialog_Load);

@@ -34,7 +34,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
             set
             {
                 exception = value;
-                summaryLabel.Text = value?.Message ?? string.Empty;
+                summaryLabel.Text = value == null ? string.Empty : Summarize(value);
                 errorPageTextBox.Text = value == null ? string.Empty : Describe(value);
             }
         }
@@ -62,6 +62,25 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                             .Select(line => Regex.Replace(line, @"[ \t\r\f\v]+", " ").Trim())
                             .Where(line => line.Length > 0);
             return string.Join(Environment.NewLine, lines);
+        }
+
+        /// <summary>
+        /// The exception's own message: an AggregateException adds the messages of its inner
+        /// exceptions (here the error pages) to it, which are shown below it instead.
+        /// </summary>
+        private static string Summarize(Exception exception)
+        {
+            var message = exception.Message;
+            if (exception is AggregateException aggregateException && aggregateException.InnerExceptions.Count > 0)
+            {
+                var innerMessagesStart = message.IndexOf(" (" + aggregateException.InnerExceptions[0].Message, StringComparison.Ordinal);
+                if (innerMessagesStart >= 0)
+                {
+                    message = message.Substring(0, innerMessagesStart);
+                }
+            }
+
+            return message;
         }
 
         private static string Describe(Exception exception)
@@ -97,6 +116,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
             okButton.Text = LanguageData.Instance.GetTagFromName(
                 "Rentadex.Bellelor.Applications.RdManagerOnlineUpdater.HtmlErrorMessageDialog.OkButton.Text",
                 "OK");
+            ActiveControl = okButton;
         }
     }
 }

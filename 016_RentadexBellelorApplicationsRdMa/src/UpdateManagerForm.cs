@@ -273,7 +273,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                         (from installedExecutableFilePath in Directory.EnumerateFiles(".", "*.exe").Select(Path.GetFullPath)
                          where !string.Equals(installedExecutableFilePath, processFilePath, StringComparison.OrdinalIgnoreCase)
                          join process in Process.GetProcesses() on
-                             Path.GetFileNameWithoutExtension(installedExecutableFilePath) equals process.ProcessName
+                             Path.GetFileNameWithoutExtension(installedExecutableFilePath) equals GetProcessName(process)
                              into processes
                          select processes.Where(process => {
                                 try {
@@ -297,6 +297,19 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 var arguments = $"/Select, {executableFilePath}";
                 Process.Start(new ProcessStartInfo(explorerExecutableFilePath, arguments)).
                     WaitForExit((int)TimeSpan.FromMinutes(1).TotalMilliseconds);
+            }
+        }
+
+        /// <summary>
+        /// The process's name, or null for one that ended after the processes were listed (its name can no
+        /// longer be read).
+        /// </summary>
+        private static string GetProcessName(Process process) {
+            try {
+                return process.ProcessName;
+            } catch (Exception exception) when (exception is InvalidOperationException || exception is Win32Exception
+                                                || exception is NotSupportedException) {
+                return null;
             }
         }
 
@@ -528,6 +541,20 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                     localProductVersion.product, isItRdManagerOnline);
             });
 
+        /// <summary>
+        /// A product's Version.xml in the data folder, or null for one that is not in the format (a firmware
+        /// package's own version file names only its product, version, date and description): such a file
+        /// names no product to update, so it is logged and left out rather than ending the list.
+        /// </summary>
+        private Version ReadVersionXml(string filePath, string dataDirectory) {
+            try {
+                return Version.ReadFromXml(filePath, dataDirectory);
+            } catch (Exception exception) {
+                log?.Warn($"{filePath} is left out of the list: it could not be read as a product's version file.", exception);
+                return null;
+            }
+        }
+
         private void InitializeDownloadsList(string dataDirectory, DateFormat currentDateFormat, Assembly mainAssembly) {
             // A data folder that nothing has been written to yet holds no downloads.
             Directory.CreateDirectory(dataDirectory);
@@ -542,11 +569,12 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                         new ClassifiedVersion(VersionType.Downloaded, downloadedSetupExecutableVersion))
  : (new [] { new ClassifiedVersion(VersionType.Installed, GetInstalledVersion(mainAssembly)) }))
                               .Concat(VersionXmlFinder.EnumerateVersionXmlFiles(dataDirectory, true)
-                                                                         .Select(filePath =>
+                                                                         .Select(filePath => ReadVersionXml(filePath, dataDirectory))
+                                                                         .Where(version => version != null)
+                                                                         .Select(version =>
                                                                                      new ClassifiedVersion(
                                                                                          VersionType.Downloaded,
-                                                                                         Version.ReadFromXml(filePath,
-                                                                                             dataDirectory)))))
+                                                                                         version))))
                     .Select(classifiedLocalVersion => {
                                 var doesProductExistOnServer = false;
                                 string productExistenceVerificationMessage = null;
@@ -687,6 +715,12 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                                     break;
                                 }
                             }
+                            // The download has ended: the window is ready for another attempt, as
+                            // after a complete download (without running an installer).
+                            StopTimer();
+                            downloadStatusLabel.Text = string.Empty;
+                            refreshButton.Enabled = true;
+                            UpdateDownloadAndInstallButtonState();
                             ChangeFileSystemWatcherEventRaising(true);
                         }
                         )), exception);
