@@ -90,8 +90,8 @@ namespace MRXManager.Tests.Updater
                 var configuration = new MRXConfigData();
                 Assert.True(MRXConfigData.Read(updater.ConfigurationFilePath, ref configuration));
                 Assert.Equal(("M-CONFIGURATION", 1, (short)0), (configuration.Version.product, configuration.Version.major, configuration.Version.minor));
-                Assert.Equal(new[] { "10/82", "10/72" }, configuration.ConfigData.Select(config => config.Product));
-                Assert.Equal(new[] { "GENERAL", "MODES", "MARKERS" }, configuration.MenuPageData.Select(page => page.Page));
+                Assert.Equal(new[] { "10/82", "10/72", "10/82MRXSG" }, configuration.ConfigData.Select(config => config.Product));
+                Assert.Equal(new[] { "GENERAL", "MODES", "MARKERS", "FREQUENCIES" }, configuration.MenuPageData.Select(page => page.Page));
                 Assert.Equal(new[] { "FAULT FIND", "SONDE" }, configuration.MarkerData.Select(marker => marker.Marker));
                 Assert.Equal(2, configuration.MarkerModeData.Count);
             }
