@@ -85,7 +85,7 @@ namespace MRXLanguage.CellEditorForm
             this.Name = "CellEditorForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "MRXLanguage.CellEditorForm";
             this.Text = "Cell Editor";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CellEditorForm_KeyDown);

@@ -72,7 +72,10 @@ namespace MRXLanguage.CreateDataTable
                 // stay open. A stopped thread tells it nothing.
                 if (!IsThreadCancelled())
                 {
-                    mForm.Invoke(mForm.mCreateDataTableThreadFinished);
+                    // Posted and waited for rather than Invoke'd: while the editor is still
+                    // loading, Mono reports no invoke required and Invoke would run the delegate
+                    // here, on the worker thread.
+                    mForm.EndInvoke(mForm.BeginInvoke(mForm.mCreateDataTableThreadFinished));
                 }
             }
         }
