@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterface;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
@@ -810,7 +811,7 @@ namespace MRXManager.UserDetailsForm
             {
                 var privacyStatementProcess = new System.Diagnostics.Process();
 
-                privacyStatementProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.Base), @"Languages", LanguageData.LanguageData.Instance.CurrentLanguage, Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.PrivacyPolicyProtectedDataFileFileName));
+                privacyStatementProcess.StartInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), @"Languages", LanguageData.LanguageData.Instance.CurrentLanguage, Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.PrivacyPolicyProtectedDataFileFileName));
 
                 // On .NET Framework, ProcessStartInfo uses the shell by default, so the file opens
                 // in its associated viewer. A missing file or viewer throws, and the catch below
