@@ -39,7 +39,11 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData
         private const string mszControlFileName = "Control.xml";
         private const string mszLanguageFileName = "Language.xml";
 
-        private static LanguageData mInstance;
+        /// <summary>
+        /// Lazy, so threads that ask for the instance together share one: the language editor
+        /// builds its table on a worker while its please-wait form reads a text.
+        /// </summary>
+        private static readonly Lazy<LanguageData> mInstance = new Lazy<LanguageData>(() => new LanguageData(Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), "Languages")));
 
         private readonly string mszLanguagesDirectory;
         private string mszCurrentLanguage;
@@ -58,7 +62,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData
         /// MRXRegistry.Create mirrors from the installed copy. The language buttons
         /// (LanguageControl) and the agreement prompts use the same folder. Created on first use.
         /// </summary>
-        public static LanguageData Instance => mInstance ?? (mInstance = new LanguageData(Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), "Languages")));
+        public static LanguageData Instance => mInstance.Value;
 
         /// <summary>
         /// Reads the languages kept in the given folder and the texts of the one Control.xml
