@@ -15,10 +15,10 @@ public class LowResolutionUsageLog
     /// <summary>
     /// Gets or sets log information.
     /// </summary>
-    /// <remarks>Based on the implementation of <see cref="LowResolutionUsageLogValue" />.</remarks>
-    public LowResolutionUsageLogValue Value { get; set; }
+    /// <remarks>Based on the implementation of <see cref="MRXDataCollector.Value" />.</remarks>
+    public Value Value { get; set; }
 
-    /// <inheritdoc cref="LowResolutionUsageLogValue.RealTimeClockDateTime" />
+    /// <inheritdoc cref="Lowresolutionusagelog.RealTimeClockDateTime" />
     public DateTime RealTimeClockDateTime { get; set; }
 
     /// <summary>

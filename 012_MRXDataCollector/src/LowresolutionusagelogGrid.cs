@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MRXCommon.SendReceiveProperty.Device;
-using MRXCommon.Commands;
 
 namespace MRXDataCollector
 {

@@ -63,6 +63,7 @@ namespace MRXDataCollector
 			// 
 			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.DataBindings.Add(new System.Windows.Forms.Binding("Value", global::MRXDataCollector.UsageLogDisplayedDataTabSettings.Default, "MinimumNumberOfSatellites", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.LargeChange = 5;
 			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.Location = new System.Drawing.Point(212, 21);
 			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -76,6 +77,7 @@ namespace MRXDataCollector
 			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.TabIndex = 1;
 			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.TickFrequency = 50;
 			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.Value = global::MRXDataCollector.UsageLogDisplayedDataTabSettings.Default.MinimumNumberOfSatellites;
+			this.mapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar.ValueChanged += new Rentadex.Bellelor.EventArguments.PropertyChangedEventArgs<int>.PropertyChangedEvent(this.MapDisplayedDataFilterMinimumNumberOfSatellitesLabelledNumericUpDownTrackBar_ValueChanged);
 			// 
 			// mapDisplayedDataFilterFinalSamplingRateLabelledNumericUpDownTrackBar
 			// 
@@ -95,6 +97,7 @@ namespace MRXDataCollector
 			this.mapDisplayedDataFilterFinalSamplingRateLabelledNumericUpDownTrackBar.TabIndex = 14;
 			this.mapDisplayedDataFilterFinalSamplingRateLabelledNumericUpDownTrackBar.TickFrequency = 1;
 			this.mapDisplayedDataFilterFinalSamplingRateLabelledNumericUpDownTrackBar.Value = global::MRXDataCollector.UsageLogDisplayedDataTabSettings.Default.FinalSamplingRate;
+			this.mapDisplayedDataFilterFinalSamplingRateLabelledNumericUpDownTrackBar.ValueChanged += new Rentadex.Bellelor.EventArguments.PropertyChangedEventArgs<int>.PropertyChangedEvent(this.MapDisplayedDataFilterFinalSamplingRateLabelledNumericUpDownTrackBar_ValueChanged);
 			// 
 			// mapDisplayedDataFilterMinimumNumberOfSatelliteslabel
 			// 
@@ -120,6 +123,7 @@ namespace MRXDataCollector
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.mapDisplayedDataFilterDisplayedDataCheckBox.AutoSize = true;
 			this.mapDisplayedDataFilterDisplayedDataCheckBox.Checked = global::MRXDataCollector.UsageLogDisplayedDataTabSettings.Default.FilterDisplayedData;
+			this.mapDisplayedDataFilterDisplayedDataCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::MRXDataCollector.UsageLogDisplayedDataTabSettings.Default, "FilterDisplayedData", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.mapDisplayedDataFilterDisplayedDataCheckBox.Location = new System.Drawing.Point(3, 3);
 			this.mapDisplayedDataFilterDisplayedDataCheckBox.Name = "mapDisplayedDataFilterDisplayedDataCheckBox";
 			this.mapDisplayedDataFilterDisplayedDataCheckBox.Size = new System.Drawing.Size(129, 17);
@@ -137,6 +141,7 @@ namespace MRXDataCollector
 			this.resetMapDisplayedDataSettingsToDefaultButton.TabIndex = 13;
 			this.resetMapDisplayedDataSettingsToDefaultButton.Text = "Reset to Defaults";
 			this.resetMapDisplayedDataSettingsToDefaultButton.UseVisualStyleBackColor = true;
+			this.resetMapDisplayedDataSettingsToDefaultButton.Click += new System.EventHandler(this.ResetMapDisplayedDataSettingsToDefaultButton_Click);
 			// 
 			// UsageLogDisplayedMapDataControl
 			// 

@@ -15,8 +15,8 @@ namespace MRXDataCollector {
         public string FilePath { get; set; }
 
         /// <summary>
-        /// Gets or sets the <see cref="MediumResolutionUsageLog"/> instances to use.
+        /// Gets or sets the <see cref="Mediumresolutionusagelog"/> instances to use.
         /// </summary>
-        public MediumResolutionUsageLog[] MediumResolutionUsageLogs { get; set; }
+        public Mediumresolutionusagelog[] MediumResolutionUsageLogs { get; set; }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Globalization;
 using System.Windows.Forms;
-using MRXCommon.MRXRegistry;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 
 namespace MRXDataCollector.DataFilterForm
 {

@@ -212,6 +212,7 @@ namespace MRXDataCollector.OptionsForm
             this.backgroundColorButton.Size = new System.Drawing.Size(32, 32);
             this.backgroundColorButton.TabIndex = 35;
             this.backgroundColorButton.UseVisualStyleBackColor = false;
+            this.backgroundColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // backgroundColorLabel
             // 
@@ -231,6 +232,7 @@ namespace MRXDataCollector.OptionsForm
             this.pieChartInactivePortionColorButton.Size = new System.Drawing.Size(32, 32);
             this.pieChartInactivePortionColorButton.TabIndex = 30;
             this.pieChartInactivePortionColorButton.UseVisualStyleBackColor = false;
+            this.pieChartInactivePortionColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // pieChartInactivePortionColorLabel
             // 
@@ -250,6 +252,7 @@ namespace MRXDataCollector.OptionsForm
             this.pieChartActivePortionColorButton.Size = new System.Drawing.Size(32, 32);
             this.pieChartActivePortionColorButton.TabIndex = 27;
             this.pieChartActivePortionColorButton.UseVisualStyleBackColor = false;
+            this.pieChartActivePortionColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // pieChartActivePortionColorLabel
             // 
@@ -269,6 +272,7 @@ namespace MRXDataCollector.OptionsForm
             this.lineChartPointColorButton.Size = new System.Drawing.Size(32, 32);
             this.lineChartPointColorButton.TabIndex = 33;
             this.lineChartPointColorButton.UseVisualStyleBackColor = false;
+            this.lineChartPointColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // lineChartPointColorLabel
             // 
@@ -288,6 +292,7 @@ namespace MRXDataCollector.OptionsForm
             this.lineChartLineColorButton.Size = new System.Drawing.Size(32, 32);
             this.lineChartLineColorButton.TabIndex = 23;
             this.lineChartLineColorButton.UseVisualStyleBackColor = false;
+            this.lineChartLineColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // lineChartLineColorLabel
             // 
@@ -307,6 +312,7 @@ namespace MRXDataCollector.OptionsForm
             this.barChartBarColorButton.Size = new System.Drawing.Size(32, 32);
             this.barChartBarColorButton.TabIndex = 24;
             this.barChartBarColorButton.UseVisualStyleBackColor = false;
+            this.barChartBarColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // barChartBarColorLabel
             // 
@@ -327,6 +333,7 @@ namespace MRXDataCollector.OptionsForm
             this.chartAxisValueTextColorButton.Size = new System.Drawing.Size(32, 32);
             this.chartAxisValueTextColorButton.TabIndex = 26;
             this.chartAxisValueTextColorButton.UseVisualStyleBackColor = false;
+            this.chartAxisValueTextColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // chartAxisValueTextColorLabel
             // 
@@ -348,6 +355,7 @@ namespace MRXDataCollector.OptionsForm
             this.chartAxisTitleAndLegendLabelTextColorButton.Size = new System.Drawing.Size(32, 32);
             this.chartAxisTitleAndLegendLabelTextColorButton.TabIndex = 28;
             this.chartAxisTitleAndLegendLabelTextColorButton.UseVisualStyleBackColor = false;
+            this.chartAxisTitleAndLegendLabelTextColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // chartAxisTitleAndLegendLabelTextColorLabel
             // 
@@ -370,6 +378,7 @@ namespace MRXDataCollector.OptionsForm
             this.chartTitleTextColorButton.Size = new System.Drawing.Size(32, 32);
             this.chartTitleTextColorButton.TabIndex = 29;
             this.chartTitleTextColorButton.UseVisualStyleBackColor = false;
+            this.chartTitleTextColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // chartTitleTextColorLabel
             // 
@@ -391,6 +400,7 @@ namespace MRXDataCollector.OptionsForm
             this.chartGridLineColorButton.Size = new System.Drawing.Size(32, 32);
             this.chartGridLineColorButton.TabIndex = 31;
             this.chartGridLineColorButton.UseVisualStyleBackColor = false;
+            this.chartGridLineColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // chartGridLineColorLabel
             // 
@@ -411,6 +421,7 @@ namespace MRXDataCollector.OptionsForm
             this.dataTextColorButton.Size = new System.Drawing.Size(32, 32);
             this.dataTextColorButton.TabIndex = 32;
             this.dataTextColorButton.UseVisualStyleBackColor = false;
+            this.dataTextColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // dataTextColorLabel
             // 
@@ -432,6 +443,7 @@ namespace MRXDataCollector.OptionsForm
             this.dataLabelTextColorButton.Size = new System.Drawing.Size(32, 32);
             this.dataLabelTextColorButton.TabIndex = 25;
             this.dataLabelTextColorButton.UseVisualStyleBackColor = false;
+            this.dataLabelTextColorButton.Click += new System.EventHandler(this.ColorButton_Click);
             // 
             // dataLabelTextColorLabel
             // 

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 using Rentadex.Bellelor.Desktop.WinForms;
 
 namespace MRXDataCollector.OptionsForm
@@ -9,6 +12,26 @@ namespace MRXDataCollector.OptionsForm
 	/// </summary>
 	public partial class UsageLogGroupPlacemarkDescriptorColorOptionsControl : ColorOptionsControl
 	{
+		/// <summary>
+		/// The dialog every colour button opens to choose its colour.
+		/// </summary>
+		public ColorDialog ColorDialog { get; set; }
+
+		/// <summary>
+		/// The background colour of the placemark descriptor.
+		/// </summary>
+		public Color BackgroundColor => this.backgroundColorButton.BackColor;
+
+		/// <summary>
+		/// The text colour of the placemark descriptor's data labels.
+		/// </summary>
+		public Color DataLabelTextColor => this.dataLabelTextColorButton.BackColor;
+
+		/// <summary>
+		/// The text colour of the placemark descriptor's data.
+		/// </summary>
+		public Color DataTextColor => this.dataTextColorButton.BackColor;
+
 		/// <summary>
 		/// Constructs a new instance of this class.
 		/// </summary>
@@ -36,6 +59,14 @@ namespace MRXDataCollector.OptionsForm
 					{ this.pieChartInactivePortionColorLabel        , this.pieChartInactivePortionColorButton        }
 				}
 			);
+		}
+
+		/// <summary>
+		/// Each colour button shows its colour as its back colour, and a click chooses a new one.
+		/// </summary>
+		private void ColorButton_Click(object sender, EventArgs e)
+		{
+			ColorDialogButtonLinker.SelectColor((Button)sender, this.ColorDialog, null);
 		}
 	}
 }
