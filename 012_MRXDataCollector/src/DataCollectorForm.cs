@@ -556,10 +556,6 @@ namespace MRXDataCollector
         {
             try
             {
-                // Lets MRXManager's WM_COPYDATA through even when the two programs run with
-                // different rights.
-                NativeMethods.ChangeWindowMessageFilterEx(Handle, NativeMethods.WM_COPYDATA, NativeMethods.MSGFLT_ALLOW, IntPtr.Zero);
-
                 mDistanceFormat = MRXRegistry.Instance.GetDistanceFormat();
                 mUsageLogGroups = UsageLogGroupDeserializer.DeserializeUsageLogGroups(mUsageLogFilePaths.Select(usageLogFilePath => UsageLogGroupDeserializer.ReadHighResolutionUsageLogIdentitiesFromDisk(usageLogFilePath)).ToArray())
                                                            .SelectMany(usageLogGroupsOfFile => usageLogGroupsOfFile.Object.Select(usageLogGroup => new FileAssociatedObject<RxUsageLogGroup>(usageLogGroupsOfFile.FilePath, usageLogGroup)))

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -46,11 +45,27 @@ namespace MRXManager.Tests.DataCollector
             Thread.CurrentThread.CurrentCulture = this.culture;
         }
 
-        private static void ShowDataCollector(Action<DataCollectorForm, DataGridView> userActions)
+        /// <summary>
+        /// The window as MRXManager starts it, with a way to hand it a message as Windows does.
+        /// </summary>
+        private sealed class MessagedDataCollectorForm : DataCollectorForm
         {
-            ShowDialog(new DataCollectorForm(new[] { sampleUsageLogsFilePath }), form =>
+            public MessagedDataCollectorForm()
+                : base(new[] { sampleUsageLogsFilePath })
             {
-                userActions((DataCollectorForm)form, Find<DataGridView>(form, "mUsageLogsDataGridView"));
+            }
+
+            public void Receive(Message message)
+            {
+                this.WndProc(ref message);
+            }
+        }
+
+        private static void ShowDataCollector(Action<MessagedDataCollectorForm, DataGridView> userActions)
+        {
+            ShowDialog(new MessagedDataCollectorForm(), form =>
+            {
+                userActions((MessagedDataCollectorForm)form, Find<DataGridView>(form, "mUsageLogsDataGridView"));
                 form.Close();
             });
         }
@@ -176,34 +191,28 @@ namespace MRXManager.Tests.DataCollector
             public IntPtr lpData;
         }
 
-        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
-
-        [DllImport("user32.dll")]
-        private static extern IntPtr SendMessage(IntPtr hWnd, int Msg, IntPtr wParam, IntPtr lParam);
-
         [Fact]
         public void ADepthFormatChangeMessageRedisplaysTheDepths()
         {
             ShowDataCollector((form, dataGridView) =>
             {
                 // As MRXManager's options do: the new format into the registry, then WM_COPYDATA
-                // "DepthFormatChange" to the window titled "Data Collector".
+                // "DepthFormatChange" (dwData 2, the ANSI text and its terminator).
                 MRXRegistry.Instance.SetDepthFormat("millimetres");
                 string message = "DepthFormatChange";
                 COPYDATASTRUCT copyData = new COPYDATASTRUCT { dwData = (IntPtr)2, cbData = message.Length + 1, lpData = Marshal.StringToHGlobalAnsi(message) };
-                IntPtr sendBuffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(copyData));
-                Marshal.StructureToPtr(copyData, sendBuffer, false);
+                IntPtr copyDataPointer = Marshal.AllocCoTaskMem(Marshal.SizeOf(copyData));
+                Marshal.StructureToPtr(copyData, copyDataPointer, false);
 
-                SendMessage(FindWindow(null, "Data Collector"), 0x004A, IntPtr.Zero, sendBuffer);
-
-                Stopwatch stopwatch = Stopwatch.StartNew();
-                while ((string)ColumnValues(dataGridView, "Depth")[0] != "1250" && stopwatch.ElapsedMilliseconds < 5000)
+                try
                 {
-                    Application.DoEvents();
+                    form.Receive(Message.Create(form.Handle, 0x004A, IntPtr.Zero, copyDataPointer));
                 }
-                Marshal.FreeCoTaskMem(sendBuffer);
-                Marshal.FreeHGlobal(copyData.lpData);
+                finally
+                {
+                    Marshal.FreeCoTaskMem(copyDataPointer);
+                    Marshal.FreeHGlobal(copyData.lpData);
+                }
 
                 Assert.Equal(new[] { "1250", "1300", "1350", "1400", "800", "850", "2100", "2150", "2200" }, ColumnValues(dataGridView, "Depth"));
             });
