@@ -17,6 +17,7 @@ using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx;
 using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties;
 using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.PropertyGroups;
 using Rentadex.Bellelor.InputOutput;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
@@ -597,7 +598,7 @@ namespace MRXDataCollector
         {
             try
             {
-                using (SaveFileDialog saveFileDialog = new SaveFileDialog { Filter = "CSV Files (*.csv)|*.csv", OverwritePrompt = true })
+                using (SaveFileDialog saveFileDialog = new SaveFileDialog { InitialDirectory = FileManagement.UserApplicationDataDirectory, Filter = "CSV Files (*.csv)|*.csv", OverwritePrompt = true })
                 {
                     if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
                     {
@@ -648,7 +649,7 @@ namespace MRXDataCollector
         {
             try
             {
-                using (SaveFileDialog saveFileDialog = new SaveFileDialog { Filter = "KML Files (*.kml)|*.kml", OverwritePrompt = true })
+                using (SaveFileDialog saveFileDialog = new SaveFileDialog { InitialDirectory = FileManagement.UserApplicationDataDirectory, Filter = "KML Files (*.kml)|*.kml", OverwritePrompt = true })
                 {
                     if (saveFileDialog.ShowDialog(this) == DialogResult.OK && !ExportSelectedUsageLogsToKml(saveFileDialog.FileName))
                     {
