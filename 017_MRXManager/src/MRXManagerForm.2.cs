@@ -38,6 +38,11 @@ namespace MRXManager
                 mUserAccountForm.DeletionRequested += UserAccountForm_DeletionRequested;
                 mUserAccountForm.SetEvents(new UpdateUserEventHandler(UserAccountForm_UpdateUser));
                 mAccountTabPage.Controls.Add(mUserAccountForm);
+
+                // The message menu's recovery reads the message list on a worker thread that reports
+                // back to the account tab through Invoke, which needs the tab's window even when the
+                // tab has not been shown yet.
+                IntPtr accountTabHandle = mUserAccountForm.Handle;
             }
             catch (Exception ex)
             {
