@@ -8,7 +8,10 @@
 # It also marks a "Configuration Upgrade" for the user who runs it (registry value HKCU\Software\Bellelor\
 # MRXManager [(Debug)]\Configuration Upgrade = True, in Mono's registry files), as an installation does: the menu
 # tab then loads the menu configuration tables from the web service at its first start and keeps them in
-# the configuration file (MRXConfig.dat), which this source tree does not ship.
+# the configuration file (MRXConfig.dat), which this source tree does not ship. And it points the user's
+# "Mail Server" (same key, \Mail Server; MRXManager's e-mail goes there, on the port of MRXManager.exe.config's
+# <system.net><mailSettings>) at this machine, where stubs/start-standins.sh runs the mail server stand-in; the
+# program itself only ever writes its shipped default, smtp.vendor.example, and has no setting for it.
 # usage: stubs/Installer/install-programdata.sh [target-dir]   (default /usr/share/Bellelor/MRXManager; needs write access)
 set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
@@ -20,5 +23,8 @@ for product in "mrxmanager" "mrxmanager (debug)"; do
     key="${MONO_REGISTRY_PATH:-$HOME/.mono/registry}/CurrentUser/software/bellelor/$product/configuration upgrade"
     mkdir -p "$key"
     printf '<values>\n<value name=""\ntype="string">True</value>\n</values>\n' >"$key/values.xml"
+    key="${MONO_REGISTRY_PATH:-$HOME/.mono/registry}/CurrentUser/software/bellelor/$product/mail server"
+    mkdir -p "$key"
+    printf '<values>\n<value name=""\ntype="string">127.0.0.1</value>\n</values>\n' >"$key/values.xml"
 done
-echo "MRXManager program data installed in $target; configuration upgrade marked in $HOME"
+echo "MRXManager program data installed in $target; configuration upgrade marked and mail server set in $HOME"

@@ -89,12 +89,19 @@ namespace MRXManager.Tests.Account
         }
 
         [Fact]
-        public void AccountTab_EditsTheDetailsAndDeletesTheAccount()
+        public void AccountTab_HasItsStatements_EditsTheDetailsAndDeletesTheAccount()
         {
             ProgramSession.AddUser(webService, "cy@site.test", "cypass12", "Cy Surveys");
             using (var program = new ProgramSession(webService, mailServer, ProgramSession.SignedInBefore("cy@site.test", "cypass12")))
             {
                 program.WaitForMessage("Signed in as cy@site.test");
+
+                // The privacy and warranty statements, where the account tab's and the warranty window's
+                // links open them (the user's language: English).
+                string statements = Path.Combine(program.UserDataFolder, "Languages", "English");
+                Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(statements, Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.PrivacyPolicyProtectedDataFileFileName)));
+                Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(statements, "RDManagerWarranty.pdf")));
+
                 program.Click(program.MainWindow, 278, 39);
                 program.Click(program.MainWindow, 74, 100);
                 var details = program.WaitForWindow("Account Details");

@@ -14,9 +14,10 @@ namespace MRXManager.Tests.Account
 {
     /// <summary>
     /// The real MRXManager.exe, run as a user would run it: a copy of the program whose .config points
-    /// at the stand-ins (web service URL, mail server port), a home folder of its own (registry, data),
-    /// on the test run's display, driven with xdotool. Its outcomes are read from the stand-ins' data,
-    /// its registry files and its log (the message pad's lines).
+    /// at the stand-ins (web service URL, mail server port) and at an installation data folder of its own,
+    /// a home folder of its own (registry, data), on a screen of its own with a window manager, driven with
+    /// xdotool. Its outcomes are read from the stand-ins' data, its registry files and its log (the message
+    /// pad's lines).
     /// </summary>
     internal sealed class ProgramSession : IDisposable
     {
@@ -36,7 +37,19 @@ namespace MRXManager.Tests.Account
             Home = Path.Combine(Path.GetTempPath(), "MRXManagerHome-" + Guid.NewGuid().ToString("N"));
             runDirectory = Path.Combine(Home, "program");
             CopyDirectory(Path.Combine(repositoryRoot, "build", "MRXManager", "bin", "Debug", "net48"), runDirectory);
-            PointConfigurationAt(Path.Combine(runDirectory, "MRXManager.exe.config"), webService.Url, mailServer.Port);
+            // The program's installation data (languages, agreements, statements, firmware) in a folder of
+            // the session's own, as the installer leaves it; the program copies it into the user's data at start.
+            string installation = Path.Combine(Home, "installation");
+            var installer = new ProcessStartInfo("bash", "\"" + Path.Combine(repositoryRoot, "stubs", "Installer", "install-programdata.sh") + "\" \"" + installation + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            installer.EnvironmentVariables["HOME"] = Home;
+            installer.EnvironmentVariables.Remove("MONO_REGISTRY_PATH");
+            using (var installing = Process.Start(installer))
+            {
+                installing.StandardOutput.ReadToEnd();
+                installing.WaitForExit();
+            }
+
+            PointConfigurationAt(Path.Combine(runDirectory, "MRXManager.exe.config"), webService.Url, mailServer.Port, installation);
 
             WriteRegistryValue(@"control panel\international", "iMeasure", "0");
             WriteRegistryValue(ProgramKey + @"\Mail Server", "", "127.0.0.1");
@@ -73,6 +86,12 @@ namespace MRXManager.Tests.Account
 
         /// <summary>The program's home folder.</summary>
         public string Home { get; }
+
+        /// <summary>
+        /// The user's data folder (FileManagement's OtherProgramData under this home: Mono's roaming
+        /// application data), where the program copies its installation data at start.
+        /// </summary>
+        public string UserDataFolder => Path.Combine(Home, ".config", Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.ManagersRootDataDirectory, typeof(MRXRegistry).Assembly.GetProductName());
 
         /// <summary>The main window.</summary>
         public Window MainWindow { get; }
@@ -362,7 +381,7 @@ namespace MRXManager.Tests.Account
             File.WriteAllText(Path.Combine(directory, "values.xml"), "<values>\n<value name=\"" + name + "\"\ntype=\"string\">" + System.Security.SecurityElement.Escape(value) + "</value>\n</values>\n");
         }
 
-        private static void PointConfigurationAt(string configurationFile, string webServiceUrl, int mailServerPort)
+        private static void PointConfigurationAt(string configurationFile, string webServiceUrl, int mailServerPort, string installationDataDirectory)
         {
             var configuration = System.Xml.Linq.XDocument.Load(configurationFile);
             var root = configuration.Root;
@@ -379,7 +398,11 @@ namespace MRXManager.Tests.Account
                     new System.Xml.Linq.XElement("setting",
                         new System.Xml.Linq.XAttribute("name", "Rentadex_Bellelor_Managers_Desktop_Rd_Online_Common_MrxWebService_MrxWebService"),
                         new System.Xml.Linq.XAttribute("serializeAs", "String"),
-                        new System.Xml.Linq.XElement("value", webServiceUrl)))));
+                        new System.Xml.Linq.XElement("value", webServiceUrl)),
+                    new System.Xml.Linq.XElement("setting",
+                        new System.Xml.Linq.XAttribute("name", "InstallationDataDirectory"),
+                        new System.Xml.Linq.XAttribute("serializeAs", "String"),
+                        new System.Xml.Linq.XElement("value", installationDataDirectory)))));
             root.Descendants("network").Single().SetAttributeValue("port", mailServerPort);
             configuration.Save(configurationFile);
         }

@@ -1,0 +1,59 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
+using Xunit;
+
+namespace MRXManager.Tests.Account
+{
+    /// <summary>
+    /// The account tab's own rules, which do not reach the web service: the serial numbers it lets the
+    /// user register for extended warranty, and how it shows the signed-in user.
+    /// </summary>
+    [Collection("WinForms")]
+    public class AccountRuleTests
+    {
+        private static bool IsSerialNumberValid(string serialNumber)
+        {
+            using (var accountTab = new MRXManager.UserAccountForm.UserAccountForm(null, ClientSoftware.MRXManager))
+            {
+                return (bool)typeof(MRXManager.UserAccountForm.UserAccountForm).GetMethod("IsSerialNumberValid", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(accountTab, new object[] { serialNumber });
+            }
+        }
+
+        private static string LabelText(Control control, string name)
+        {
+            return ((Label)control.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).Text;
+        }
+
+        [Fact]
+        public void Registration_AcceptsASupportedLocatorAndRefusesAnUnknownModel()
+        {
+            Assert.True(IsSerialNumberValid("RD/82MRXSG-123456"));
+            Assert.False(IsSerialNumberValid("RD/99-123456"));
+        }
+
+        [Fact]
+        public void Registration_RefusesARegionCodeOnAUsOnlyLocator()
+        {
+            Assert.True(IsSerialNumberValid("RD/82MRXSGUSC-123456"));
+            Assert.False(IsSerialNumberValid("RD/82MRXSGUSC-US-123456"));
+        }
+
+        [Fact]
+        public void AccountTab_ShowsTheUserWithThePasswordHidden()
+        {
+            var user = new User { UserName = "fay@site.test", Password = "fay-secret", Company = "Fay Surveys", EcertCount = "4", Notification = "ENABLED", MarketingNotification = "DISABLED", Privilege = "enabled" };
+            using (var accountTab = new MRXManager.UserAccountForm.UserAccountForm(null, ClientSoftware.MRXManager))
+            {
+                accountTab.Refresh(user);
+
+                Assert.Equal("fay@site.test", LabelText(accountTab, "mUsernameValueLabel"));
+                Assert.Equal("**********", LabelText(accountTab, "mPasswordValueLabel"));
+                Assert.Equal("Fay Surveys", LabelText(accountTab, "mCompanyValueLabel"));
+                Assert.Equal("4", LabelText(accountTab, "mEcertCreditsValueLabel"));
+                Assert.Equal(new[] { "Yes", "No", "Yes" }, new[] { LabelText(accountTab, "mNotificationsValueLabel"), LabelText(accountTab, "mMarketingNotificationsValueLabel"), LabelText(accountTab, "mPrivilegeValueLabel") });
+            }
+        }
+    }
+}
