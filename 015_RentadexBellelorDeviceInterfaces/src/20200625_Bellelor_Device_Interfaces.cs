@@ -77,7 +77,13 @@ namespace Rentadex.Bellelor.Device.Interfaces {
             /// rather than from the member name.
             /// </summary>
             [Display(Name = "eCert™ Validation")]
-            ElectronicCertificationValidation
+            ElectronicCertificationValidation,
+            /// <summary>
+            /// The calibration certificate MRXManager makes from the calibration the rig left in the
+            /// locator (its calibration and marker CSVs).
+            /// </summary>
+            [Display(Name = "Standard")]
+            Standard
         }
         
         public enum Ecert {

@@ -22,7 +22,6 @@ using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Version = System.Version;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LogReaders;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 using Rentadex.Bellelor.Processing;
 using Rentadex.Bellelor.Serialization;
@@ -38,7 +37,7 @@ namespace MRXManager.LogRecordControls
         /// </summary>
         private static double CalculateGpsDistance(TaggableLog<SurveyMeasurementLogData> surveyMeasurementLog, double? previousRowLatitude, double? previousRowLongitude, IEnumerable<TaggableLog<SurveyMeasurementLogData>> index)
         {
-            if (surveyMeasurementLog.Value.Latitude != null && surveyMeasurementLog.Value.Longitude != null && surveyMeasurementLog.Value.GpsFix != GpsFix.NoFix)
+            if (surveyMeasurementLog.Value.Latitude != null && surveyMeasurementLog.Value.Longitude != null && surveyMeasurementLog.Value.GpsFix != GpsFix.None)
             {                
                 // Mean Earth radius in km. It is scaled by 1000 in the return to give metres.
                 int radiusOfEarthInKilometers = 6371;

@@ -12,7 +12,6 @@ namespace MRXManager.LogRecordControls {
     using Rentadex.Bellelor.Device.Interfaces;
     using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx;
     using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties;
-    using Rentadex.Bellelor.Device.Interfaces.LogsInformation;
     using Rentadex.Bellelor.Desktop.WinForms;
     using Rentadex.Bellelor.Desktop.WinForms.Kml;
     using Rentadex.Bellelor.Desktop.WinForms.Kml.Export;
@@ -20,7 +19,6 @@ namespace MRXManager.LogRecordControls {
     using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
     using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
     using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties;
-    using Rentadex.Bellelor.NameManagement;
     using Rentadex.Bellelor.Text;
     using System.Threading;
     using System.Windows.Forms;
@@ -33,15 +31,17 @@ namespace MRXManager.LogRecordControls {
                 FileName = ExportFilename(),
                 Filter = "KML Files (*.kml)|*.kml"
             };
-            // Grid row indices that qualify for export. With filtering on, a row qualifies only if
-            // it is displayed and its satellite count reaches the minimum. The satellite cell must
-            // hold a boxed Int32, or the cast throws.
-            var exportableIndices = surveyMeasurementLogsDataGridView.Rows.Cast<DataGridViewRow>().Where(dataGridViewRow => displayedDataTabSettings.FilterDisplayedData ? dataGridViewRow.Displayed && (Int32)dataGridViewRow.Cells[DataGridViewManagement.SurveyMeasurementLogs.NumberOfSatellitesDataGridViewTextBoxColumn.Name].Value >= displayedDataTabSettings.MinimumNumberOfSatellites : dataGridViewRow.Displayed).Select(dataGridViewRow => dataGridViewRow.Index).ToArray();
+            // Grid row indices that qualify for export: the selected rows (every row when exporting
+            // all) that the table shows. With filtering on, a row qualifies only if its satellite
+            // count also reaches the minimum. The satellite cell must hold a boxed Int32, or the
+            // cast throws.
+            var exportableIndices = surveyMeasurementLogsDataGridView.Rows.Cast<DataGridViewRow>().Where(dataGridViewRow => (isExportAll || dataGridViewRow.Selected) && (displayedDataTabSettings.FilterDisplayedData ? dataGridViewRow.Visible && (Int32)dataGridViewRow.Cells[DataGridViewManagement.SurveyMeasurementLogs.NumberOfSatellitesDataGridViewTextBoxColumn.Name].Value >= displayedDataTabSettings.MinimumNumberOfSatellites : dataGridViewRow.Visible)).Select(dataGridViewRow => dataGridViewRow.Index).ToArray();
             var filterDisplayedData = displayedDataTabSettings.FilterDisplayedData;
             // Grid row index i is matched to element i of surveyMeasurementLogs, so this relies on
-            // the grid rows staying in the same order as the list. The satellite test is repeated
-            // here against the log value itself.
-            var exportableSurveyMeasurementLogs = surveyMeasurementLogs.Where((surveyMeasurementLog, index) => exportableIndices.Contains(index) && (filterDisplayedData ? surveyMeasurementLog.Value.NumberOfSatellites >= displayedDataTabSettings.MinimumNumberOfSatellites : true));
+            // the grid rows staying in the same order as the list. Only a log with GPS data can be
+            // placed on the map, so the others are left out. The satellite test is repeated here
+            // against the log value itself.
+            var exportableSurveyMeasurementLogs = surveyMeasurementLogs.Where((surveyMeasurementLog, index) => exportableIndices.Contains(index) && DoesLogHaveGpsData(surveyMeasurementLog.Value) && (filterDisplayedData ? surveyMeasurementLog.Value.NumberOfSatellites >= displayedDataTabSettings.MinimumNumberOfSatellites : true));
             // The query is lazy. It is evaluated here for Any and again at 47, so the grid and
             // settings must not change in between.
             var exportableExists = exportableSurveyMeasurementLogs.Any();
@@ -125,7 +125,7 @@ namespace MRXManager.LogRecordControls {
                                 },
                                 polystyle = new kmlDocumentPolyLineStyle { color = connectorsPlacemarkSettings.PlacemarkConnectorColor.ToKmlHexadecimalColorString() }
                             } } : Enumerable.Empty<kmlDocumentStyle>()).ToArray(),
-                            Folder = SurveyMeasurementLogsKmlExportPlacemarks(surveyMeasurementLogsToExport, displayPlacemarkConnectors).ToArray()
+                            Folder = CreateExportableKmlPlacemarks(surveyMeasurementLogsToExport, displayPlacemarkConnectors).ToArray()
                         }
                     };
                     xmlSerializer.Serialize(textWriter, kml);
@@ -145,8 +145,9 @@ namespace MRXManager.LogRecordControls {
             // Single throws unless exactly one selectable field is the HorizontalCableLocation bar
             // chart. The chart is added only when that field is selected. The first axis spans
             // positions 1 to 11 in steps of 1, matching the table's 11 columns. The second axis
-            // spans 0 to 1, matching the one-hot values.
-            return new SurveyMeasurementLogKmlPlacemarkDescriptor(surveyMeasurementLog, selectablePlacemarkDescriptorFields.Select(visiblePlacemarkDescriptorField => placemarkDescriptorFieldsDictionary[visiblePlacemarkDescriptorField.Field.Name]), new PlacemarkDescriptorFormattingOptions(surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBackgroundColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorDataLabelTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorDataTextColor), selectablePlacemarkDescriptorFields.Single(selectablePlacemarkDescriptorField => selectablePlacemarkDescriptorField.ChartType == ChartType.BarChart && selectablePlacemarkDescriptorField.Field.Name == nameof(SurveyMeasurementLogData.HorizontalCableLocation)).IsSelected ? new Chart[] { new Chart(ChartType.BarChart, nameof(SurveyMeasurementLogData.HorizontalCableLocation), new ChartTitle(horizontalCableLocationColumnCaption, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartTitleTextColor), new ChartAxis(null, 1, 11, 1, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartAxisValueTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartAxisValueTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, true), new ChartAxis(null, 0, 1, 1, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartAxisValueTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartAxisValueTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, false), surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, 0, horizontalCableLocationDataTable) } : Enumerable.Empty<Chart>().ToArray()).TransformText();
+            // spans 0 to 1, matching the one-hot values. Only the fields selected in the KML
+            // options are described.
+            return new SurveyMeasurementLogKmlPlacemarkDescriptor(surveyMeasurementLog, selectablePlacemarkDescriptorFields.Where(selectablePlacemarkDescriptorField => selectablePlacemarkDescriptorField.IsSelected).Select(visiblePlacemarkDescriptorField => placemarkDescriptorFieldsDictionary[visiblePlacemarkDescriptorField.Field.Name]), new PlacemarkDescriptorFormattingOptions(surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBackgroundColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorDataLabelTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorDataTextColor), selectablePlacemarkDescriptorFields.Single(selectablePlacemarkDescriptorField => selectablePlacemarkDescriptorField.ChartType == ChartType.BarChart && selectablePlacemarkDescriptorField.Field.Name == nameof(SurveyMeasurementLogData.HorizontalCableLocation)).IsSelected ? new Chart[] { new Chart(ChartType.BarChart, nameof(SurveyMeasurementLogData.HorizontalCableLocation), new ChartTitle(horizontalCableLocationColumnCaption, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartTitleTextColor), new ChartAxis(null, 1, 11, 1, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartAxisValueTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartAxisValueTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, true), new ChartAxis(null, 0, 1, 1, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartAxisValueTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartAxisValueTextColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, false), surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SurveyMeasurmentLogPlacemarkDescriptorBarChartBarColor, 0, horizontalCableLocationDataTable) } : Enumerable.Empty<Chart>().ToArray()).TransformText();
         }
 
         private String CreateKmlPlacemarkDescriptor(TaggableLog<SurveyMeasurementLogData> surveyMeasurementLog) {
@@ -196,7 +197,8 @@ namespace MRXManager.LogRecordControls {
 
         private void RunPopulateSurveyMeasurementsThread() {
             try {
-                DataGridViewPopulator.Empty(surveyMeasurementLogsDataGridView);
+                // The table is bound to its logs, so it is emptied through them; its columns stay.
+                SetBindingSourceDataSourceAndBackingModel(Enumerable.Empty<TaggableLog<SurveyMeasurementLogData>>());
 
                 // Both events are reset before the thread starts, so neither the worker nor the
                 // waiter sees a signal left over from a previous run.

@@ -7,19 +7,19 @@ using System.Windows.Forms;
 
 using log4net;
 
+using MRXDataCollector.MRXDataTable;
 using MRXDataCollector.OptionsForm;
 
-using MRXManager.ListViewControls;
 using MRXManager.MRXData;
 using MRXManager.Properties;
 using MRXManager.SurveyCollectionData;
 
 using Rentadex.Bellelor.Configuration;
-using Rentadex.Bellelor.Device.Interfaces.Configurations;
 using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx;
+using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties;
 using Rentadex.Bellelor.Desktop.WinForms;
 using Rentadex.Bellelor.Desktop.WinForms.Kml;
-using Rentadex.Bellelor.Linq.Exceptions;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData;
 
 using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData.DistanceConversionFunctions;
 using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog.ExceptionLog;
@@ -30,6 +30,9 @@ using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData.M
 using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData.UnitSurveyData;
 using static Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WinForms.FieldChooserForm;
 
+using GpsMode = Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties.GpsMode;
+using MarkerType = Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties.MarkerType;
+using OperatingMode = Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties.OperatingMode;
 using ExceptionLog = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog.ExceptionLog;
 using LanguageData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData.LanguageData;
 using MRXRegistry = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry.MRXRegistry;

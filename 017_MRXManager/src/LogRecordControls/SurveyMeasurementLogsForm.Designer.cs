@@ -789,6 +789,7 @@ namespace MRXManager.LogRecordControls
             // 
             // mFilterToolStripTextBox
             // 
+            this.mFilterToolStripTextBox.AutoSize = false;
             this.mFilterToolStripTextBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.mFilterToolStripTextBox.MaxLength = 20;
             this.mFilterToolStripTextBox.Name = "mFilterToolStripTextBox";
@@ -936,5 +937,92 @@ namespace MRXManager.LogRecordControls
             this.PerformLayout();
 
         }
+
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.ToolStrip mSurveyMeasurementsToolStrip;
+        private System.Windows.Forms.ToolStripButton clearSurveyMeasurementsToolStripButton;
+        private System.Windows.Forms.ToolStripButton readSurveyMeasurementLogsToolStripButton;
+        private System.Windows.Forms.ToolStripProgressBar surveyMeasurementLogsRetrievalToolStripProgressBar;
+        private System.Windows.Forms.ToolStripSeparator mSurveyMeasurementsToolStripSeparator;
+        private System.Windows.Forms.ToolStripButton deleteSurveyMeasurementLogsToolStripButton;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        private System.Windows.Forms.ToolStripDropDownButton referenceSurveyMeasurementLogsToolStripDropDownButton;
+        private System.Windows.Forms.ToolStripDropDown referenceToolStripDropDown;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        private System.Windows.Forms.ToolStripDropDownButton mSurveyMeasurementsExportToolStripDropDownButton;
+        private System.Windows.Forms.ToolStripMenuItem mExportToCSVSurveyMeasurementsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mExportToCSVAllSurveyMeasurementsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mExportToXLSSurveyMeasurementsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mExportToXLSAllSurveyMeasurementsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripMenuItem exportSelectedToKmlToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mExportToKMLAllSurveyMeasurementsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem mFormatToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mFormatSerialNumberToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mFormatDateToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mFormatSerialNumberDateToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton kmlOptionsToolStripButton;
+        private System.Windows.Forms.ToolStripMenuItem mImportFromSCSurveyMeasurementsToolStripMenuItem;
+        private System.Windows.Forms.DataGridView surveyMeasurementLogsDataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn logRecordIdentifierDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn differentialGpsIdentityDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn referenceDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn realTimeClockUtcDateTimeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn realTimeClockLocalDateTimeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn autonomousGpsUtcDateTimeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn autonomousGpsLocalDateTimeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn differentialGpsUtcDateTimeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn differentialGpsLocalDateTimeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn depthDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn markerDepthDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn currentDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn currentDirectionPhaseDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn gainDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn markerGainDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn frequencyDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn altitudeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn geoidHeightDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn activeFaultFindingSignalDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn compassAngleDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn operatingModeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn antennaModeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn accessoryDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn longitudeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn latitudeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn gpsFixDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn gpsModeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn gpsDistanceDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn signalStrengthDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn markerSignalStrengthDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn numberOfSatellitesDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn locateModeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn utilitySelectionDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn utilityTypeDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn horizontalCableLocationDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn horizontalDilutionOfPrecisionDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn isOverloadedDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn displayTextDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn timeIndicatorDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn batteryStateDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn communicationProtocolDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn volumeLevelDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn wasRealTimeClockTimeUpdatedDataGridViewCheckBoxColumn;
+        private System.Windows.Forms.BindingSource flatSurveyMeasurementLogBindingSource;
+        private System.Windows.Forms.ToolStripTextBox mFilterToolStripTextBox;
+        private System.Windows.Forms.ToolStripButton mFilterApplyToolStripButton;
+        private System.Windows.Forms.ToolStripButton mFilterCancelToolStripButton;
+        private System.Windows.Forms.StatusStrip mStatusStrip;
+        private System.Windows.Forms.ToolStripComboBox mFilterToolStripComboBox;
+        private System.IO.FileSystemWatcher surveyMeasurementLogsFileSystemWatcher;
+        private System.Windows.Forms.ToolStripComboBox integratedFinancialSystemsSerialNumberToolStripComboBox;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripButton fieldChooserSurveyMeasurementLogsToolStripButton;
+        private System.Windows.Forms.ToolStrip mSurveyMeasurements2ToolStrip;
+        private System.Windows.Forms.ToolStripLabel integratedFinancialSystemsSerialNumberLabel;
+        private System.Drawing.SizeF AutoScaleDimensions;
+        private System.Windows.Forms.Padding Margin;
+        private System.Drawing.Size Size;
     }
 }

@@ -1,4 +1,3 @@
-using Rentadex.Bellelor.Desktop.Data.DataGridView;
 using Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties; using Rentadex.Bellelor.Reflection;
 
 namespace MRXManager.LogRecordControls
@@ -17,30 +16,17 @@ namespace MRXManager.LogRecordControls
 	using global::log4net.Core;
 	using MRXManager.Properties;
 	using Rentadex.Bellelor.Configuration;
-	using Rentadex.Bellelor.Device.Communication.Discovery;
-	using Rentadex.Bellelor.Device.Events.EventHandler.Locator.Rx;
 	using Rentadex.Bellelor.Device.Interfaces;
-	using Rentadex.Bellelor.Device.Interfaces.Exceptions;
 	using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx;
+	using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties;
 	using Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties;
-	using Rentadex.Bellelor.Desktop.ComponentModel;
 	using Rentadex.Bellelor.Desktop.WinForms;
-	using Rentadex.Bellelor.Desktop.WinForms.DataVisualization.ChartEnhancements;
-	using Rentadex.Bellelor.Desktop.WinForms.DataVisualization.GMap.NET.WindowsForms;
-	using Rentadex.Bellelor.Desktop.WinForms.DataVisualization.GMap.NET.WindowsForms.Markers;
-	using Rentadex.Bellelor.Desktop.WinForms.DataVisualization.GMap.NET.WindowsForms.ToolTips;
-	using Rentadex.Bellelor.Desktop.WinForms.DataVisualization.Xceed.Pdf;
 	using Rentadex.Bellelor.Desktop.WinForms.Kml;
 	using Rentadex.Bellelor.Desktop.WinForms.Kml.Export;
 	using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 	using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
-	using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MarkerRenderers;
-	using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Maps;
-	using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MarkerRenderers.Overlays;
-	using Rentadex.Bellelor.Math.Geodesy;
 	using Rentadex.Bellelor.Reflection;
 	using Rentadex.Bellelor.Regional;
-	using Rentadex.Bellelor.Serialization.Json;
 	
 
 	public partial class SurveyMeasurementLogsForm : UserControl
@@ -276,7 +262,7 @@ namespace MRXManager.LogRecordControls
 		/// Both coordinates must be present and the fix must be something other than NoFix. A log
 		/// that has coordinates but no fix counts as having no GPS data.
 		/// </summary>
-		private static bool DoesLogHaveGpsData(SurveyMeasurementLogData surveyMeasurementLogData) => surveyMeasurementLogData.Latitude != null && surveyMeasurementLogData.Longitude != null && surveyMeasurementLogData.GpsFix != GpsFix.NoFix;
+		private static bool DoesLogHaveGpsData(SurveyMeasurementLogData surveyMeasurementLogData) => surveyMeasurementLogData.Latitude != null && surveyMeasurementLogData.Longitude != null && surveyMeasurementLogData.GpsFix != GpsFix.None;
 
 		/// <summary>
 		/// The comparison is inclusive. With a minimum of 4, a reading with 4 satellites passes and

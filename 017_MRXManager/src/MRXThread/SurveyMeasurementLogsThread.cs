@@ -20,15 +20,18 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Date = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData.Date;
-using MRXData = MRXManager.MRXData.SurveyData;
 using MRXSettings = MRXManager.Properties.Settings;
 using NewProtocol = MRXManager.MRXMessage.NewProtocol;
 using SeSettings = Rentadex.Bellelor.Device.Communication.Properties.Settings;
-using SystemMessageData = MRXManager.SystemMessageData.SystemMessageData;
 using Time = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData.Time;
 
 namespace MRXManager.MRXThread
 {
+    // Inside the namespace, so that they win over the namespaces MRXManager.MRXData and
+    // MRXManager.SystemMessageData.
+    using MRXData = MRXManager.MRXData.SurveyData;
+    using SystemMessageData = MRXManager.SystemMessageData.SystemMessageData;
+
     public static class SurveyMeasurementLogsThread
     {
         public const int EEPROM_MAX_ADDRESS = 0x7F;  // 128 bytes
