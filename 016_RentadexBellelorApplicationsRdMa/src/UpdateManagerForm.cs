@@ -273,7 +273,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                         (from installedExecutableFilePath in Directory.EnumerateFiles(".", "*.exe").Select(Path.GetFullPath)
                          where !string.Equals(installedExecutableFilePath, processFilePath, StringComparison.OrdinalIgnoreCase)
                          join process in Process.GetProcesses() on
-                             Path.GetFileNameWithoutExtension(installedExecutableFilePath) equals process.ProcessName
+                             Path.GetFileNameWithoutExtension(installedExecutableFilePath) equals GetProcessName(process)
                              into processes
                          select processes.Where(process => {
                                 try {
@@ -297,6 +297,19 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 var arguments = $"/Select, {executableFilePath}";
                 Process.Start(new ProcessStartInfo(explorerExecutableFilePath, arguments)).
                     WaitForExit((int)TimeSpan.FromMinutes(1).TotalMilliseconds);
+            }
+        }
+
+        /// <summary>
+        /// The process's name, or null for one that ended after the processes were listed (its name can no
+        /// longer be read).
+        /// </summary>
+        private static string GetProcessName(Process process) {
+            try {
+                return process.ProcessName;
+            } catch (Exception exception) when (exception is InvalidOperationException || exception is Win32Exception
+                                                || exception is NotSupportedException) {
+                return null;
             }
         }
 
@@ -460,9 +473,22 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 return componentListViewItem;
             });
 
+        /// <summary>
+        /// The installed version of the main program: the version of the InstallShield uninstaller its
+        /// installation leaves, or, where it was not installed by InstallShield (no uninstaller), the
+        /// version of the main program's executable itself.
+        /// </summary>
+        private static Version GetInstalledVersion(Assembly mainAssembly) {
+            try {
+                return ProductVersionInformation.GetProductVersion(mainAssembly, null);
+            } catch (FileNotFoundException) {
+                return new Version(mainAssembly);
+            }
+        }
+
         private static IEnumerable<Product> GetProductsFromLocalVersions(
             IEnumerable<ClassifiedVersion> classifiedLocalVersions, WebServiceInterface webServiceInterface,
-            Assembly mainAssembly) =>
+            Assembly mainAssembly, string dataDirectory) =>
             classifiedLocalVersions.Select(classifiedLocalVersion => {
                 var localProductVersion = classifiedLocalVersion.Version;
                 var classifiedLocalVersionType = classifiedLocalVersion.VersionType;
@@ -497,20 +523,41 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                             "RD Manager™ Online"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                var isItRdManagerOnline = string.Equals(localProductVersion.product, "RD Manager™ Online");
+                // The main program (MRXManager, whose product name was "RD Manager™ Online") is the one
+                // product installed by its setup program.
+                var isItRdManagerOnline = string.Equals(localProductVersion.product, mainAssembly.GetProductName());
                 var productVersion = new Version(Convert.ToByte(versionRecordDay), Convert.ToByte(versionRecordMonth),
                     Convert.ToInt16(versionRecordYear), Convert.ToInt16(latestVersionMajorRelease),
                     Convert.ToInt16(latestVersionMinorRelease), versionRecordOperatingSystem,
-                    versionRecordProductDescription, versionRecordUiCulture, localProductVersion.product, string.Empty, latestVersionBuild,
+                    versionRecordProductDescription,
+                    // The record names the download folder relative to the data folder, as Version.xml does.
+                    Path.Combine(dataDirectory, versionRecordUiCulture ?? string.Empty), localProductVersion.product,
+                    string.Empty, latestVersionBuild,
                     latestVersionRevision);
                 return new Product(productVersion,
                                                      classifiedLocalVersionType == VersionType.Downloaded ? localProductVersion : null,
                                                      classifiedLocalVersionType == VersionType.Installed ? localProductVersion
-                                                    : isItRdManagerOnline ? ProductVersionInformation.GetProductVersion(mainAssembly, null) : null,
+                                                    : isItRdManagerOnline ? GetInstalledVersion(mainAssembly) : null,
                     localProductVersion.product, isItRdManagerOnline);
             });
 
+        /// <summary>
+        /// A product's Version.xml in the data folder, or null for one that is not in the format (a firmware
+        /// package's own version file names only its product, version, date and description): such a file
+        /// names no product to update, so it is logged and left out rather than ending the list.
+        /// </summary>
+        private Version ReadVersionXml(string filePath, string dataDirectory) {
+            try {
+                return Version.ReadFromXml(filePath, dataDirectory);
+            } catch (Exception exception) {
+                log?.Warn($"{filePath} is left out of the list: it could not be read as a product's version file.", exception);
+                return null;
+            }
+        }
+
         private void InitializeDownloadsList(string dataDirectory, DateFormat currentDateFormat, Assembly mainAssembly) {
+            // A data folder that nothing has been written to yet holds no downloads.
+            Directory.CreateDirectory(dataDirectory);
             var downloadedSetupExecutableUpgradeCollectionVersions =
                 from downloadedSetupExecutableFilePath in (Directory.EnumerateFiles(dataDirectory,
                     Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.SetupExecutableName, SearchOption.AllDirectories))
@@ -520,13 +567,14 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 (((downloadedSetupExecutableUpgradeCollectionVersions.Any() ? downloadedSetupExecutableUpgradeCollectionVersions.Select(
                     downloadedSetupExecutableVersion =>
                         new ClassifiedVersion(VersionType.Downloaded, downloadedSetupExecutableVersion))
- : (new [] { new ClassifiedVersion(VersionType.Installed, ProductVersionInformation.GetProductVersion(mainAssembly, null)) }))
+ : (new [] { new ClassifiedVersion(VersionType.Installed, GetInstalledVersion(mainAssembly)) }))
                               .Concat(VersionXmlFinder.EnumerateVersionXmlFiles(dataDirectory, true)
-                                                                         .Select(filePath =>
+                                                                         .Select(filePath => ReadVersionXml(filePath, dataDirectory))
+                                                                         .Where(version => version != null)
+                                                                         .Select(version =>
                                                                                      new ClassifiedVersion(
                                                                                          VersionType.Downloaded,
-                                                                                         Version.ReadFromXml(filePath,
-                                                                                             dataDirectory)))))
+                                                                                         version))))
                     .Select(classifiedLocalVersion => {
                                 var doesProductExistOnServer = false;
                                 string productExistenceVerificationMessage = null;
@@ -567,7 +615,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                     .Select(
                         classifiedLocalVersionWithWebSourcabilityStatus =>
                             classifiedLocalVersionWithWebSourcabilityStatus.classifiedLocalVersion),
-                webServiceInterface, mainAssembly).ToArray();
+                webServiceInterface, mainAssembly, dataDirectory).ToArray();
             sourceableProducts = productsToMonitor.Select(product => new SourceableProduct(product,
                 product.Available.localDownloadDirectory,
                 product.Available.installer.Split(Settings.Default.SourceFileDelimitationCharacter)));
@@ -667,6 +715,12 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                                     break;
                                 }
                             }
+                            // The download has ended: the window is ready for another attempt, as
+                            // after a complete download (without running an installer).
+                            StopTimer();
+                            downloadStatusLabel.Text = string.Empty;
+                            refreshButton.Enabled = true;
+                            UpdateDownloadAndInstallButtonState();
                             ChangeFileSystemWatcherEventRaising(true);
                         }
                         )), exception);
