@@ -11,6 +11,9 @@ smtp_port="${2:-2525}"
 data="${3:-${XDG_DATA_HOME:-$HOME/.local/share}/MRXManager-stand-ins}"
 mkdir -p "$data/web" "$data/mail"
 "$here/WindowsRegistry/seed-defaults.sh"
+# Windows always has its fonts folder, which the calibration certificate's PDF (Common's PdfGenerator) lists;
+# Mono's is ~/.fonts.
+mkdir -p "$HOME/.fonts"
 
 answers() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
