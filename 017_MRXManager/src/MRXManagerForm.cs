@@ -718,7 +718,16 @@ namespace MRXManager
                 string html = MRXData.CalibrationData.Instance.UnitCalibrationData.GetHtml(integratedFinancialSystemsSerialNumber);
                 PdfGenerator.SavePdf(certificate.FilePath, FileManagement.GetFolderPath(FileManagement.FolderType.CertificateResources), html, ExceptionLog.Instance);
                 AddSystemMessage(LanguageData.Instance.GetTagFromName("MRXManager.MRXManagerForm.CertificateSaved", "Certificate saved: ") + certificate.FilePath, SystemMessageData.SystemMessageData.Message.Information);
-                System.Diagnostics.Process.Start(certificate.FilePath);
+
+                // As an exported file, it is opened only with a program registered for its extension.
+                if (string.IsNullOrEmpty(Utilities.FindExecutable(certificate.FilePath)))
+                {
+                    AddSystemMessage(LanguageData.Instance.GetTagFromName("MRXManager.ExportForm.MRXManagerForm.FileExtension", "No program associated with file extension"), SystemMessageData.SystemMessageData.Message.Warning);
+                }
+                else
+                {
+                    System.Diagnostics.Process.Start(certificate.FilePath);
+                }
             }
             catch (Exception ex)
             {

@@ -33,9 +33,9 @@ namespace MRXManager.LogRecordControls {
             };
             // Grid row indices that qualify for export: the selected rows (every row when exporting
             // all) that the table shows. With filtering on, a row qualifies only if its satellite
-            // count also reaches the minimum. The satellite cell must hold a boxed Int32, or the
-            // cast throws.
-            var exportableIndices = surveyMeasurementLogsDataGridView.Rows.Cast<DataGridViewRow>().Where(dataGridViewRow => (isExportAll || dataGridViewRow.Selected) && (displayedDataTabSettings.FilterDisplayedData ? dataGridViewRow.Visible && (Int32)dataGridViewRow.Cells[DataGridViewManagement.SurveyMeasurementLogs.NumberOfSatellitesDataGridViewTextBoxColumn.Name].Value >= displayedDataTabSettings.MinimumNumberOfSatellites : dataGridViewRow.Visible)).Select(dataGridViewRow => dataGridViewRow.Index).ToArray();
+            // count also reaches the minimum. The satellite cell holds the count as an unsigned
+            // number, so it is converted rather than unboxed.
+            var exportableIndices = surveyMeasurementLogsDataGridView.Rows.Cast<DataGridViewRow>().Where(dataGridViewRow => (isExportAll || dataGridViewRow.Selected) && (displayedDataTabSettings.FilterDisplayedData ? dataGridViewRow.Visible && Convert.ToInt32(dataGridViewRow.Cells[DataGridViewManagement.SurveyMeasurementLogs.NumberOfSatellitesDataGridViewTextBoxColumn.Name].Value) >= displayedDataTabSettings.MinimumNumberOfSatellites : dataGridViewRow.Visible)).Select(dataGridViewRow => dataGridViewRow.Index).ToArray();
             var filterDisplayedData = displayedDataTabSettings.FilterDisplayedData;
             // Grid row index i is matched to element i of surveyMeasurementLogs, so this relies on
             // the grid rows staying in the same order as the list. Only a log with GPS data can be
