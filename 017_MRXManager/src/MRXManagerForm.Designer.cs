@@ -54,6 +54,8 @@ namespace MRXManager
             this.mSetupTabPage = new System.Windows.Forms.TabPage();
             this.mSoftwareTabPage = new System.Windows.Forms.TabPage();
             this.mUsageLogsTabPage = new System.Windows.Forms.TabPage();
+            this.mSurveyMeasurementLogsTabPage = new System.Windows.Forms.TabPage();
+            this.mEcertToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mMessagePadRichTextBox = new System.Windows.Forms.RichTextBox();
             this.mLanguagePanel = new System.Windows.Forms.Panel();
             this.mStatusStrip = new System.Windows.Forms.StatusStrip();
@@ -108,7 +110,8 @@ namespace MRXManager
             // mDeviceToolStripMenuItem
             // 
             this.mDeviceToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mRefreshDeviceToolStripMenuItem});
+            this.mRefreshDeviceToolStripMenuItem,
+            this.mEcertToolStripMenuItem});
             this.mDeviceToolStripMenuItem.Name = "mDeviceToolStripMenuItem";
             this.mDeviceToolStripMenuItem.Text = "&Locator";
             // 
@@ -178,6 +181,12 @@ namespace MRXManager
             this.mRecoverMessagesToolStripMenuItem.Text = "&Recover Deleted Messages";
             this.mRecoverMessagesToolStripMenuItem.Click += new System.EventHandler(this.mRecoverMessagesToolStripMenuItem_Click);
             // 
+            // mEcertToolStripMenuItem
+            // 
+            this.mEcertToolStripMenuItem.Name = "mEcertToolStripMenuItem";
+            this.mEcertToolStripMenuItem.Text = "Create &eCert Certificate...";
+            this.mEcertToolStripMenuItem.Click += new System.EventHandler(this.mEcertToolStripMenuItem_Click);
+            // 
             // mHelpToolStripMenuItem
             // 
             this.mHelpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -206,6 +215,7 @@ namespace MRXManager
             this.mTabControl.Controls.Add(this.mSoftwareTabPage);
             this.mTabControl.Controls.Add(this.mUsageLogsTabPage);
             this.mTabControl.Controls.Add(this.mAccountTabPage);
+            this.mTabControl.Controls.Add(this.mSurveyMeasurementLogsTabPage);
             this.mTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mTabControl.Name = "mTabControl";
             this.mTabControl.SelectedIndex = 0;
@@ -243,6 +253,12 @@ namespace MRXManager
             this.mAccountTabPage.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(152)))), ((int)(((byte)(180)))), ((int)(((byte)(194)))));
             this.mAccountTabPage.Name = "mAccountTabPage";
             this.mAccountTabPage.Text = "Account";
+            // 
+            // mSurveyMeasurementLogsTabPage
+            // 
+            this.mSurveyMeasurementLogsTabPage.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(152)))), ((int)(((byte)(180)))), ((int)(((byte)(194)))));
+            this.mSurveyMeasurementLogsTabPage.Name = "mSurveyMeasurementLogsTabPage";
+            this.mSurveyMeasurementLogsTabPage.Text = "Survey Logs";
             // 
             // mMessagePadRichTextBox
             // 
@@ -339,6 +355,8 @@ namespace MRXManager
         private System.Windows.Forms.TabPage mSetupTabPage;
         private System.Windows.Forms.TabPage mSoftwareTabPage;
         private System.Windows.Forms.TabPage mUsageLogsTabPage;
+        private System.Windows.Forms.TabPage mSurveyMeasurementLogsTabPage;
+        private System.Windows.Forms.ToolStripMenuItem mEcertToolStripMenuItem;
         private System.Windows.Forms.RichTextBox mMessagePadRichTextBox;
         private System.Windows.Forms.Panel mLanguagePanel;
         private System.Windows.Forms.ToolStripStatusLabel mUsbToolStripStatusLabel;

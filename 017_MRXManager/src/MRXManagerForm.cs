@@ -13,6 +13,7 @@ using Rentadex.Bellelor.Data;
 using Rentadex.Bellelor.Data.Security.Ciphering;
 using Rentadex.Bellelor.Device.Communication.Firmware;
 using Rentadex.Bellelor.Device.Communication.LogRetrieval;
+using Rentadex.Bellelor.Device.Interfaces.ElectronicCertification;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
@@ -127,6 +128,7 @@ namespace MRXManager
                 mSoftwareForm?.SetLanguages(sender, e);
                 mUsageLogGroupDirectoriesForm?.SetLanguages(sender, e);
                 SetAccountLanguages(sender, e);
+                SetSurveyMeasurementLogsAndEcertLanguages();
 
                 UpdateUsbConnectionStatus();
                 UpdateInternetConnectionStatus();
@@ -189,6 +191,7 @@ namespace MRXManager
             }
 
             CreateAccountTab();
+            CreateSurveyMeasurementLogsTab();
         }
 
         /// <summary>
@@ -210,7 +213,8 @@ namespace MRXManager
                 () => mSetupForm.IsDeviceConnected = isConnected,
                 () => mSoftwareForm.ConnectedDeviceFirmwareVersion = isConnected ? connectionManager.MRXFirmwareVersion.Clone() : null,
                 () => mUsageLogGroupDirectoriesForm.CurrentDeviceIntegratedFinancialSystemsSerialNumber = isConnected ? connectionManager.UnitHeader.IntegratedFinancialSystemsSerialNumber : null,
-                () => mUsageLogGroupDirectoriesForm.DirectoriesInformation = isConnected ? directoriesInformation.ToArray() : Enumerable.Empty<DirectoryInformation>()
+                () => mUsageLogGroupDirectoriesForm.DirectoriesInformation = isConnected ? directoriesInformation.ToArray() : Enumerable.Empty<DirectoryInformation>(),
+                () => UpdateSurveyMeasurementLogsTab(isConnected)
             };
             foreach (Action update in updates)
             {
@@ -592,6 +596,116 @@ namespace MRXManager
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("MRXManagerForm.LanguageEvent", ex);
+            }
+        }
+        #endregion
+
+        #region Survey Measurement Logs and eCert
+        /// <summary>
+        /// The extension of the calibration certificates: they are PDF files.
+        /// </summary>
+        private const string electronicCertificateFileExtension = "pdf";
+
+        private LogRecordControls.SurveyMeasurementLogsForm mSurveyMeasurementLogsForm;
+
+        private void CreateSurveyMeasurementLogsTab()
+        {
+            try
+            {
+                mSurveyMeasurementLogsForm = new LogRecordControls.SurveyMeasurementLogsForm(mFileNameCipherer) { Dock = DockStyle.Fill };
+                mSurveyMeasurementLogsTabPage.Controls.Add(mSurveyMeasurementLogsForm);
+            }
+            catch (Exception ex)
+            {
+                ExceptionLog.Instance.Write("MRXManagerForm.CreateSurveyMeasurementLogsTab", ex);
+            }
+        }
+
+        /// <summary>
+        /// Tells the survey measurement logs tab about the connected locator (or none).
+        /// </summary>
+        private void UpdateSurveyMeasurementLogsTab(bool isConnected)
+        {
+            mSurveyMeasurementLogsForm.NumberOfSurveyMeasurementLogsOnLocator = isConnected ? connectionManager.NumberOfSurveyMeasurementLogsOnLocator : 0;
+            mSurveyMeasurementLogsForm.CurrentDeviceIntegratedFinancialSystemsSerialNumber = isConnected ? connectionManager.UnitHeader.IntegratedFinancialSystemsSerialNumber : null;
+        }
+
+        private void SetSurveyMeasurementLogsAndEcertLanguages()
+        {
+            var language = LanguageData.Instance;
+            mSurveyMeasurementLogsTabPage.Text = language.GetTagFromName("MRXManager.MRXManagerForm.SurveyMeasurementLogsTabPage.Text", "Survey Logs");
+            mEcertToolStripMenuItem.Text = language.GetTagFromName("MRXManager.MRXManagerForm.EcertToolStripMenuItem.Text", "Create &eCert Certificate...");
+        }
+
+        /// <summary>
+        /// Creates the calibration certificate of the connected locator, once the operator has
+        /// accepted the eCert disclaimer: the certificate thread reads the locator's calibration and
+        /// the customer's details, and CertificateCreated writes the PDF.
+        /// </summary>
+        private void mEcertToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (connectionManager.MyUSBConnectionStatus != ConnectionManager.ConnectionManager.USBConnectionStatus.Connected
+                    || connectionManager.MyLocatorConnectionStatus != ConnectionManager.ConnectionManager.LocatorConnectionStatus.Identified)
+                {
+                    AddSystemMessage(LanguageData.Instance.GetTagFromName("MRXManager.MRXManagerForm.EcertNoLocator", "Connect a locator to create its certificate"), SystemMessageData.SystemMessageData.Message.Warning);
+                    return;
+                }
+
+                using (var ecertDisclaimerForm = new EcertDisclaimerForm.EcertDisclaimerForm())
+                {
+                    if (ecertDisclaimerForm.ShowDialog(this) != DialogResult.OK)
+                    {
+                        return;
+                    }
+                }
+
+                var parameter = new MRXThread.CertificateThreadParameter(
+                    ClientSoftware.MRXManager,
+                    Assembly.GetExecutingAssembly().GetName().Version,
+                    CertificateType.Standard,
+                    connectionManager.UnitHeader.IntegratedFinancialSystemsSerialNumber,
+                    System.IO.Directory.CreateDirectory(FileManagement.GetFolderPath(FileManagement.FolderType.CertificatePdfs)).FullName,
+                    mFileNameCipherer,
+                    CertificateCreated,
+                    exception => AddSystemMessage(exception, SystemMessageData.SystemMessageData.Message.Error),
+                    VersionCommands.ParseOverallFirmwareVersion(connectionManager.MRXFirmwareVersion.OverallVersion),
+                    electronicCertificateFileExtension);
+                new Thread(MRXThread.CalibrationCertificateCreationThread.Run) { Name = "Calibration Certificate Creation", IsBackground = true }.Start(parameter);
+            }
+            catch (Exception ex)
+            {
+                ExceptionLog.Instance.Write("MRXManagerForm.mEcertToolStripMenuItem_Click", ex);
+            }
+        }
+
+        /// <summary>
+        /// Writes the certificate of the calibration the thread read as a PDF at the certificate's
+        /// path, with the stylesheet and logo of the certificate resources, and opens it. Called on
+        /// the certificate thread.
+        /// </summary>
+        private void CertificateCreated(Certificate certificate, string integratedFinancialSystemsSerialNumber)
+        {
+            try
+            {
+                string html = MRXData.CalibrationData.Instance.UnitCalibrationData.GetHtml(integratedFinancialSystemsSerialNumber);
+                PdfGenerator.SavePdf(certificate.FilePath, FileManagement.GetFolderPath(FileManagement.FolderType.CertificateResources), html, ExceptionLog.Instance);
+                AddSystemMessage(LanguageData.Instance.GetTagFromName("MRXManager.MRXManagerForm.CertificateSaved", "Certificate saved: ") + certificate.FilePath, SystemMessageData.SystemMessageData.Message.Information);
+
+                // As an exported file, it is opened only with a program registered for its extension.
+                if (string.IsNullOrEmpty(Utilities.FindExecutable(certificate.FilePath)))
+                {
+                    AddSystemMessage(LanguageData.Instance.GetTagFromName("MRXManager.ExportForm.MRXManagerForm.FileExtension", "No program associated with file extension"), SystemMessageData.SystemMessageData.Message.Warning);
+                }
+                else
+                {
+                    System.Diagnostics.Process.Start(certificate.FilePath);
+                }
+            }
+            catch (Exception ex)
+            {
+                AddSystemMessage(ex, SystemMessageData.SystemMessageData.Message.Error);
             }
         }
         #endregion
