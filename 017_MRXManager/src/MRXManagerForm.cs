@@ -390,6 +390,12 @@ namespace MRXManager
                 if (locatorIdentification != null)
                 {
                     mPleaseWaitIdentifyForm.Close(true);
+                    // The close is ignored while a dialog opened over the wait dialog is shown (the
+                    // sign-in dialog at start): the wait dialog then ends when that dialog does.
+                    if (mPleaseWaitIdentifyForm.Visible)
+                    {
+                        mPleaseWaitIdentifyForm.DialogResult = DialogResult.OK;
+                    }
                 }
 
                 bool isConnected = manager.MyUSBConnectionStatus == ConnectionManager.ConnectionManager.USBConnectionStatus.Connected;
@@ -529,7 +535,8 @@ namespace MRXManager
         {
             try
             {
-                using (var optionsForm = new OptionsForm.OptionsForm())
+                using (var colorDialog = new ColorDialog())
+                using (var optionsForm = new OptionsForm.OptionsForm { ColorDialog = colorDialog })
                 {
                     optionsForm.SetCallbacks(new DateTimeEventHandler(DateTimeEvent), new DepthEventHandler(DepthEvent), new MeasurementTypeEventHandler(MeasurementTypeEvent));
                     optionsForm.ShowDialog(this);
@@ -574,7 +581,8 @@ namespace MRXManager
 
         private void DepthEvent(object source, DepthEventArgs e)
         {
-            // No tab of this window shows depths; the Data Collector is told by the options window.
+            // The Data Collector is told by the options window.
+            mSurveyMeasurementLogsForm?.DepthEvent(source, e);
         }
 
         private void MeasurementTypeEvent(object source, MeasurementTypeEventArgs e)

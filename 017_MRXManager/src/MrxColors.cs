@@ -8,11 +8,13 @@ namespace MRXManager
     using System.Drawing;
     using System.Runtime.CompilerServices;
 
+    // The colours are user settings of the local profile: Mono saves roaming ones but does not read
+    // them back, so a colour chosen in the options would be lost at the next start.
     [CompilerGenerated, GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "17.7.0.0")]
     internal sealed class ColorDialogCustomColors : ApplicationSettingsBase
     {
         private static ColorDialogCustomColors defaultInstance = (ColorDialogCustomColors) Synchronized(new ColorDialogCustomColors());
-        [DebuggerNonUserCode, DefaultSettingValue("191, 0, 0"), SettingsManageability(SettingsManageability.Roaming), UserScopedSetting]
+        [DebuggerNonUserCode, DefaultSettingValue("191, 0, 0"), UserScopedSetting]
         public Color Color1
         {
             get
@@ -25,7 +27,7 @@ namespace MRXManager
             }
         }
 
-        [DebuggerNonUserCode, DefaultSettingValue("0, 255, 191"), UserScopedSetting, SettingsManageability(SettingsManageability.Roaming)]
+        [DebuggerNonUserCode, DefaultSettingValue("0, 255, 191"), UserScopedSetting]
         public Color Color10
         {
             get
@@ -38,7 +40,7 @@ namespace MRXManager
             }
         }
 
-        [DebuggerNonUserCode, DefaultSettingValue("191, 0, 255"), SettingsManageability(SettingsManageability.Roaming), UserScopedSetting]
+        [DebuggerNonUserCode, DefaultSettingValue("191, 0, 255"), UserScopedSetting]
         public Color Color11
         {
             get
@@ -51,7 +53,7 @@ namespace MRXManager
             }
         }
 
-        [DebuggerNonUserCode, DefaultSettingValue("255, 191, 0"), UserScopedSetting, SettingsManageability(SettingsManageability.Roaming)]
+        [DebuggerNonUserCode, DefaultSettingValue("255, 191, 0"), UserScopedSetting]
         public Color Color12
         {
             get
@@ -64,7 +66,7 @@ namespace MRXManager
             }
         }
 
-        [SettingsManageability(SettingsManageability.Roaming), DefaultSettingValue("255, 191, 255"), DebuggerNonUserCode, UserScopedSetting]
+        [DefaultSettingValue("255, 191, 255"), DebuggerNonUserCode, UserScopedSetting]
         public Color Color13
         {
             get
@@ -77,7 +79,7 @@ namespace MRXManager
             }
         }
 
-        [SettingsManageability(SettingsManageability.Roaming), UserScopedSetting, DefaultSettingValue("191, 255, 255"), DebuggerNonUserCode]
+        [UserScopedSetting, DefaultSettingValue("191, 255, 255"), DebuggerNonUserCode]
         public Color Color14
         {
             get
@@ -90,7 +92,7 @@ namespace MRXManager
             }
         }
 
-        [DefaultSettingValue("255, 255, 191"), SettingsManageability(SettingsManageability.Roaming), UserScopedSetting, DebuggerNonUserCode]
+        [DefaultSettingValue("255, 255, 191"), UserScopedSetting, DebuggerNonUserCode]
         public Color Color15
         {
             get
@@ -103,7 +105,7 @@ namespace MRXManager
             }
         }
 
-        [UserScopedSetting, DebuggerNonUserCode, SettingsManageability(SettingsManageability.Roaming), DefaultSettingValue("255, 223, 0")]
+        [UserScopedSetting, DebuggerNonUserCode, DefaultSettingValue("255, 223, 0")]
         public Color Color16
         {
             get
@@ -116,7 +118,7 @@ namespace MRXManager
             }
         }
 
-        [UserScopedSetting, DebuggerNonUserCode, DefaultSettingValue("0, 191, 0"), SettingsManageability(SettingsManageability.Roaming)]
+        [UserScopedSetting, DebuggerNonUserCode, DefaultSettingValue("0, 191, 0")]
         public Color Color2
         {
             get
@@ -129,7 +131,7 @@ namespace MRXManager
             }
         }
 
-        [SettingsManageability(SettingsManageability.Roaming), DefaultSettingValue("0, 0, 191"), DebuggerNonUserCode, UserScopedSetting]
+        [DefaultSettingValue("0, 0, 191"), DebuggerNonUserCode, UserScopedSetting]
         public Color Color3
         {
             get
@@ -142,7 +144,7 @@ namespace MRXManager
             }
         }
 
-        [DefaultSettingValue("191, 191, 0"), SettingsManageability(SettingsManageability.Roaming), DebuggerNonUserCode, UserScopedSetting]
+        [DefaultSettingValue("191, 191, 0"), DebuggerNonUserCode, UserScopedSetting]
         public Color Color4
         {
             get
@@ -155,7 +157,7 @@ namespace MRXManager
             }
         }
 
-        [UserScopedSetting, SettingsManageability(SettingsManageability.Roaming), DefaultSettingValue("191, 0, 191"), DebuggerNonUserCode]
+        [UserScopedSetting, DefaultSettingValue("191, 0, 191"), DebuggerNonUserCode]
         public Color Color5
         {
             get
@@ -168,7 +170,7 @@ namespace MRXManager
             }
         }
 
-        [UserScopedSetting, DefaultSettingValue("0, 191, 191"), DebuggerNonUserCode, SettingsManageability(SettingsManageability.Roaming)]
+        [UserScopedSetting, DefaultSettingValue("0, 191, 191"), DebuggerNonUserCode]
         public Color Color6
         {
             get
@@ -181,7 +183,7 @@ namespace MRXManager
             }
         }
 
-        [DefaultSettingValue("191, 255, 0"), DebuggerNonUserCode, UserScopedSetting, SettingsManageability(SettingsManageability.Roaming)]
+        [DefaultSettingValue("191, 255, 0"), DebuggerNonUserCode, UserScopedSetting]
         public Color Color7
         {
             get
@@ -194,7 +196,7 @@ namespace MRXManager
             }
         }
 
-        [DefaultSettingValue("DeepSkyBlue"), SettingsManageability(SettingsManageability.Roaming), UserScopedSetting, DebuggerNonUserCode]
+        [DefaultSettingValue("DeepSkyBlue"), UserScopedSetting, DebuggerNonUserCode]
         public Color Color8
         {
             get
@@ -207,7 +209,7 @@ namespace MRXManager
             }
         }
 
-        [SettingsManageability(SettingsManageability.Roaming), UserScopedSetting, DefaultSettingValue("255, 0, 191"), DebuggerNonUserCode]
+        [UserScopedSetting, DefaultSettingValue("255, 0, 191"), DebuggerNonUserCode]
         public Color Color9
         {
             get
@@ -242,7 +244,7 @@ namespace MRXManager
             }
         }
 
-        [DebuggerNonUserCode, DefaultSettingValue("DarkRed"), UserScopedSetting, SettingsManageability(SettingsManageability.Roaming)]
+        [DebuggerNonUserCode, DefaultSettingValue("DarkRed"), UserScopedSetting]
         public Color MessagePadErrorColour
         {
             get
@@ -269,7 +271,7 @@ namespace MRXManager
             }
         }
 
-        [SettingsManageability(SettingsManageability.Roaming), DefaultSettingValue("Green"), DebuggerNonUserCode, UserScopedSetting]
+        [DefaultSettingValue("Green"), DebuggerNonUserCode, UserScopedSetting]
         public Color MessagePadInformationColour
         {
             get
@@ -296,7 +298,7 @@ namespace MRXManager
             }
         }
 
-        [SettingsManageability(SettingsManageability.Roaming), UserScopedSetting, DebuggerNonUserCode, DefaultSettingValue("Goldenrod")]
+        [UserScopedSetting, DebuggerNonUserCode, DefaultSettingValue("Goldenrod")]
         public Color MessagePadWarningColour
         {
             get

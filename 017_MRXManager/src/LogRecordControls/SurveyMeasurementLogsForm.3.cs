@@ -195,6 +195,16 @@ namespace MRXManager.LogRecordControls {
             mSurveyMeasurementsExportToolStripDropDownButton.Enabled = surveyMeasurementLogsDataGridView.SelectedRows.Count > 0;
         }
 
+        /// <summary>
+        /// The depth format has been changed in the options: the table is filled again from its
+        /// logs, so its depths are shown in the new format.
+        /// </summary>
+        internal void DepthEvent(object source, MRXManager.Event.DepthEventArgs e) {
+            if (e.mOldFormat != e.mNewFormat) {
+                SetBindingSourceDataSourceAndBackingModel(surveyMeasurementLogs);
+            }
+        }
+
         private void RunPopulateSurveyMeasurementsThread() {
             try {
                 // The table is bound to its logs, so it is emptied through them; its columns stay.

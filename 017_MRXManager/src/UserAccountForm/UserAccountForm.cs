@@ -1138,16 +1138,23 @@ namespace MRXManager.UserAccountForm
         }
 
         /// <summary>
-        /// Fills the list, then closes both wait dialogs, so whichever ShowDialog started the load
-        /// returns: the list load or the registration.
+        /// Fills the list, then closes the wait dialog that is shown, so whichever ShowDialog started
+        /// the load returns: the list load or the registration. The other one is left alone, as
+        /// closing a dialog that is not shown disposes it.
         /// </summary>
         private void ReadExtendedWarrantyListComplete()
         {
             try
             {
                 this.CreateExtendedWarrantyListViewItems();
-                this.mPleaseWaitReadExtendedWarrantyListForm.Close(true);
-                this.mRegistrationPleaseWaitForm.Close(true);
+                if (this.mPleaseWaitReadExtendedWarrantyListForm.Visible)
+                {
+                    this.mPleaseWaitReadExtendedWarrantyListForm.Close(true);
+                }
+                if (this.mRegistrationPleaseWaitForm.Visible)
+                {
+                    this.mRegistrationPleaseWaitForm.Close(true);
+                }
             }
             catch (Exception ex) { ExceptionLog.Instance.Write("UserAccountForm.ReadExtendedWarrantyListComplete", ex); }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -60,6 +61,30 @@ namespace MRXManager.Tests.Account
         }
 
         [Fact]
+        public void SignInAtStartUp_WithALocatorPluggedIn_EndsWithTheIdentification_AndRegistersTheLocator()
+        {
+            ProgramSession.AddUser(webService, "fay@site.test", "faypass1", "Fay Surveys");
+            var registry = new Dictionary<string, string> { { @"User\Username", "fay@site.test" }, { "Sign In On Startup", "True" } };
+            using (var program = new ProgramSession(webService, mailServer, registry, locatorPlugged: true))
+            {
+                var signIn = program.WaitForWindow("Sign In");
+                program.Type(signIn, 346, 56, "faypass1");
+                program.Click(signIn, 253, 96);
+                program.WaitForMessage("Signed in as fay@site.test");
+                program.WaitForMessage("Locator Identified: 10/82MRXSG-US-120034");
+
+                // The window is usable: the registration takes the connected locator's serial number.
+                program.Click(program.MainWindow, 278, 39);
+                program.Click(program.MainWindow, 116, 67);
+                program.WaitForMessage("Extended Warranty List Read Complete");
+                program.Click(program.MainWindow, 66, 93);
+                program.Click(program.WaitForWindow("Extended Warranty Registration"), 214, 148);
+                program.WaitForMessage("Registration Successful");
+                program.WaitForData(data => Rows(data, "T_EXTENDED_WARRANTY").Any(row => (string)row["User"] == "fay@site.test" && (string)row["SerialNumber"] == "10/82MRXSG-US-120034"), "the locator registered");
+            }
+        }
+
+        [Fact]
         public void SignIn_RefusesAWrongPassword_AndSignOutForgetsTheRightOne()
         {
             ProgramSession.AddUser(webService, "bea@site.test", "beapass1", "Bea Surveys");
@@ -118,7 +143,7 @@ namespace MRXManager.Tests.Account
         }
 
         [Fact]
-        public void ExtendedWarranty_RegistersAUnitOnce_ListsItAndDeletesIt()
+        public void ExtendedWarranty_RegistersEachUnitOnce_ListsThemAndDeletesThem()
         {
             ProgramSession.AddUser(webService, "dan@site.test", "danpass1", "Dan Surveys");
             using (var program = new ProgramSession(webService, mailServer, ProgramSession.SignedInBefore("dan@site.test", "danpass1")))
@@ -128,24 +153,30 @@ namespace MRXManager.Tests.Account
                 program.Click(program.MainWindow, 116, 67);
                 program.WaitForMessage("Extended Warranty List Read Complete");
 
-                for (int attempt = 0; attempt < 2; attempt++)
+                var attempts = new[] { ("10/82MRXSG-424242", "Registration Successful", 1), ("10/82MRXSG-424242", "Unit Already Registered", 1), ("10/82MRXSG-424243", "Registration Successful", 2) };
+                foreach (var (serialNumber, answer, times) in attempts)
                 {
                     program.Click(program.MainWindow, 66, 93);
                     var registration = program.WaitForWindow("Extended Warranty Registration");
-                    program.Type(registration, 243, 81, "RD/82MRXSG-424242");
+                    program.Type(registration, 243, 81, serialNumber);
                     program.Click(registration, 214, 148);
-                    program.WaitForMessage(attempt == 0 ? "Registration Successful" : "Unit Already Registered");
+                    program.WaitForMessage(answer, 60, times);
                     program.Click(registration, 314, 148);
                 }
 
-                var registrations = Rows(program.WaitForData(data => true, "the data"), "T_EXTENDED_WARRANTY").Where(row => (string)row["User"] == "dan@site.test").ToArray();
-                Assert.Equal("RD/82MRXSG-424242", (string)registrations.Single()["SerialNumber"]);
-                Assert.Contains("Sending the extended warranty notification for RD/82MRXSG-424242", program.Log);
+                var registrations = Rows(program.WaitForData(data => true, "the data"), "T_EXTENDED_WARRANTY").Where(row => (string)row["User"] == "dan@site.test");
+                Assert.Equal(new[] { "10/82MRXSG-424242", "10/82MRXSG-424243" }, registrations.Select(row => (string)row["SerialNumber"]).OrderBy(serialNumber => serialNumber));
+                Assert.Contains("Sending the extended warranty notification for 10/82MRXSG-424242", program.Log);
 
-                program.Click(program.MainWindow, 100, 140);
+                // Home and back: the list is read again and shows both; the second is deleted.
+                int reads = program.Log.Split(new[] { "Extended Warranty List Read Complete" }, StringSplitOptions.None).Length - 1;
+                program.Click(program.MainWindow, 32, 68);
+                program.Click(program.MainWindow, 116, 67);
+                program.WaitForMessage("Extended Warranty List Read Complete", 60, reads + 1);
+                program.Click(program.MainWindow, 100, 156);
                 program.Click(program.MainWindow, 150, 93);
                 program.ConfirmMessageBox();
-                program.WaitForData(data => !Rows(data, "T_EXTENDED_WARRANTY").Any(row => (string)row["User"] == "dan@site.test"), "the registration deleted");
+                program.WaitForData(data => Rows(data, "T_EXTENDED_WARRANTY").Where(row => (string)row["User"] == "dan@site.test").Select(row => (string)row["SerialNumber"]).SequenceEqual(new[] { "10/82MRXSG-424242" }), "the second registration deleted");
             }
         }
 
@@ -193,7 +224,7 @@ namespace MRXManager.Tests.Account
                 program.Click(program.MainWindow, 312, 13);
                 program.Click(program.MainWindow, 373, 59);
                 var service = program.WaitForWindow("Service Request...");
-                program.Type(service, 317, 57, "RD/82MRXSG-424242");
+                program.Type(service, 317, 57, "10/82MRXSG-424242");
                 program.Type(service, 352, 212, "Please calibrate it.");
                 program.Click(service, 42, 57);
 
@@ -202,7 +233,7 @@ namespace MRXManager.Tests.Account
                 var mails = program.WaitForData(data => true, "the data");
                 Assert.Contains(sent, mail => mail.Contains("To: eve@site.test") && mail.Contains("Subject: Hello Eve"));
                 Assert.Contains(sent, mail => mail.Contains("To: support@localhost") && mail.Contains("Subject: Customer Support"));
-                Assert.Contains(sent, mail => mail.Contains("Subject: Service Request") && mail.Contains("RD/82MRXSG-424242"));
+                Assert.Contains(sent, mail => mail.Contains("Subject: Service Request") && mail.Contains("10/82MRXSG-424242"));
                 Assert.Equal(2, Rows(mails, "T_MESSAGE_TO").Count(row => ProgramSession.Decrypt(row["Username"]) == "eve@site.test"));
             }
         }

@@ -29,15 +29,16 @@ namespace MRXManager.Tests.Account
         [Fact]
         public void Registration_AcceptsASupportedLocatorAndRefusesAnUnknownModel()
         {
-            Assert.True(IsSerialNumberValid("RD/82MRXSG-123456"));
-            Assert.False(IsSerialNumberValid("RD/99-123456"));
+            // The serial number as the locator reports it.
+            Assert.True(IsSerialNumberValid("10/82MRXSG-US-120034"));
+            Assert.False(IsSerialNumberValid("10/99-123456"));
         }
 
         [Fact]
         public void Registration_RefusesARegionCodeOnAUsOnlyLocator()
         {
-            Assert.True(IsSerialNumberValid("RD/82MRXSGUSC-123456"));
-            Assert.False(IsSerialNumberValid("RD/82MRXSGUSC-US-123456"));
+            Assert.True(IsSerialNumberValid("10/82MRXSGUSC-123456"));
+            Assert.False(IsSerialNumberValid("10/82MRXSGUSC-US-123456"));
         }
 
         [Fact]

@@ -30,7 +30,8 @@ namespace MRXManager.Tests.Account
 
         /// <param name="registryValues">Values the user has set before the start, by key under the program's
         /// registry key (for example "Sign In On Startup"); the mail server always points at the SMTP stand-in.</param>
-        public ProgramSession(WebServiceStandIn webService, SmtpSinkStandIn mailServer, IDictionary<string, string> registryValues)
+        /// <param name="locatorPlugged">Whether the locator stand-in is plugged in (with a state of its own).</param>
+        public ProgramSession(WebServiceStandIn webService, SmtpSinkStandIn mailServer, IDictionary<string, string> registryValues, bool locatorPlugged = false)
         {
             this.webService = webService;
             string repositoryRoot = RepositoryRoot();
@@ -73,7 +74,10 @@ namespace MRXManager.Tests.Account
             startInfo.EnvironmentVariables["DISPLAY"] = display;
             startInfo.EnvironmentVariables["HOME"] = Home;
             startInfo.EnvironmentVariables["MONO_IOMAP"] = "all";
-            startInfo.EnvironmentVariables["MRX_LOCATOR_PLUGGED"] = "0";
+            startInfo.EnvironmentVariables["MRX_LOCATOR_PLUGGED"] = locatorPlugged ? "1" : "0";
+            startInfo.EnvironmentVariables.Remove("MRX_LOCATOR_STATE");
+            // The cmd.exe that MRXManager runs pnputil with when a locator is plugged in (README's start command).
+            startInfo.EnvironmentVariables["PATH"] = Path.Combine(repositoryRoot, "stubs", "WindowsCommands") + ":" + Environment.GetEnvironmentVariable("PATH");
             startInfo.EnvironmentVariables.Remove("XDG_CONFIG_HOME");
             startInfo.EnvironmentVariables.Remove("XDG_DATA_HOME");
             program = Start(startInfo);

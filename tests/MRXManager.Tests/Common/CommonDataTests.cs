@@ -10,7 +10,7 @@ namespace MRXManager.Tests.Common
         [Fact]
         public void TheUnitHeaderReadsTheLocatorFromItsSerialNumber()
         {
-            var unitHeader = new UnitHeader { IntegratedFinancialSystemsSerialNumber = "RD/82MRXSG-GB-123456" };
+            var unitHeader = new UnitHeader { IntegratedFinancialSystemsSerialNumber = "10/82MRXSG-GB-123456" };
 
             Assert.Equal("82MRXSG-GB-123456", unitHeader.DeclassifiedIdentifier);
             Assert.Equal(82, unitHeader.Model);

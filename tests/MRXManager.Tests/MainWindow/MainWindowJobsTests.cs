@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,6 +11,7 @@ using MRXManager.MRXData;
 using MRXManager.MRXMessage;
 using MRXManager.MRXThread;
 using MRXManager.Tests.Device;
+using MRXManager.Tests.Survey;
 using Rentadex.Bellelor.Data.Security.Ciphering;
 using Rentadex.Bellelor.Device.Communication;
 using Rentadex.Bellelor.Device.Communication.Firmware;
@@ -176,6 +178,45 @@ namespace MRXManager.Tests.MainWindow
 
                 Assert.True(cleared);
                 Assert.Empty(ReadState(locator)["usage"]);
+            }
+        }
+
+        [Fact]
+        public void Options_AMessagePadColourChosenThereIsUsed()
+        {
+            Exception failure = null;
+            try
+            {
+                using (var mainWindow = new MRXManagerForm())
+                {
+                    SurveyTabSession.AnswerNextDialog(options =>
+                    {
+                        try
+                        {
+                            SurveyTabSession.GetField<TabControl>(options, "mTabControl").SelectedIndex = 1;
+                            SurveyTabSession.AnswerNextDialog(colorDialog =>
+                            {
+                                ((MRXManager.OptionsForm.OptionsForm)options).ColorDialog.Color = Color.Purple;
+                                SurveyTabSession.Click(colorDialog, "OK");
+                            });
+                            SurveyTabSession.GetField<Button>(options, "mInformationColourButton").PerformClick();
+                        }
+                        catch (Exception exception)
+                        {
+                            failure = exception;
+                        }
+                        options.Close();
+                    });
+                    typeof(MRXManagerForm).GetMethod("mOptionsToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainWindow, new object[] { null, EventArgs.Empty });
+                }
+
+                Assert.Null(failure);
+                // The message pad's information lines take the colour of this setting, which Options saved.
+                Assert.Equal(Color.Purple.ToArgb(), MessagePadInformationColors.Default.MessagePadInformationColour.ToArgb());
+            }
+            finally
+            {
+                MessagePadInformationColors.Default.Reset();
             }
         }
 

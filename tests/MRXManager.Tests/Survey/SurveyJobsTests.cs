@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,10 +15,13 @@ using Rentadex.Bellelor.Desktop.WinForms.Kml;
 using Rentadex.Bellelor.Device.Communication.LogRetrieval;
 using Rentadex.Bellelor.Device.Interfaces.ElectronicCertification;
 using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities;
 using Rentadex.Bellelor.Serialization;
 using Xunit;
+using DistanceConversionFunctions = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData.DistanceConversionFunctions;
+using DistanceFormat = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData.DistanceFormat;
 using ExceptionLog = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog.ExceptionLog;
 
 namespace MRXManager.Tests.Survey
@@ -134,6 +138,42 @@ namespace MRXManager.Tests.Survey
                 Assert.Equal(new uint[] { 1, 3 }, shownByFilter);
                 // The logs the filter hid stay on the PC.
                 Assert.Equal(new uint[] { 0, 1, 2, 4 }, IoSerializer.ReadFromDisk<TaggableLog<SurveyMeasurementLogData>>(session.LogFile).Select(log => log.Value.LogRecordIdentifier));
+            }
+        }
+
+        [Fact]
+        public void DepthFormat_ChosenInTheOptionsIsShownOnTheSurveyTabAtOnce()
+        {
+            string depthFormat = "";
+            MRXRegistry.Instance.GetDistanceFormat(ref depthFormat);
+            using (new LocatorSession())
+            using (var session = new SurveyTabSession())
+            using (var mainWindow = new MRXManagerForm())
+            {
+                try
+                {
+                    StoreTheLocatorsLogs(session);
+                    MRXRegistry.Instance.SetDepthFormat("centimetres");
+                    // The main window tells its survey tab about the identified locator, whose logs it then shows.
+                    typeof(MRXManagerForm).GetMethod("UpdateSurveyMeasurementLogsTab", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainWindow, new object[] { true });
+                    // The rows of the tab's table (its window is not shown here, so read where the table takes them).
+                    var rows = SurveyTabSession.GetField<BindingSource>(SurveyTabSession.GetField<Control>(mainWindow, "mSurveyMeasurementLogsForm"), "flatSurveyMeasurementLogBindingSource");
+
+                    SurveyTabSession.AnswerNextDialog(options =>
+                    {
+                        var depthFormats = SurveyTabSession.GetField<ComboBox>(options, "mDepthFormatComboBox");
+                        depthFormats.SelectedItem = depthFormats.Items.Cast<object>().Single(item => item.ToString() == "Millimetres");
+                        options.Close();
+                    });
+                    typeof(MRXManagerForm).GetMethod("mOptionsToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainWindow, new object[] { null, EventArgs.Empty });
+
+                    var logs = IoSerializer.ReadFromDisk<TaggableLog<SurveyMeasurementLogData>>(session.LogFile);
+                    Assert.Equal(logs.Select(log => DistanceConversionFunctions.ConvertToFormat(log.Value.Depth, DistanceFormat.millimetres)), rows.Cast<MRXManager.LogRecordControls.FlatSurveyMeasurementLog>().Select(row => row.Depth));
+                }
+                finally
+                {
+                    MRXRegistry.Instance.SetDepthFormat(depthFormat);
+                }
             }
         }
 

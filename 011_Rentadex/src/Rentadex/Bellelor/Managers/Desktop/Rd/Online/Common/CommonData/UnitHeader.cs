@@ -9,7 +9,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData
 {
     /// <summary>
     /// Identifies the connected locator. Everything is read from its serial number, for example
-    /// "RD/82MRXSG-GB-123456": classification "RD", model 82, option "MRXSG", region NetworkRail
+    /// "10/82MRXSG-GB-123456": classification "10", model 82, option "MRXSG", region NetworkRail
     /// (code "GB") and unit number 123456.
     /// </summary>
     public class UnitHeader
@@ -87,7 +87,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData
         }
 
         /// <summary>
-        /// The classification before the separator, for example "RD"; the assumed classification
+        /// The classification before the separator, for example "10"; the assumed classification
         /// when the serial number has none.
         /// </summary>
         public string ProductTypeQualifier

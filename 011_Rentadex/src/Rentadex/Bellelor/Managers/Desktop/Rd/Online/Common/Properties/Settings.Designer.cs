@@ -318,7 +318,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("RD")]
+        [global::System.Configuration.DefaultSettingValueAttribute("10")]
         public string AssumedProductClassification {
             get {
                 return ((string)(this["AssumedProductClassification"]));
