@@ -480,8 +480,13 @@ namespace MRXManager.LogRecordControls
                 {
                     // A hidden row keeps its index, so row i still shows log i. The current row
                     // cannot be hidden while bound, so the current cell moves to the first row
-                    // shown and the binding is suspended meanwhile.
+                    // shown and the binding is suspended meanwhile; with no row shown the table
+                    // is emptied instead (Mono never hides the row at the currency manager's position).
                     var shownRows = surveyMeasurementLogsDataGridView.Rows.Cast<DataGridViewRow>().Where(row => (row.Cells[filterColumn.Index].FormattedValue?.ToString() ?? string.Empty).IndexOf(mszFilterText, StringComparison.OrdinalIgnoreCase) >= 0).ToArray();
+                    if (shownRows.Length == 0)
+                    {
+                        SetBindingSourceDataSourceAndBackingModel(Enumerable.Empty<TaggableLog<SurveyMeasurementLogData>>());
+                    }
                     surveyMeasurementLogsDataGridView.CurrentCell = shownRows.Select(row => row.Cells.Cast<DataGridViewCell>().FirstOrDefault(cell => cell.Visible)).FirstOrDefault();
                     CurrencyManager currencyManager = (CurrencyManager)BindingContext[surveyMeasurementLogsDataGridView.DataSource];
                     currencyManager.SuspendBinding();

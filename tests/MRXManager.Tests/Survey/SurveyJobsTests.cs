@@ -106,7 +106,7 @@ namespace MRXManager.Tests.Survey
         }
 
         [Fact]
-        public void Filter_ShowsTheMatchingStoredLogsAndDeleteRemovesOnlyTheSelectedOne()
+        public void Filter_ShowsTheMatchingStoredLogsOrNoneAndDeleteRemovesOnlyTheSelectedOne()
         {
             using (new LocatorSession())
             using (var session = new SurveyTabSession())
@@ -114,11 +114,15 @@ namespace MRXManager.Tests.Survey
                 StoreTheLocatorsLogs(session);
                 uint[] shownBeforeFilter = null;
                 uint[] shownByFilter = null;
+                uint[] shownByFilterMatchingNothing = null;
 
                 session.Run(tab =>
                 {
                     shownBeforeFilter = ShownLogRecordIdentifiers(tab);
                     tab.FilterToolStripComboBox.SelectedItem = "Frequency";
+                    tab.FilterToolStripTextBox.Text = "nothing";
+                    SurveyTabSession.GetField<ToolStripButton>(tab, "mFilterApplyToolStripButton").PerformClick();
+                    shownByFilterMatchingNothing = ShownLogRecordIdentifiers(tab);
                     tab.FilterToolStripTextBox.Text = "50";
                     SurveyTabSession.GetField<ToolStripButton>(tab, "mFilterApplyToolStripButton").PerformClick();
                     shownByFilter = ShownLogRecordIdentifiers(tab);
@@ -131,6 +135,7 @@ namespace MRXManager.Tests.Survey
                 });
 
                 Assert.Equal(new uint[] { 0, 1, 2, 3, 4 }, shownBeforeFilter);
+                Assert.Empty(shownByFilterMatchingNothing);
                 Assert.Equal(new uint[] { 1, 3 }, shownByFilter);
                 // The logs the filter hid stay on the PC.
                 Assert.Equal(new uint[] { 0, 1, 2, 4 }, IoSerializer.ReadFromDisk<TaggableLog<SurveyMeasurementLogData>>(session.LogFile).Select(log => log.Value.LogRecordIdentifier));
