@@ -156,9 +156,8 @@ namespace MRXDataCollector
                 };
             }
 
-            using (StreamWriter streamWriter = new StreamWriter(kmlFilePath))
-            {
-                new XmlSerializer(typeof(kml)).Serialize(streamWriter, new kml
+            // The map is built before its file is opened, so that a failure leaves no file.
+            kml kmlMap = new kml
                 {
                     Document = new kmlDocument
                     {
@@ -193,7 +192,11 @@ namespace MRXDataCollector
                             };
                         }).ToArray()
                     }
-                });
+                };
+
+            using (StreamWriter streamWriter = new StreamWriter(kmlFilePath))
+            {
+                new XmlSerializer(typeof(kml)).Serialize(streamWriter, kmlMap);
             }
 
             return true;
@@ -632,7 +635,7 @@ namespace MRXDataCollector
                 switch (kmlOptionsForm.ShowDialog(this))
                 {
                     case DialogResult.OK:
-                        mDisplayedDataTabSettings.Save();
+                        mDisplayedDataTabSettings.SaveEveryValue();
                         break;
                     case DialogResult.Cancel:
                         mDisplayedDataTabSettings.Reload();

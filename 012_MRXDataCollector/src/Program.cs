@@ -1,5 +1,7 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Logging;
 
 namespace MRXDataCollector
 {
@@ -10,11 +12,14 @@ namespace MRXDataCollector
     internal static class Program
     {
         /// <summary>
-        /// Shows the main window with the usage-log files named on the command line.
+        /// Logging (where the window's ExceptionLog entries go), then the main window with the
+        /// usage-log files named on the command line.
         /// </summary>
         [STAThread]
         private static void Main(string[] args)
         {
+            Log4NetInitializer.Create(Assembly.GetExecutingAssembly().GetName().Name, typeof(Program));
+
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new DataCollectorForm(args));

@@ -111,6 +111,18 @@ namespace Rentadex.Bellelor.Configuration
 			}
 		}
 
+		public static void SaveEveryValue(this ApplicationSettingsBase settings)
+		{
+			// Mono's settings provider writes a value still at its default as an empty one, which
+			// reads back empty at the next start, so each value is set to what it holds first.
+			foreach (SettingsPropertyValue settingsPropertyValue in settings.PropertyValues)
+			{
+				settingsPropertyValue.PropertyValue = settingsPropertyValue.PropertyValue;
+			}
+
+			settings.Save();
+		}
+
 		public static void AddRuntimeSetting<TValue>(this ApplicationSettingsBase settings, string settingName, SettingUserScope settingUserScope, TValue value)
 		{
 			// The given value becomes the property's default. It is bound to the provider

@@ -333,9 +333,9 @@ namespace MRXManager.LogRecordControls
             {
                 case DialogResult.OK:
                     KmlOptionsColorDialog.SaveColorDialogCustomColors(colorDialogCustomColors);
-                    surveyMeasurementLogFieldKmlVisibilities.Save();
-                    surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.Save();
-                    displayedDataTabSettings.Save();
+                    surveyMeasurementLogFieldKmlVisibilities.SaveEveryValue();
+                    surveyMeasurementLogKmlPlacemarkDescriptorColorTabSettings.SaveEveryValue();
+                    displayedDataTabSettings.SaveEveryValue();
                     break;
                 case DialogResult.Cancel:
                     ReloadKmlPlacemarkDescriptorVisibilities();

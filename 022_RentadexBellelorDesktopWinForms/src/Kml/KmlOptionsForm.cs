@@ -684,9 +684,9 @@ namespace Rentadex.Bellelor.Desktop.WinForms.Kml
         /// </summary>
         private void OkButton_Click(object sender, EventArgs e)
         {
-            this.iconPlacemarkTabSettings.Save();
-            this.labelPlacemarkTabSettings.Save();
-            this.connectorsPlacemarkSettings.Save();
+            this.iconPlacemarkTabSettings.SaveEveryValue();
+            this.labelPlacemarkTabSettings.SaveEveryValue();
+            this.connectorsPlacemarkSettings.SaveEveryValue();
 
             this.DialogResult = DialogResult.OK;
         }

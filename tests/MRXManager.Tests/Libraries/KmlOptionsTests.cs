@@ -56,8 +56,9 @@ namespace MRXManager.Tests.Libraries
             Assert.Equal(DialogResult.OK, result);
             Assert.True(this.fields[1].IsSelected);
 
-            // Fresh instances read what was saved.
+            // Fresh instances read what was saved, the values left at their defaults too.
             Assert.Equal("White_Rounded_Placemark_Square_with_Star", new IconPlacemarkTabSettings().SelectedPlacemarkIconTypeImageResourceName);
+            Assert.Equal(Color.Blue.ToArgb(), new IconPlacemarkTabSettings().PlacemarkIconNormalColor.ToArgb());
             Assert.Equal(150, new LabelPlacemarkTabSettings().PlacemarkLabelSize);
             Assert.False(new ConnectorsPlacemarkSettings().DisplayPlacemarkConnectors);
             Assert.Equal("http://maps.google.com/mapfiles/kml/paddle/wht-stars-lv.png", KmlPlacemarkIconTypeUrls.Default[IconPlacemarkTabSettings.Default.SelectedPlacemarkIconTypeImageResourceName]);
