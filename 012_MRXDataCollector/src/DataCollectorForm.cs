@@ -561,9 +561,22 @@ namespace MRXDataCollector
             try
             {
                 mDistanceFormat = MRXRegistry.Instance.GetDistanceFormat();
-                mUsageLogGroups = UsageLogGroupDeserializer.DeserializeUsageLogGroups(mUsageLogFilePaths.Select(usageLogFilePath => UsageLogGroupDeserializer.ReadHighResolutionUsageLogIdentitiesFromDisk(usageLogFilePath)).ToArray())
-                                                           .SelectMany(usageLogGroupsOfFile => usageLogGroupsOfFile.Object.Select(usageLogGroup => new FileAssociatedObject<RxUsageLogGroup>(usageLogGroupsOfFile.FilePath, usageLogGroup)))
-                                                           .ToArray();
+
+                // Each file is read on its own, so that one which can't be read is named in the
+                // log and the others are shown.
+                foreach (string usageLogFilePath in mUsageLogFilePaths)
+                {
+                    try
+                    {
+                        mUsageLogGroups = mUsageLogGroups.Concat(UsageLogGroupDeserializer.DeserializeUsageLogGroups(new[] { UsageLogGroupDeserializer.ReadHighResolutionUsageLogIdentitiesFromDisk(usageLogFilePath) })
+                                                                                          .SelectMany(usageLogGroupsOfFile => usageLogGroupsOfFile.Object.Select(usageLogGroup => new FileAssociatedObject<RxUsageLogGroup>(usageLogGroupsOfFile.FilePath, usageLogGroup))))
+                                                         .ToArray();
+                    }
+                    catch (Exception ex)
+                    {
+                        ExceptionLog.Instance.Write("DataCollectorForm.DataCollectorForm_Load: " + usageLogFilePath, ex);
+                    }
+                }
 
                 PopulateDataFilterTreeView();
                 PopulateUsageLogsDataGridView();

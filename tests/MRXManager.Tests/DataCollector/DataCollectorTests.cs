@@ -88,15 +88,17 @@ namespace MRXManager.Tests.DataCollector
         }
 
         [Fact]
-        public void TheFileOnTheCommandLineShowsItsLowResolutionLogs()
+        public void TheFilesOnTheCommandLineShowTheirLowResolutionLogsPastOneThatCanNotBeRead()
         {
-            ShowDataCollector((form, dataGridView) =>
+            ShowDialog(new DataCollectorForm(new[] { Path.Combine(Path.GetTempPath(), "NoUsageLogs.json"), sampleUsageLogsFilePath }), form =>
             {
+                DataGridView dataGridView = Find<DataGridView>(form, "mUsageLogsDataGridView");
                 Assert.Equal(Enumerable.Range(1, 9).Select(number => number.ToString()), ColumnValues(dataGridView, "Log Record Identifier"));
                 // Depths in the registry's format, centimetres.
                 Assert.Equal(new[] { "125", "130", "135", "140", "80", "85", "210", "215", "220" }, ColumnValues(dataGridView, "Depth"));
                 Assert.Equal("None", ColumnValues(dataGridView, "GPS Fix")[4]);
                 Assert.Equal("Forwards", ColumnValues(dataGridView, "Current Direction")[0]);
+                form.Close();
             });
         }
 
