@@ -541,20 +541,6 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                     localProductVersion.product, isItRdManagerOnline);
             });
 
-        /// <summary>
-        /// A product's Version.xml in the data folder, or null for one that is not in the format (a firmware
-        /// package's own version file names only its product, version, date and description): such a file
-        /// names no product to update, so it is logged and left out rather than ending the list.
-        /// </summary>
-        private Version ReadVersionXml(string filePath, string dataDirectory) {
-            try {
-                return Version.ReadFromXml(filePath, dataDirectory);
-            } catch (Exception exception) {
-                log?.Warn($"{filePath} is left out of the list: it could not be read as a product's version file.", exception);
-                return null;
-            }
-        }
-
         private void InitializeDownloadsList(string dataDirectory, DateFormat currentDateFormat, Assembly mainAssembly) {
             // A data folder that nothing has been written to yet holds no downloads.
             Directory.CreateDirectory(dataDirectory);
@@ -569,12 +555,11 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                         new ClassifiedVersion(VersionType.Downloaded, downloadedSetupExecutableVersion))
  : (new [] { new ClassifiedVersion(VersionType.Installed, GetInstalledVersion(mainAssembly)) }))
                               .Concat(VersionXmlFinder.EnumerateVersionXmlFiles(dataDirectory, true)
-                                                                         .Select(filePath => ReadVersionXml(filePath, dataDirectory))
-                                                                         .Where(version => version != null)
-                                                                         .Select(version =>
+                                                                         .Select(filePath =>
                                                                                      new ClassifiedVersion(
                                                                                          VersionType.Downloaded,
-                                                                                         version))))
+                                                                                         Version.ReadFromXml(filePath,
+                                                                                             dataDirectory)))))
                     .Select(classifiedLocalVersion => {
                                 var doesProductExistOnServer = false;
                                 string productExistenceVerificationMessage = null;

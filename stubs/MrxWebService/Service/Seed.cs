@@ -22,6 +22,12 @@ namespace MrxWebServiceStandIn
         /// <summary>Product of the locator configuration tables, asked for by 011 MRXData and 016.</summary>
         internal const string ConfigurationProduct = "M-CONFIGURATION";
 
+        /// <summary>
+        /// Product of the firmware package of MRXManager's program data, which the installation leaves with its
+        /// Version.xml (017_MRXManager/ProgramData/Firmware/RD8200).
+        /// </summary>
+        internal const string FirmwareProduct = "RD8200";
+
         /// <summary>Path under files/ of the main program's setup file (SetupExecutableName = setup.exe).</summary>
         internal const string SetupFilePath = "MRXManager/setup.exe";
 
@@ -51,6 +57,7 @@ namespace MrxWebServiceStandIn
 
             database.Insert("T_PRODUCT", MainProduct);
             database.Insert("T_PRODUCT", ConfigurationProduct);
+            database.Insert("T_PRODUCT", FirmwareProduct);
             // Product, BitCount, Major, Minor, Build, Revision, Day, Month, Year, Installer, Description, LocalDownloadSubdirectory
             database.Insert("T_VERSION", MainProduct, 32, 1, 1, 0, 0, 2, 6, 2025, SetupFilePath, "MRXManager 1.1 (32-bit)", "MRXManager");
             database.Insert("T_VERSION", MainProduct, 64, 1, 1, 0, 0, 2, 6, 2025, SetupFilePath, "MRXManager 1.1 (64-bit)", "MRXManager");
@@ -59,6 +66,12 @@ namespace MrxWebServiceStandIn
             foreach (var bitCount in new[] { 0, 32, 64 })
             {
                 database.Insert("T_VERSION", ConfigurationProduct, bitCount, 1, 0, null, null, 2, 6, 2025, ConfigurationInstaller, "Locator configuration 1.0", "Configuration");
+            }
+
+            // The firmware package at the version the program data holds, as its Version.xml names it.
+            foreach (var bitCount in new[] { 32, 64 })
+            {
+                database.Insert("T_VERSION", FirmwareProduct, bitCount, 3, 3, 0, 0, 14, 12, 2026, "pcversions.txt", "RD8200 locator firmware 3.3.0", "Firmware/RD8200");
             }
 
             WriteSetupFile(Path.Combine(database.FilesDirectory, SetupFilePath), "1.1.0.0");

@@ -11,7 +11,7 @@ namespace MRXManager.Tests.Updater
 {
     /// <summary>
     /// The updater's jobs, each run by use against the web-service stand-in (seeded with MRXManager 1.1 and its
-    /// setup file, and the locator configuration 1.0 with its tables).
+    /// setup file, the locator configuration 1.0 with its tables, and the firmware package RD8200 3.3.0).
     /// </summary>
     [Collection(UpdaterCollection.Name)]
     public class UpdaterJobsTests : IClassFixture<WebServiceStandIn>
@@ -31,6 +31,7 @@ namespace MRXManager.Tests.Updater
             using (var updater = new UpdaterSession(standIn))
             {
                 updater.WriteVersionXml("Configuration", "M-CONFIGURATION", 0, 9, ConfigurationInstaller);
+                updater.PutFirmwarePackage();
 
                 updater.Start();
 
@@ -41,8 +42,9 @@ namespace MRXManager.Tests.Updater
                     {
                         new[] { "MRXManager", "N/A", mrxManagerVersion, "1.1.0.0", "MRXManager/setup.exe" },
                         new[] { "M-CONFIGURATION", "0.9", "N/A", "1.0", ConfigurationInstaller },
+                        new[] { "RD8200", "3.3.0.0", "N/A", "3.3.0.0", "pcversions.txt" },
                     },
-                    Columns(updater.Driver.Rows(), 0, 1, 3, 5, 8));
+                    Columns(updater.Driver.Rows(), 0, 1, 3, 5, 8).OrderBy(row => row[0] == "MRXManager" ? "" : row[0], StringComparer.Ordinal));
                 Assert.Equal("Download", updater.Driver.Text("UpdateManagerForm", "downloadAndInstallButton"));
             }
         }

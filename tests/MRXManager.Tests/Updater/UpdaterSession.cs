@@ -26,6 +26,7 @@ namespace MRXManager.Tests.Updater
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(60);
 
         private readonly string directory;
+        private readonly string repositoryRoot;
         private readonly string savedCurrentDirectory = Environment.CurrentDirectory;
         private readonly string savedConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         private readonly string savedDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
@@ -37,7 +38,7 @@ namespace MRXManager.Tests.Updater
         {
             StandIn = standIn;
             var testDirectory = Path.GetDirectoryName(new Uri(typeof(UpdaterSession).Assembly.CodeBase).LocalPath);
-            var repositoryRoot = testDirectory;
+            repositoryRoot = testDirectory;
             while (!File.Exists(Path.Combine(repositoryRoot, "MRXManager.sln")))
             {
                 repositoryRoot = Path.GetDirectoryName(repositoryRoot);
@@ -128,6 +129,9 @@ namespace MRXManager.Tests.Updater
                 new XElement("Product", product),
                 new XElement("ReleaseNotes", string.Empty))).Save(path);
         }
+
+        /// <summary>Copies the firmware package of MRXManager's program data into the installation's data folder, as the installer does.</summary>
+        public void PutFirmwarePackage() => Copy(Path.Combine(repositoryRoot, "017_MRXManager", "ProgramData", "Firmware"), Path.Combine(InstallationDataFolder, "Firmware"));
 
         /// <summary>The stand-in's file of this path under its files folder.</summary>
         public string ServerFile(string relativePath) => Path.Combine(StandIn.DataDirectory, "files", relativePath);

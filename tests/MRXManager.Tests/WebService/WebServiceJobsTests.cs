@@ -159,8 +159,8 @@ namespace MRXManager.Tests.WebService
             using (var proxy = standIn.CreateProxy())
             {
                 var products = new DataTable("T_PRODUCT");
-                Assert.Equal(2, proxy.GetAllProductRecords(ref products));
-                Assert.Equal(new[] { "MRXManager", "M-CONFIGURATION" }, products.Rows.Cast<DataRow>().Select(row => row[1].ToString()));
+                Assert.Equal(3, proxy.GetAllProductRecords(ref products));
+                Assert.Equal(new[] { "MRXManager", "M-CONFIGURATION", "RD8200" }, products.Rows.Cast<DataRow>().Select(row => row[1].ToString()));
                 var exists = false;
                 Assert.Equal(0, proxy.ProductExists("MRXManager", ref exists));
                 Assert.True(exists);
