@@ -156,9 +156,8 @@ namespace MRXDataCollector
                 };
             }
 
-            using (StreamWriter streamWriter = new StreamWriter(kmlFilePath))
-            {
-                new XmlSerializer(typeof(kml)).Serialize(streamWriter, new kml
+            // The map is built before its file is opened, so that a failure leaves no file.
+            kml kmlMap = new kml
                 {
                     Document = new kmlDocument
                     {
@@ -193,7 +192,11 @@ namespace MRXDataCollector
                             };
                         }).ToArray()
                     }
-                });
+                };
+
+            using (StreamWriter streamWriter = new StreamWriter(kmlFilePath))
+            {
+                new XmlSerializer(typeof(kml)).Serialize(streamWriter, kmlMap);
             }
 
             return true;
@@ -558,9 +561,22 @@ namespace MRXDataCollector
             try
             {
                 mDistanceFormat = MRXRegistry.Instance.GetDistanceFormat();
-                mUsageLogGroups = UsageLogGroupDeserializer.DeserializeUsageLogGroups(mUsageLogFilePaths.Select(usageLogFilePath => UsageLogGroupDeserializer.ReadHighResolutionUsageLogIdentitiesFromDisk(usageLogFilePath)).ToArray())
-                                                           .SelectMany(usageLogGroupsOfFile => usageLogGroupsOfFile.Object.Select(usageLogGroup => new FileAssociatedObject<RxUsageLogGroup>(usageLogGroupsOfFile.FilePath, usageLogGroup)))
-                                                           .ToArray();
+
+                // Each file is read on its own, so that one which can't be read is named in the
+                // log and the others are shown.
+                foreach (string usageLogFilePath in mUsageLogFilePaths)
+                {
+                    try
+                    {
+                        mUsageLogGroups = mUsageLogGroups.Concat(UsageLogGroupDeserializer.DeserializeUsageLogGroups(new[] { UsageLogGroupDeserializer.ReadHighResolutionUsageLogIdentitiesFromDisk(usageLogFilePath) })
+                                                                                          .SelectMany(usageLogGroupsOfFile => usageLogGroupsOfFile.Object.Select(usageLogGroup => new FileAssociatedObject<RxUsageLogGroup>(usageLogGroupsOfFile.FilePath, usageLogGroup))))
+                                                         .ToArray();
+                    }
+                    catch (Exception ex)
+                    {
+                        ExceptionLog.Instance.Write("DataCollectorForm.DataCollectorForm_Load: " + usageLogFilePath, ex);
+                    }
+                }
 
                 PopulateDataFilterTreeView();
                 PopulateUsageLogsDataGridView();
@@ -632,7 +648,7 @@ namespace MRXDataCollector
                 switch (kmlOptionsForm.ShowDialog(this))
                 {
                     case DialogResult.OK:
-                        mDisplayedDataTabSettings.Save();
+                        mDisplayedDataTabSettings.SaveEveryValue();
                         break;
                     case DialogResult.Cancel:
                         mDisplayedDataTabSettings.Reload();
