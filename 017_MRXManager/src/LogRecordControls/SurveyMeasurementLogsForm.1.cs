@@ -458,9 +458,8 @@ namespace MRXManager.LogRecordControls
         }
 
         /// <summary>
-        /// The table is populated: the logs of the selected serial number are shown again, with
-        /// the rows the filter leaves out hidden, and the filter's column list is filled when it is
-        /// empty.
+        /// The table is populated: the logs are shown again, and the filter's column list is
+        /// filled when it is empty.
         /// </summary>
         private void PopulateSurveyComplete()
         {
@@ -473,33 +472,41 @@ namespace MRXManager.LogRecordControls
                     PopulateFilterToolStripComboBox();
                 }
 
-                SetBindingSourceDataSourceAndBackingModel(surveyMeasurementLogsSourceFilePath);
-
-                DataGridViewColumn filterColumn = surveyMeasurementLogsDataGridView.Columns.Cast<DataGridViewColumn>().FirstOrDefault(column => column.HeaderText == mszFilterColumn);
-                if (filterColumn != null && !string.IsNullOrEmpty(mszFilterText))
-                {
-                    // A hidden row keeps its index, so row i still shows log i. The current row
-                    // cannot be hidden while bound, so the current cell moves to the first row
-                    // shown and the binding is suspended meanwhile; with no row shown the table
-                    // is emptied instead (Mono never hides the row at the currency manager's position).
-                    var shownRows = surveyMeasurementLogsDataGridView.Rows.Cast<DataGridViewRow>().Where(row => (row.Cells[filterColumn.Index].FormattedValue?.ToString() ?? string.Empty).IndexOf(mszFilterText, StringComparison.OrdinalIgnoreCase) >= 0).ToArray();
-                    if (shownRows.Length == 0)
-                    {
-                        SetBindingSourceDataSourceAndBackingModel(Enumerable.Empty<TaggableLog<SurveyMeasurementLogData>>());
-                    }
-                    surveyMeasurementLogsDataGridView.CurrentCell = shownRows.Select(row => row.Cells.Cast<DataGridViewCell>().FirstOrDefault(cell => cell.Visible)).FirstOrDefault();
-                    CurrencyManager currencyManager = (CurrencyManager)BindingContext[surveyMeasurementLogsDataGridView.DataSource];
-                    currencyManager.SuspendBinding();
-                    foreach (DataGridViewRow row in surveyMeasurementLogsDataGridView.Rows)
-                    {
-                        row.Visible = shownRows.Contains(row);
-                    }
-                    currencyManager.ResumeBinding();
-                }
+                ShowFilteredSurveyMeasurementLogs();
             }
             catch (Exception ex)
             {
                 ExceptionLog.Instance.Write("SurveyForm.PopulateSurveyComplete", ex);
+            }
+        }
+
+        /// <summary>
+        /// Shows the logs of the selected serial number, with the rows the filter leaves out hidden.
+        /// </summary>
+        private void ShowFilteredSurveyMeasurementLogs()
+        {
+            SetBindingSourceDataSourceAndBackingModel(surveyMeasurementLogsSourceFilePath);
+
+            DataGridViewColumn filterColumn = surveyMeasurementLogsDataGridView.Columns.Cast<DataGridViewColumn>().FirstOrDefault(column => column.HeaderText == mszFilterColumn);
+            if (filterColumn != null && !string.IsNullOrEmpty(mszFilterText))
+            {
+                // A hidden row keeps its index, so row i still shows log i. The current row
+                // cannot be hidden while bound, so the current cell moves to the first row
+                // shown and the binding is suspended meanwhile; with no row shown the table
+                // is emptied instead (Mono never hides the row at the currency manager's position).
+                var shownRows = surveyMeasurementLogsDataGridView.Rows.Cast<DataGridViewRow>().Where(row => (row.Cells[filterColumn.Index].FormattedValue?.ToString() ?? string.Empty).IndexOf(mszFilterText, StringComparison.OrdinalIgnoreCase) >= 0).ToArray();
+                if (shownRows.Length == 0)
+                {
+                    SetBindingSourceDataSourceAndBackingModel(Enumerable.Empty<TaggableLog<SurveyMeasurementLogData>>());
+                }
+                surveyMeasurementLogsDataGridView.CurrentCell = shownRows.Select(row => row.Cells.Cast<DataGridViewCell>().FirstOrDefault(cell => cell.Visible)).FirstOrDefault();
+                CurrencyManager currencyManager = (CurrencyManager)BindingContext[surveyMeasurementLogsDataGridView.DataSource];
+                currencyManager.SuspendBinding();
+                foreach (DataGridViewRow row in surveyMeasurementLogsDataGridView.Rows)
+                {
+                    row.Visible = shownRows.Contains(row);
+                }
+                currencyManager.ResumeBinding();
             }
         }
 

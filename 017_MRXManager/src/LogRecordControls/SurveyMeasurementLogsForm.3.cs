@@ -196,12 +196,12 @@ namespace MRXManager.LogRecordControls {
         }
 
         /// <summary>
-        /// The depth format has been changed in the options: the table is filled again from its
-        /// logs, so its depths are shown in the new format.
+        /// The depth format has been changed in the options: the table is filled again, so its
+        /// depths are shown in the new format.
         /// </summary>
         internal void DepthEvent(object source, MRXManager.Event.DepthEventArgs e) {
             if (e.mOldFormat != e.mNewFormat) {
-                SetBindingSourceDataSourceAndBackingModel(surveyMeasurementLogs);
+                ShowFilteredSurveyMeasurementLogs();
             }
         }
 
