@@ -1014,8 +1014,8 @@ namespace LanguageForm
 
                 if (cellEditorForm.ShowDialog() == DialogResult.OK)
                 {
-                    // The double-click has put the cell in edit mode. Ending it first stops the
-                    // in-place editor writing its old text back over the edit when it closes.
+                    // Ends the in-place edit that the double-click started, so that its old text is
+                    // not written back over the edit.
                     mLanguageDataGridView.EndEdit();
                     // The edit goes into the bound table only; it reaches the store on Save.
                     mLanguageDataGridView.Rows[curRow].Cells[curCol].Value = cellEditorForm.CellText;

@@ -907,9 +907,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                 new ReadResult("ReadMarkerModeDBTable", DownloadThread.ReadMarkerModeDBTable())
             };
 
-            // Each Read method answers 1 when it has read its table (ReadProductVersion: the
-            // configuration's version record) and stored it in the configuration, and 0 or -1 when it
-            // has not; the configuration file is rewritten only when every one of them has succeeded.
+            // The configuration file is rewritten only when every table has been read (1).
             if (assignmentResults.Any(readResult => readResult.ReturnCode != 1))
             {
                 throw new AggregateException(

@@ -523,8 +523,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                             "RD Manager™ Online"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                // The main program (MRXManager, whose product name was "RD Manager™ Online") is the one
-                // product installed by its setup program.
+                // The main program is the one product installed by its setup program.
                 var isItRdManagerOnline = string.Equals(localProductVersion.product, mainAssembly.GetProductName());
                 var productVersion = new Version(Convert.ToByte(versionRecordDay), Convert.ToByte(versionRecordMonth),
                     Convert.ToInt16(versionRecordYear), Convert.ToInt16(latestVersionMajorRelease),
@@ -700,8 +699,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                                     break;
                                 }
                             }
-                            // The download has ended: the window is ready for another attempt, as
-                            // after a complete download (without running an installer).
+                            // The window is made ready for another download.
                             StopTimer();
                             downloadStatusLabel.Text = string.Empty;
                             refreshButton.Enabled = true;

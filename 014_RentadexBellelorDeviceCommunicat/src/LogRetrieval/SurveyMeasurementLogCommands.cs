@@ -111,7 +111,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 // Throws InvalidDataException with the raw values when the date or time cannot be
                 // parsed.
                 DateTime? autonomousGpsDateTime=autonomousGpsFixReceived ? (DateTime?)ParseAutonomousGpsDateTime(unparsedFieldValues.ParseUint(19,false),unparsedFieldValues.ParseFloat(20)) : null;
-                // Only for a satellite fix. Each unit of field 24 is 1000 ticks (100 µs), so 5
+                // Only for a differential fix. Each unit of field 24 is 1000 ticks (100 µs), so 5
                 // gives 5000 ticks = 0.5 ms.
                 DateTime? satelliteGpsDateTime=gpsFix==GpsFix.Differential ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000u) : null;
                 uint? gpsRangeValue=autonomousGpsFixReceived ? (uint?)unparsedFieldValues.ParseUint(25,false) : null;

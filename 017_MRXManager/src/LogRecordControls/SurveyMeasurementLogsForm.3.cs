@@ -33,8 +33,7 @@ namespace MRXManager.LogRecordControls {
             };
             // Grid row indices that qualify for export: the selected rows (every row when exporting
             // all) that the table shows. With filtering on, a row qualifies only if its satellite
-            // count also reaches the minimum. The satellite cell holds the count as an unsigned
-            // number, so it is converted rather than unboxed.
+            // count also reaches the minimum.
             var exportableIndices = surveyMeasurementLogsDataGridView.Rows.Cast<DataGridViewRow>().Where(dataGridViewRow => (isExportAll || dataGridViewRow.Selected) && (displayedDataTabSettings.FilterDisplayedData ? dataGridViewRow.Visible && Convert.ToInt32(dataGridViewRow.Cells[DataGridViewManagement.SurveyMeasurementLogs.NumberOfSatellitesDataGridViewTextBoxColumn.Name].Value) >= displayedDataTabSettings.MinimumNumberOfSatellites : dataGridViewRow.Visible)).Select(dataGridViewRow => dataGridViewRow.Index).ToArray();
             var filterDisplayedData = displayedDataTabSettings.FilterDisplayedData;
             // Grid row index i is matched to element i of surveyMeasurementLogs, so this relies on
@@ -207,7 +206,7 @@ namespace MRXManager.LogRecordControls {
 
         private void RunPopulateSurveyMeasurementsThread() {
             try {
-                // The table is bound to its logs, so it is emptied through them; its columns stay.
+                // The table is emptied; its columns stay.
                 SetBindingSourceDataSourceAndBackingModel(Enumerable.Empty<TaggableLog<SurveyMeasurementLogData>>());
 
                 // Both events are reset before the thread starts, so neither the worker nor the

@@ -259,7 +259,7 @@ namespace MRXManager.LogRecordControls
 		}
 
 		/// <summary>
-		/// Both coordinates must be present and the fix must be something other than NoFix. A log
+		/// Both coordinates must be present and the fix must be something other than GpsFix.None. A log
 		/// that has coordinates but no fix counts as having no GPS data.
 		/// </summary>
 		private static bool DoesLogHaveGpsData(SurveyMeasurementLogData surveyMeasurementLogData) => surveyMeasurementLogData.Latitude != null && surveyMeasurementLogData.Longitude != null && surveyMeasurementLogData.GpsFix != GpsFix.None;

@@ -27,8 +27,6 @@ using Time = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData.Time
 
 namespace MRXManager.MRXThread
 {
-    // Inside the namespace, so that they win over the namespaces MRXManager.MRXData and
-    // MRXManager.SystemMessageData.
     using MRXData = MRXManager.MRXData.SurveyData;
     using SystemMessageData = MRXManager.SystemMessageData.SystemMessageData;
 

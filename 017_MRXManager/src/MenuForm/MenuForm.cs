@@ -1582,8 +1582,8 @@ namespace MRXManager.MenuForm
             }
             finally
             {
-                // Closed last: under Mono closing the dialog at once returns its ShowDialog, and so
-                // MenuForm_Load, which then fills the model list from the structure built above.
+                // Closed last: its ShowDialog returns to MenuForm_Load, which then fills the model
+                // list from the structure built above.
                 mPleaseWaitLoadConfigForm.Close(true);
             }
         }
