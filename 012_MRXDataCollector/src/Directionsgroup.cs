@@ -5,8 +5,5 @@ namespace MRXDataCollector
 	/// </summary>
 	public class Directionsgroup
 	{
-		public Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties.HorizontalCableLocation HorizontalCableLocation { get; set; }
-		public Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties.ElectricalDirection CurrentDirection { get; set; }
-		public Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties.ElectricalDirection AlternatingCurrentVoltageGradientOrFaultFindingDirection { get; set; }
 	}
 }

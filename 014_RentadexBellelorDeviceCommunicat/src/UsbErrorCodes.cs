@@ -35,14 +35,6 @@ namespace Rentadex.Bellelor.Device.Communication
 
         #endregion
 
-        #region Static Members
-
-        public static bool operator ==(UsbErrorCodes left, UsbErrorCodes right) => left.Equals(right);
-
-        public static bool operator !=(UsbErrorCodes left, UsbErrorCodes right) => !left.Equals(right);
-
-        #endregion
-
         #region Instance Properties
 
         [System.ComponentModel.DisplayName("USB Interface Error Code")]

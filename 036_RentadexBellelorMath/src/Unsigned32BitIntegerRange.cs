@@ -50,15 +50,5 @@ namespace Rentadex.Bellelor.Math
         {
             return unchecked((int)(Start * 397) ^ (int)End);
         }
-
-        public static bool operator ==(Unsigned32BitIntegerRange left, Unsigned32BitIntegerRange right)
-        {
-            return left.Equals(right);
-        }
-
-        public static bool operator !=(Unsigned32BitIntegerRange left, Unsigned32BitIntegerRange right)
-        {
-            return !left.Equals(right);
-        }
     }
 }

@@ -26,10 +26,9 @@
  *   CALSafe words (dates in seconds since 1970). ReadConfiguration fills the 'ref EcertData'
  *   form; the eight-'ref uint' import shares the entry point and cannot be told apart here.
  * - ReadCalCert/ReadCalMarkerCert: the calibration certificate CSV text as a BSTR ("H,name,value"
- *   header lines; a "T,column,..." line starts a table and the lines after it are its rows);
- *   GetCertSelfTest: the 620-byte self-test record.
- * - The legacy 32-bit word messages (SendCommand, WriteMessage, ReadMessage) of the older MRX
- *   firmware are not answered: the buffers work, the exchange reports USB_BAD_RESPONSE.
+ *   header lines; a "T,column,..." line starts a table and the lines after it are its rows).
+ * - The legacy 32-bit word messages (SendCommand) of the older MRX firmware are not answered:
+ *   the buffers work, the exchange reports USB_BAD_RESPONSE.
  *
  * Its state (settings, dates, logs, firmware version) is kept in a text file of "key=value"
  * lines, read before and written after each change, so that a write can be read back and a
@@ -143,7 +142,6 @@ static State state;
 static bool initialised;
 static bool connected;
 static bool restarting;
-static uint32_t win_driver_error;
 static uint32_t command_words[WORDS];
 static uint32_t response_words[WORDS];
 
@@ -1143,11 +1141,6 @@ EXPORT int Initialise(void)
     return NO_ERROR;
 }
 
-EXPORT int InitialiseWinDriver(void)
-{
-    return NO_ERROR;
-}
-
 EXPORT bool GetConnected(void)
 {
     pthread_mutex_lock(&lock);
@@ -1166,39 +1159,12 @@ EXPORT bool GetConnected(void)
     return result;
 }
 
-EXPORT void SetConnected(bool value)
-{
-    pthread_mutex_lock(&lock);
-    connected = value;
-    pthread_mutex_unlock(&lock);
-}
-
 EXPORT void Close(void)
 {
     pthread_mutex_lock(&lock);
     initialised = false;
     connected = false;
     output_clear();
-    pthread_mutex_unlock(&lock);
-}
-
-EXPORT uint32_t GetNumberDevices(void)
-{
-    return plugged() ? 1 : 0;
-}
-
-EXPORT bool DetectUsbDevice(uint32_t devices)
-{
-    (void)devices;
-    return plugged();
-}
-
-EXPORT void SetUsbPid(int pid)
-{
-    pthread_mutex_lock(&lock);
-    load_state();
-    state.usb_pid = pid;
-    save_state();
     pthread_mutex_unlock(&lock);
 }
 
@@ -1209,26 +1175,6 @@ EXPORT int GetUsbPid(void)
     int pid = plugged() ? state.usb_pid : 0;
     pthread_mutex_unlock(&lock);
     return pid;
-}
-
-EXPORT void SetWinDriverError(uint32_t error)
-{
-    win_driver_error = error;
-}
-
-EXPORT uint32_t GetWinDriverError(void)
-{
-    return win_driver_error;
-}
-
-EXPORT int SemaphoreWait(void)
-{
-    return NO_ERROR;
-}
-
-EXPORT int SemaphoreRelease(void)
-{
-    return NO_ERROR;
 }
 
 /* ------------------------------------------------------------ legacy 32-bit word messages */
@@ -1254,20 +1200,9 @@ EXPORT void InitResponseMessage(void)
     memset(response_words, 0, sizeof response_words);
 }
 
-EXPORT void SetResponseMessage(int index, uint32_t value)
-{
-    if (index >= 0 && index < WORDS)
-        response_words[index] = value;
-}
-
 EXPORT uint32_t GetResponseMessage(int index)
 {
     return index >= 0 && index < WORDS ? response_words[index] : 0;
-}
-
-EXPORT uint32_t GetMaxMessageLength(void)
-{
-    return WORDS;
 }
 
 EXPORT void ResetMessageBuffers(void)
@@ -1287,18 +1222,6 @@ static int word_exchange(void)
 }
 
 EXPORT int SendCommand(void)
-{
-    return word_exchange();
-}
-
-/* Both WriteMessage imports (with and without arguments) reach this entry point. */
-EXPORT int WriteMessage(void)
-{
-    return word_exchange();
-}
-
-/* Both ReadMessage imports reach this entry point; nothing is read. */
-EXPORT int ReadMessage(void)
 {
     return word_exchange();
 }
@@ -1431,64 +1354,4 @@ EXPORT int ReadCalCert(uint16_t **text)
 EXPORT int ReadCalMarkerCert(uint16_t **text)
 {
     return certificate(text, true);
-}
-
-/* USBInterface.SelfTestResult: Pack = 1, every field 4 bytes, 620 bytes in all. */
-typedef struct
-{
-    float magnitude, high_limit, low_limit;
-    uint32_t status;
-} SelfTestBand;
-
-typedef struct
-{
-    float battery_voltage, battery_voltage_low_limit;
-    uint32_t lithium_ion_id, status;
-    SelfTestBand bands[28];     /* LF high gain, HF high gain, LF low gain, HF low gain: 7 each */
-    uint32_t overall_status;
-    uint32_t date[8];           /* yyyyMMdd, one character each */
-    uint32_t clock[6];          /* HHmmss */
-    SelfTestBand gains[6];      /* top/bottom at low, medium and high gain */
-} SelfTestResult;
-
-EXPORT int GetCertSelfTest(SelfTestResult *result)
-{
-    _Static_assert(sizeof(SelfTestResult) == 620, "SelfTestResult is 620 bytes");
-    pthread_mutex_lock(&lock);
-    int error = (int)link_error();
-    if (error == NO_ERROR)
-    {
-        load_state();
-        memset(result, 0, sizeof *result);
-        result->battery_voltage = state.battery_centivolts / 100.0f;
-        result->battery_voltage_low_limit = 3.4f;
-        result->lithium_ion_id = state.battery_type == 2;
-        result->status = result->battery_voltage >= result->battery_voltage_low_limit;
-        uint32_t all = result->status;
-        for (int i = 0; i < 28; i++)
-        {
-            result->bands[i].magnitude = 1.0f + (float)((i * 7) % 11 - 5) / 500.0f;
-            result->bands[i].high_limit = 1.05f;
-            result->bands[i].low_limit = 0.95f;
-            result->bands[i].status = 1;
-        }
-        for (int i = 0; i < 6; i++)
-        {
-            result->gains[i].magnitude = 20.0f * (float)(i / 2 + 1) + (float)(i % 2) / 10.0f;
-            result->gains[i].high_limit = result->gains[i].magnitude + 1.0f;
-            result->gains[i].low_limit = result->gains[i].magnitude - 1.0f;
-            result->gains[i].status = 1;
-        }
-        result->overall_status = all;
-        struct tm tm;
-        utc(now() + state.rtc_offset, &tm);
-        char text[64];
-        snprintf(text, sizeof text, "%04d%02d%02d%02d%02d%02d", tm.tm_year + 1900, tm.tm_mon + 1, tm.tm_mday, tm.tm_hour, tm.tm_min, tm.tm_sec);
-        for (int i = 0; i < 8; i++)
-            result->date[i] = (uint8_t)text[i];
-        for (int i = 0; i < 6; i++)
-            result->clock[i] = (uint8_t)text[8 + i];
-    }
-    pthread_mutex_unlock(&lock);
-    return error;
 }

@@ -96,21 +96,19 @@ namespace MRXManager.ConnectionManager
         }
 
         /// <summary>
-        /// The USBConnectionStatus values under the spelling some screens use.
+        /// The connected USB status, USBConnectionStatus.Connected.
         /// </summary>
         public static class UsbConnectionStatus
         {
             public const USBConnectionStatus Connected = USBConnectionStatus.Connected;
-            public const USBConnectionStatus Disconnected = USBConnectionStatus.Disconnected;
         }
 
         /// <summary>
-        /// The WebServiceConnectionStatus values as connected or not.
+        /// The connected web service status, WebServiceConnectionStatus.Online.
         /// </summary>
         public static class MyWebServiceConnectionStatusType
         {
             public const WebServiceConnectionStatus Connected = WebServiceConnectionStatus.Online;
-            public const WebServiceConnectionStatus Disconnected = WebServiceConnectionStatus.Offline;
         }
 
         public WebServiceConnectionStatus MyWebServiceConnectionStatus

@@ -17,11 +17,6 @@ namespace MRXManager.MRXData
         /// </summary>
         public bool Status { get; set; }
 
-        /// <summary>
-        /// What the last write did, as sent to the web service's activity log.
-        /// </summary>
-        public string Log { get; set; } = string.Empty;
-
         #endregion
 
         #region Constructor

@@ -10,18 +10,6 @@ namespace Rentadex.Bellelor.Desktop.WinForms.Kml
     /// </summary>
     public readonly struct PlacemarkDescriptorField : IEquatable<PlacemarkDescriptorField>
     {
-        #region ..equality
-        public static bool operator==(PlacemarkDescriptorField left, PlacemarkDescriptorField right)
-        {
-            return left.Equals(right);
-        }
-
-        public static bool operator!=(PlacemarkDescriptorField left, PlacemarkDescriptorField right)
-        {
-            return !left.Equals(right);
-        }
-        #endregion
-
         #region ..properties
         /// <summary>
         /// The name of the data member (and of its settings) the field is read from.

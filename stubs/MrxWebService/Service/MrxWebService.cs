@@ -329,13 +329,6 @@ namespace MrxWebServiceStandIn
             return 0;
         }
 
-        /// <summary>Lists the products.</summary>
-        [WebMethod]
-        public int GetAllProductRecords(ref DataTable dataTable)
-        {
-            return GetAll("T_PRODUCT", ref dataTable);
-        }
-
         /// <summary>Reads the highest version of the product for the bit count; -1 when there is none.</summary>
         [WebMethod]
         public int GetVersionRecord(string product, int bitCount, ref int majorVersion, ref int minorVersion, ref int? build, ref int? revision, ref int day, ref int month, ref int year, ref string installer, ref string description, ref string localDownloadDirectory)

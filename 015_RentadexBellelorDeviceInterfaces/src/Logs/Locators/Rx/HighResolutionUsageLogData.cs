@@ -31,16 +31,6 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
 
 		#region Equality Members
 
-		public static bool operator ==(HighResolutionUsageLogData left, HighResolutionUsageLogData right)
-		{
-			return left.Equals(right);
-		}
-
-		public static bool operator !=(HighResolutionUsageLogData left, HighResolutionUsageLogData right)
-		{
-			return !left.Equals(right);
-		}
-
 		public bool Equals(HighResolutionUsageLogData other)
 		{
 			return BargraphPoint.Equals(other.BargraphPoint);

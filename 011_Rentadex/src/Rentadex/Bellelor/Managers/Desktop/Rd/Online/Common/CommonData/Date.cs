@@ -37,24 +37,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData
         {
         }
 
-        public byte Day
-        {
-            get { return mDay; }
-            set { mDay = value; }
-        }
-
-        public byte Month
-        {
-            get { return mMonth; }
-            set { mMonth = value; }
-        }
-
-        public short Year
-        {
-            get { return mYear; }
-            set { mYear = value; }
-        }
-
         public void Clear()
         {
             mDay = 0;

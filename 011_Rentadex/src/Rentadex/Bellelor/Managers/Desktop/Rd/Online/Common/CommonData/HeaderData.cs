@@ -25,21 +25,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData
         {
         }
 
-        public string Name
-        {
-            get { return mszName; }
-        }
-
-        public uint Major
-        {
-            get { return mMajor; }
-        }
-
-        public uint Minor
-        {
-            get { return mMinor; }
-        }
-
         public override string ToString()
         {
             return string.Format("{0} {1}.{2}", mszName, mMajor, mMinor);

@@ -23,8 +23,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData
     /// </summary>
     public class LanguageData
     {
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
-
         /// <summary>
         /// The language used when Control.xml is missing or names none; the texts in the code are
         /// in this language.

@@ -18,20 +18,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXLoggingData
 		#endregion Private Variables
 
 		#region Construction
-		public UnitLoggingData()
-		{
-			try
-			{
-				mRtcData = new UnitLoggingRtcData();
-				mUserData = new UnitLoggingUserData();
-				mLogs = new List<string>();
-			}
-			catch (Exception e)
-			{
-				ExceptionLog.ExceptionLog.Instance.Write("UnitLoggingData.UnitLoggingData", e);
-			}
-		}
-
 		public UnitLoggingData(SerializationInfo info, StreamingContext ctxt)
 		{
 			try
@@ -47,23 +33,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXLoggingData
 			}
 		}
 		#endregion Construction
-
-		#region Update Members
-
-		public void Clear()
-		{
-			try
-			{
-				mRtcData.Clear();
-				mUserData.Clear();
-				mLogs.Clear();
-			}
-			catch (Exception e)
-			{
-				ExceptionLog.ExceptionLog.Instance.Write("UnitLoggingData.Clear", e);
-			}
-		}
-		#endregion Update Members
 
 		#region ISerializable Members
 

@@ -204,24 +204,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData
 
 		#region Methods
 
-		public void Clear()
-		{
-			try
-			{
-				mLocatorData.Clear();
-				mMrxData.Clear();
-				mRtcData.Clear();
-				mGpsData.Clear();
-				mUserData.Clear();
-				mGpsDistance = 0;
-				mChecksum = 0;
-			}
-			catch (System.Exception ex)
-			{
-				ExceptionLog.ExceptionLog.Instance.Write("UnitSurveyData.Clear", ex);
-			}
-		}
-
 		public void GetObjectData(SerializationInfo info, StreamingContext ctxt)
 		{
 			try

@@ -23,14 +23,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData
 			mChecksum = 0;
 		}
 
-		public static int Length
-		{
-			get
-			{
-				return UnitSurveyLocatorData.Length + UnitSurveyMrxData.Length + UnitSurveyRtcData.Length + UnitSurveyGpsData.Length + 4;
-			}
-		}
-
 		/// <summary>
 		/// Splits the record starting at nIndex into its parts; returns 0 on success, or 55 when a
 		/// part could not be read (the parts read so far are kept).

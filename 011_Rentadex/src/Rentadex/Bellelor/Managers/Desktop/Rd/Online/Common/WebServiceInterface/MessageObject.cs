@@ -5,11 +5,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
     /// </summary>
     public class MessageObject
     {
-        public MessageObject(string szTo)
-        {
-            To = szTo;
-        }
-
         /// <summary>
         /// The user name (e-mail address) of the recipient.
         /// </summary>
