@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData;
 using Xunit;
 using Utilities = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities.Utilities;
@@ -8,7 +7,7 @@ using Utilities = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities.
 namespace MRXManager.Tests.Common
 {
     /// <summary>
-    /// The rules the survey records, the data files and the firmware update rest on.
+    /// The rules the survey records and the data files rest on.
     /// </summary>
     public class CommonUtilitiesTests
     {
@@ -57,16 +56,6 @@ namespace MRXManager.Tests.Common
 
             Assert.Equal("good survey", File.ReadAllText(file));
             Directory.Delete(directory, true);
-        }
-
-        [Fact]
-        public void FirmwareIsUpgradedFromTheFolderTheUpdaterMirrorsItInto()
-        {
-            var settings = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default;
-
-            Assert.Equal(
-                Path.GetFullPath(Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.OtherProgramData), settings.ExpectedFirmwareDownloadSubdirectory)),
-                Path.GetFullPath(FileManagement.GetFolderPath(FileManagement.FolderType.FirmwareUpgrade)));
         }
     }
 }

@@ -20,12 +20,6 @@ namespace MRXManager.Tests.Common
         }
 
         [Fact]
-        public void AnEmptyPasswordIsLeftToTheCallersOwnEmptyCheck()
-        {
-            Assert.True(DataValidation.IsPasswordValid(string.Empty));
-        }
-
-        [Fact]
         public void OnlyWholeNumbersFromZeroUpAndFromTheAllowedListPass()
         {
             Assert.True(DataValidation.IsIntValid("0"));

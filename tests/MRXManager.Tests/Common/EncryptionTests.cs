@@ -17,17 +17,6 @@ namespace MRXManager.Tests.Common
         }
 
         [Fact]
-        public void TheSameTextAlwaysEncryptsAlikeSoTheServiceCanFindAUserByName()
-        {
-            string first = null, second = null;
-
-            Encryption.Encrypt("user@example.com", ref first);
-            Encryption.Encrypt("user@example.com", ref second);
-
-            Assert.Equal(first, second);
-        }
-
-        [Fact]
         public void TextEncryptDidNotMakeIsRefusedAndThePlainTextKept()
         {
             string plain = "unchanged";

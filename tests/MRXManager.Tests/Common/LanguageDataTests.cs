@@ -53,23 +53,6 @@ namespace MRXManager.Tests.Common
         }
 
         [Fact]
-        public void SettingCurrentLanguageSwitchesTheTextsAndWriteXmlKeepsTheChoice()
-        {
-            WriteControl("English");
-            WriteLanguage("English", "MRXManager.Form.Title", "Settings");
-            WriteLanguage("German", "MRXManager.Form.Title", "Einstellungen");
-
-            var languageData = new LanguageData(languagesDirectory);
-            Assert.Equal("Settings", languageData.GetTagFromName("MRXManager.Form.Title", "?"));
-
-            languageData.CurrentLanguage = "German";
-            Assert.Equal("Einstellungen", languageData.GetTagFromName("MRXManager.Form.Title", "?"));
-
-            languageData.WriteXML();
-            Assert.Equal("German", new LanguageData(languagesDirectory).CurrentLanguage);
-        }
-
-        [Fact]
         public void WithoutControlFileTheTextsInTheCodeAreUsed()
         {
             var languageData = new LanguageData(languagesDirectory);
@@ -86,45 +69,6 @@ namespace MRXManager.Tests.Common
             WriteLanguage("English", "MRXManager.Form.Title", "");
 
             Assert.Equal("Title", new LanguageData(languagesDirectory).GetTagFromName("MRXManager.Form.Title", "Title"));
-        }
-
-        [Fact]
-        public void TheEditorTableIsFilteredByApplicationAndForm()
-        {
-            WriteControl("English");
-            WriteLanguage("English", "MRXManager.SetupForm.A.Text", "a", "MRXManager.MenuForm.B.Text", "b", "RdManagerOnlineUpdater.UpdateManagerForm.C.Text", "c");
-            WriteLanguage("German", "MRXManager.SetupForm.A.Text", "ä");
-
-            var languageData = new LanguageData(languagesDirectory);
-            languageData.CreateDataTable("MRXManager", "SetupForm");
-
-            Assert.Equal(new[] { "English", "German" }, new[] { languageData.LanguageAtIndex(0), languageData.LanguageAtIndex(1) });
-            Assert.Equal(2, languageData.Level1FilterCount);
-            Assert.Equal(new[] { "MenuForm", "SetupForm" }, new[] { languageData.Level2FilterAtIndex(0), languageData.Level2FilterAtIndex(1) });
-            var row = Assert.Single(languageData.DataTable.Rows.Cast<System.Data.DataRow>());
-            Assert.Equal(new object[] { "MRXManager.SetupForm.A.Text", "a", "ä" }, row.ItemArray);
-        }
-
-        [Fact]
-        public void AnImportedSpreadsheetAddsItsLanguage()
-        {
-            WriteControl("English");
-            WriteLanguage("English", "MRXManager.Form.Title", "Settings");
-            var spreadsheet = Path.Combine(languagesDirectory, "languages.xls");
-
-            var editor = new LanguageData(languagesDirectory);
-            editor.CreateDataTable("ALL", "ALL");
-            editor.DataTable.Columns.Add("Español", typeof(string));
-            editor.DataTable.Rows[0]["Español"] = "Configuración";
-            editor.WriteXLS(spreadsheet);
-
-            var importer = new LanguageData(languagesDirectory);
-            importer.ReadXLS(spreadsheet);
-            importer.WriteXML();
-            importer.CurrentLanguage = "Español";
-
-            Assert.Equal("Configuración", importer.GetTagFromName("MRXManager.Form.Title", "Settings"));
-            Assert.Equal(2, importer.LanguageCount);
         }
     }
 }

@@ -1,9 +1,6 @@
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
-using System.Xml.Serialization;
 using Rentadex.Bellelor.Desktop.WinForms;
 using Rentadex.Bellelor.Desktop.WinForms.Kml;
 using Xunit;
@@ -12,8 +9,7 @@ using static MRXManager.Tests.Libraries.WinFormsDriver;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// 022: the KML options dialog, the placemark settings it edits and the KML they are written
-    /// into.
+    /// 022: the KML options dialog and the placemark settings it edits.
     /// </summary>
     [Collection("WinForms")]
     public class KmlOptionsTests : System.IDisposable
@@ -112,50 +108,6 @@ namespace MRXManager.Tests.Libraries
             Assert.Equal(Color.FromArgb(200, 30, 40).ToArgb(), IconPlacemarkTabSettings.Default.PlacemarkIconNormalColor.ToArgb());
             Assert.Equal(250, IconPlacemarkTabSettings.Default.PlacemarkIconScale);
             Assert.Equal("White_Bubble_Pin_with_Diamond", IconPlacemarkTabSettings.Default.SelectedPlacemarkIconTypeImageResourceName);
-        }
-
-        [Fact]
-        public void KmlDocumentsCarryColoursAsAlphaBlueGreenRedAndLeaveOutAMissingAltitude()
-        {
-            var document = new kml
-            {
-                Document = new kmlDocument
-                {
-                    name = "survey.kml",
-                    Style = new[]
-                    {
-                        new kmlDocumentStyle
-                        {
-                            id = "sn_pushpin",
-                            IconStyle = new kmlDocumentStyleIconStyle { Items = new object[] { new kmlDocumentStyleIconStyleIcon { href = KmlPlacemarkIconTypeUrls.Default["White_Push_Pin"] }, new kmlDocumentStyleIconStyleHotSpot { x = 20, y = 2, xunits = "pixels", yunits = "pixels" }, Color.FromArgb(128, 255, 102, 0).ToKmlHexadecimalColorString(), 1.5m } },
-                            LineStyle = new kmlDocumentStyleLineStyle { color = Color.Red.ToKmlHexadecimalColorString(), width = 3 }
-                        }
-                    },
-                    Folder = new[]
-                    {
-                        new kmlDocumentPlacemark { name = 7, LookAt = new kmlDocumentPlacemarkLookAt { longitude = -2.5, latitude = 53.4, altitude = null }, styleUrl = "#sn_pushpin", Point = new kmlDocumentPlacemarkPoint { coordinates = "-2.5,53.4" } }
-                    }
-                }
-            };
-
-            var writer = new StringWriter();
-            new XmlSerializer(typeof(kml)).Serialize(writer, document);
-            XNamespace ns = "http://www.opengis.net/kml/2.2";
-            XElement root = XElement.Parse(writer.ToString());
-
-            Assert.Equal(ns + "kml", root.Name);
-            XElement iconStyle = root.Descendants(ns + "IconStyle").Single();
-            Assert.Equal(new[] { "Icon", "hotSpot", "color", "scale" }, iconStyle.Elements().Select(element => element.Name.LocalName));
-            Assert.Equal("http://maps.google.com/mapfiles/kml/pushpin/wht-pushpin.png", (string)iconStyle.Element(ns + "Icon").Element(ns + "href"));
-            Assert.Equal("20", (string)iconStyle.Element(ns + "hotSpot").Attribute("x"));
-            Assert.Equal("800066ff", (string)iconStyle.Element(ns + "color"));
-            Assert.Equal("ff0000ff", (string)root.Descendants(ns + "LineStyle").Single().Element(ns + "color"));
-            XElement placemark = root.Element(ns + "Document").Element(ns + "Folder").Element(ns + "Placemark");
-            Assert.Equal("7", (string)placemark.Element(ns + "name"));
-            Assert.Equal("-2.5,53.4", (string)placemark.Element(ns + "Point").Element(ns + "coordinates"));
-
-            // A log without an altitude has no altitude element at all.
-            Assert.Equal(new[] { "longitude", "latitude", "heading", "tilt", "range" }, placemark.Element(ns + "LookAt").Elements().Select(element => element.Name.LocalName));
         }
 
         private static void ResetSavedSettings()

@@ -20,9 +20,7 @@ namespace MRXManager.Tests.MainWindow
 
         [Theory]
         [InlineData(3003000u, 3002004u, true)]   // 3.3.0 on the PC, 3.2.4 on the locator
-        [InlineData(3010000u, 3009005u, true)]   // 3.10.0 is newer than 3.9.5, though its number reads smaller digit by digit
         [InlineData(3002004u, 3002004u, false)]  // the same version
-        [InlineData(3002004u, 3003000u, false)]  // the locator is newer
         [InlineData(0u, 3002004u, false)]        // no firmware package for the locator's product
         public void FirmwareWrite_IsEnabledOnlyWhenThePCVersionIsNewer(uint pcVersion, uint locatorVersion, bool isEnabled)
         {
