@@ -6,12 +6,14 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using CustomFrequenciesControl;
 using MRXManager.ConnectionManager;
 using MRXManager.MRXData;
-using MRXManager.MRXMessage;
 using MRXManager.MRXThread;
 using MRXManager.Tests.Device;
+using MRXManager.Tests.Libraries;
 using MRXManager.Tests.Survey;
+using Rentadex.Bellelor.Data;
 using Rentadex.Bellelor.Data.Security.Ciphering;
 using Rentadex.Bellelor.Device.Communication;
 using Rentadex.Bellelor.Device.Communication.Firmware;
@@ -20,8 +22,7 @@ using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
 using Xunit;
-using DeviceCustomFrequency = Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.PropertyGroups.CustomFrequency;
-using LocateMode = Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties.LocateMode;
+using Manager = MRXManager.ConnectionManager.ConnectionManager;
 
 namespace MRXManager.Tests.MainWindow
 {
@@ -32,17 +33,54 @@ namespace MRXManager.Tests.MainWindow
     [Collection("Locator")]
     public class MainWindowJobsTests
     {
-        private static readonly MRXManager.ConnectionManager.ConnectionManager connectionManager = MRXManager.ConnectionManager.ConnectionManager.Instance;
+        private static readonly Manager connectionManager = Manager.Instance;
 
         /// <summary>
-        /// Plugs the stand-in in and identifies it as the USB connection thread does.
+        /// Plugs the stand-in in with the main window open: the USB connection thread, given what
+        /// MRXManagerForm.StartThreads gives it, identifies the locator on its first pass and hands it to the
+        /// window's tabs. The thread's loop ends only through an exception, so it is then interrupted. A wait dialog
+        /// that identification leaves open is closed after 20 seconds (WinFormsDriver), so that the test fails.
         /// </summary>
-        private static DirectoryInformation[] Identify()
+        private static DirectoryInformation[] Identify(MRXManagerForm mainWindow)
         {
             connectionManager.Clear();
-            connectionManager.MyUSBConnectionStatus = MRXManager.ConnectionManager.ConnectionManager.USBConnectionStatus.Connected;
-            var directories = IdentifyThread.Run(1, 3, 0, null, ClientSoftware.MRXManager, new Version(1, 0), Properties.Settings.Default.SupportedProducts.Cast<string>().ToArray(), new ManualResetEvent(false), new ManualResetEvent(false), connectionManager).ToArray();
-            return directories.Where(directory => directory.WasObjectParsedSuccessfully).Select(directory => directory.ParsedObject).ToArray();
+            connectionManager.MyUSBConnectionStatus = Manager.USBConnectionStatus.Disconnected;
+            IntPtr handle = mainWindow.Handle;
+            var settings = Properties.Settings.Default;
+            var connectedDeviceChanged = WindowCallback<Action<Manager, IEnumerable<ParseableObject<UnparseableDirectoryInformation, DirectoryInformation>>, IAsyncResult>>(mainWindow, "ConnectedDeviceChanged");
+            DirectoryInformation[] directories = null;
+            // No instance paths: there is no pnputil here to find a locator with a wrong driver.
+            var thread = new Thread(UsbConnectionThread.Run);
+            thread.Start(new UsbConnectionThread.Parameter(settings.DeviceIdentificationInterval, settings.MaximumUsageLogGroupDirectoriesPerRead, settings.MaximumNumberOfCommunicationEstablishmentAttempts, settings.UsbInstantiationWait, new string[0], null,
+                WindowCallback<Func<Manager, IAsyncResult>>(mainWindow, "IdentifyingNewDevice"),
+                (manager, unparsedDirectories, identification) =>
+                {
+                    connectedDeviceChanged(manager, unparsedDirectories, identification);
+                    directories = unparsedDirectories.Where(directory => directory.WasObjectParsedSuccessfully).Select(directory => directory.ParsedObject).ToArray();
+                },
+                null, null, null, exception => { }, null, ClientSoftware.MRXManager, typeof(MRXManagerForm).Assembly.GetName().Version, settings.SupportedProducts.Cast<string>().ToArray(),
+                connectionManager, new ManualResetEvent(true), new ManualResetEvent(false), new ManualResetEvent(false), log4net.LogManager.GetLogger(typeof(MRXManagerForm))));
+            using (WinFormsDriver.Attach(SurveyTabSession.GetField<Form>(mainWindow, "mPleaseWaitIdentifyForm"), dialog => { }))
+            {
+                SpinWait.SpinUntil(() => { Application.DoEvents(); return directories != null || !thread.IsAlive; }, 20000);
+            }
+            thread.Interrupt();
+            thread.Join();
+            return directories;
+        }
+
+        private static T WindowCallback<T>(MRXManagerForm mainWindow, string methodName) => (T)(object)Delegate.CreateDelegate(typeof(T), mainWindow, methodName);
+
+        /// <summary>
+        /// A click on a tab's Write button: its Click handler, run on the window's thread, returns once the job closes
+        /// the wait dialog it shows; a job that leaves it open fails after 20 seconds instead of hanging.
+        /// </summary>
+        private static void ClickWrite(Control tab, string handlerName, string waitDialogName)
+        {
+            using (WinFormsDriver.Attach(SurveyTabSession.GetField<Form>(tab, waitDialogName), dialog => { }))
+            {
+                tab.GetType().GetMethod(handlerName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tab, new object[] { null, EventArgs.Empty });
+            }
         }
 
         private static Version ConnectedVersion => VersionCommands.ParseOverallFirmwareVersion(connectionManager.MRXFirmwareVersion.OverallVersion);
@@ -58,13 +96,14 @@ namespace MRXManager.Tests.MainWindow
         }
 
         [Fact]
-        public void Identify_FillsTheConnectionManagerFromTheLocator()
+        public void Identify_FillsTheConnectionManagerFromTheLocatorAndHandsItToTheTabs()
         {
             using (new LocatorSession())
+            using (var mainWindow = new MRXManagerForm())
             {
-                var directories = Identify();
+                var directories = Identify(mainWindow);
 
-                Assert.Equal(MRXManager.ConnectionManager.ConnectionManager.LocatorConnectionStatus.Identified, connectionManager.MyLocatorConnectionStatus);
+                Assert.Equal(Manager.LocatorConnectionStatus.Identified, connectionManager.MyLocatorConnectionStatus);
                 Assert.Equal(3002004u, connectionManager.MRXFirmwareVersion.OverallVersion);
                 Assert.Equal("RD8200", connectionManager.MRXFirmwareVersion.Product);
                 Assert.EndsWith("120034", connectionManager.UnitHeader.IntegratedFinancialSystemsSerialNumber);
@@ -75,6 +114,7 @@ namespace MRXManager.Tests.MainWindow
                 Assert.Equal(new[] { 512u, 640u, 760u, 870u, 980u }, connectionManager.LocatorSettingData.CustomFrequencies.Select(customFrequency => customFrequency.frequency));
                 Assert.Equal(5u, connectionManager.NumberOfSurveyMeasurementLogsOnLocator);
                 Assert.NotEmpty(directories);
+                Assert.Same(connectionManager.UnitHeader, SurveyTabSession.GetField<MRXManager.MenuForm.MenuForm>(mainWindow, "mMenuForm").CurrentDeviceUnitHeader);
             }
         }
 
@@ -82,21 +122,25 @@ namespace MRXManager.Tests.MainWindow
         public void WriteSettings_WritesTheCustomFrequenciesToTheLocator()
         {
             using (var locator = new LocatorSession())
+            using (var mainWindow = new MRXManagerForm())
             {
-                Identify();
-                var customFrequencies = new[]
+                Identify(mainWindow);
+                var menuForm = SurveyTabSession.GetField<MRXManager.MenuForm.MenuForm>(mainWindow, "mMenuForm");
+                // The menu tab's custom frequencies as the user sets them: 480 Hz line with CD, 900 Hz sonde, three off.
+                var customFrequencies = menuForm.customFrequenciesControl = new CustomFrequencies(true);
+                uint[] frequencies = { 480, 900, 760, 870, 980 };
+                for (int index = 0; index < 5; index++)
                 {
-                    new DeviceCustomFrequency(480, true, LocateMode.Line, true),
-                    new DeviceCustomFrequency(900, true, LocateMode.Sonde),
-                    new DeviceCustomFrequency(760, false, LocateMode.Line),
-                    new DeviceCustomFrequency(870, false, LocateMode.Line),
-                    new DeviceCustomFrequency(980, false, LocateMode.Line)
-                };
-                Exception result = new Exception("not called back");
+                    customFrequencies.SetFrequency(index, frequencies[index]);
+                    customFrequencies.Enable(index, index < 2);
+                }
+                customFrequencies.EnableCd(0, true);
+                customFrequencies.SetLineOrSonde(1, CustomFrequencies.LineOrSonde.Sonde);
+                // The write reports back to the tab through Invoke, which needs the tab's window.
+                IntPtr handle = menuForm.Handle;
 
-                WriteSettingsThread.Run(new WriteSettingsThread.Parameter(customFrequencies, ConnectedVersion, exception => result = exception));
+                ClickWrite(menuForm, "WriteSettingsToolStripButton_Click", "mPleaseWaitWriteSettingForm");
 
-                Assert.Null(result);
                 Assert.Equal(new[] { "1,480,2", "1,900,1", "0,760,0", "0,870,0", "0,980,0" }, ReadState(locator)["customfreq"]);
             }
         }
@@ -105,9 +149,10 @@ namespace MRXManager.Tests.MainWindow
         public void SetupWrite_WritesTheCalSafeDateToTheLocator()
         {
             using (var locator = new LocatorSession())
-            using (var setupForm = new MRXManager.SetupForm.SetupForm())
+            using (var mainWindow = new MRXManagerForm())
             {
-                Identify();
+                Identify(mainWindow);
+                var setupForm = SurveyTabSession.GetField<MRXManager.SetupForm.SetupForm>(mainWindow, "mSetupForm");
                 var ecertData = connectionManager.EcertData;
                 uint newCalSafeDate = ecertData.DispatchDate + 100u * 86400u;
                 ecertData.CalSafeDate = newCalSafeDate;
@@ -115,7 +160,7 @@ namespace MRXManager.Tests.MainWindow
                 // The thread reports to the tab through Invoke, which needs the tab's window.
                 IntPtr handle = setupForm.Handle;
 
-                new SetupWriteThread(new ManualResetEvent(false), new ManualResetEvent(false), setupForm).Run(ConnectedVersion);
+                ClickWrite(setupForm, "mWriteSetupToolStripButton_Click", "mPleaseWaitWriteSetupForm");
 
                 Assert.True(SetupData.Instance.Status);
                 string[] ecert = ReadState(locator)["ecert"].Single().Split(',');
@@ -128,8 +173,9 @@ namespace MRXManager.Tests.MainWindow
         public void FirmwareUpdate_InstallsThePackagesVersionOnTheLocator()
         {
             using (var locator = new LocatorSession())
+            using (var mainWindow = new MRXManagerForm())
             {
-                Identify();
+                Identify(mainWindow);
                 // The package MRXManager ships (017_MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
                 string firmwareFolder = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainWindowJobsTests).Assembly.Location), "..", "..", "..", "..", "..", "017_MRXManager", "ProgramData", "Firmware", "RD8200"));
 
@@ -143,6 +189,7 @@ namespace MRXManager.Tests.MainWindow
         public void UsageLogs_AreTransferredToDailyJsonFilesAndThenClearedOnTheLocator()
         {
             using (var locator = new LocatorSession())
+            using (var mainWindow = new MRXManagerForm())
             {
                 // The battery test before a clear reads its thresholds from the registry keys Create makes.
                 // Create first mirrors the installed program data (FileManagement.SourceDataDirectory),
@@ -156,7 +203,7 @@ namespace MRXManager.Tests.MainWindow
                     }
                 }
                 MRXRegistry.Instance.Create();
-                var directories = Identify();
+                var directories = Identify(mainWindow);
                 var cipherer = new VigenereCipherer(Properties.Settings.Default.LogFileNameCipherKey, Properties.Settings.Default.LogFileNameCipherableCharacters);
                 string logFolder = Path.Combine(FileManagement.GetFolderPath(FileManagement.FolderType.SerializedLogRecords), Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings.Default.UsageLogGroupFolderName);
                 string declassifiedIdentifier = connectionManager.UnitHeader.DeclassifiedIdentifier;
