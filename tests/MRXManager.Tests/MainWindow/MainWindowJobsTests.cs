@@ -69,6 +69,12 @@ namespace MRXManager.Tests.MainWindow
             return directories;
         }
 
+        /// <summary>
+        /// The menu tab of a main window that is not shown: it joins its page only when the window is shown, so it is
+        /// disposed with the window here rather than by the finalizer at exit, when its images may be gone.
+        /// </summary>
+        internal static IDisposable MenuTab(MRXManagerForm mainWindow) => SurveyTabSession.GetField<Control>(mainWindow, "mMenuForm");
+
         private static T WindowCallback<T>(MRXManagerForm mainWindow, string methodName) => (T)(object)Delegate.CreateDelegate(typeof(T), mainWindow, methodName);
 
         /// <summary>
@@ -100,6 +106,7 @@ namespace MRXManager.Tests.MainWindow
         {
             using (new LocatorSession())
             using (var mainWindow = new MRXManagerForm())
+            using (MenuTab(mainWindow))
             {
                 var directories = Identify(mainWindow);
 
@@ -123,6 +130,7 @@ namespace MRXManager.Tests.MainWindow
         {
             using (var locator = new LocatorSession())
             using (var mainWindow = new MRXManagerForm())
+            using (MenuTab(mainWindow))
             {
                 Identify(mainWindow);
                 var menuForm = SurveyTabSession.GetField<MRXManager.MenuForm.MenuForm>(mainWindow, "mMenuForm");
@@ -150,6 +158,7 @@ namespace MRXManager.Tests.MainWindow
         {
             using (var locator = new LocatorSession())
             using (var mainWindow = new MRXManagerForm())
+            using (MenuTab(mainWindow))
             {
                 Identify(mainWindow);
                 var setupForm = SurveyTabSession.GetField<MRXManager.SetupForm.SetupForm>(mainWindow, "mSetupForm");
@@ -174,6 +183,7 @@ namespace MRXManager.Tests.MainWindow
         {
             using (var locator = new LocatorSession())
             using (var mainWindow = new MRXManagerForm())
+            using (MenuTab(mainWindow))
             {
                 Identify(mainWindow);
                 // The package MRXManager ships (017_MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
@@ -190,6 +200,7 @@ namespace MRXManager.Tests.MainWindow
         {
             using (var locator = new LocatorSession())
             using (var mainWindow = new MRXManagerForm())
+            using (MenuTab(mainWindow))
             {
                 // The battery test before a clear reads its thresholds from the registry keys Create makes.
                 // Create first mirrors the installed program data (FileManagement.SourceDataDirectory),
@@ -235,6 +246,7 @@ namespace MRXManager.Tests.MainWindow
             try
             {
                 using (var mainWindow = new MRXManagerForm())
+                using (MenuTab(mainWindow))
                 {
                     SurveyTabSession.AnswerNextDialog(options =>
                     {
@@ -281,6 +293,7 @@ namespace MRXManager.Tests.MainWindow
             try
             {
                 using (var mainWindow = new MRXManagerForm())
+                using (MenuTab(mainWindow))
                 {
                     MethodInfo languageEvent = typeof(MRXManagerForm).GetMethod("LanguageEvent", BindingFlags.Instance | BindingFlags.NonPublic);
 

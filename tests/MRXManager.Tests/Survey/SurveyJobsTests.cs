@@ -154,6 +154,7 @@ namespace MRXManager.Tests.Survey
             using (new LocatorSession())
             using (var session = new SurveyTabSession())
             using (var mainWindow = new MRXManagerForm())
+            using (MainWindow.MainWindowJobsTests.MenuTab(mainWindow))
             {
                 try
                 {
