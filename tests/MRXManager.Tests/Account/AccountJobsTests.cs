@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -169,7 +168,7 @@ namespace MRXManager.Tests.Account
                 Assert.Contains("Sending the extended warranty notification for 10/82MRXSG-424242", program.Log);
 
                 // Home and back: the list is read again and shows both; the second is deleted.
-                int reads = program.Log.Split(new[] { "Extended Warranty List Read Complete" }, StringSplitOptions.None).Length - 1;
+                int reads = program.MessageCount("Extended Warranty List Read Complete");
                 program.Click(program.MainWindow, 32, 68);
                 program.Click(program.MainWindow, 116, 67);
                 program.WaitForMessage("Extended Warranty List Read Complete", 60, reads + 1);

@@ -175,7 +175,13 @@ namespace MRXManager.Tests.Account
         /// <summary>Waits until the message pad (the program's log) has shown the text (times times).</summary>
         public void WaitForMessage(string text, int seconds = 60, int times = 1)
         {
-            WaitFor(() => Log.Split(new[] { text }, StringSplitOptions.None).Length > times, "message \"" + text + "\"", seconds);
+            WaitFor(() => MessageCount(text) >= times, "message \"" + text + "\"", seconds);
+        }
+
+        /// <summary>How many times the message pad (the program's log) has shown the text so far.</summary>
+        public int MessageCount(string text)
+        {
+            return Log.Split(new[] { text }, StringSplitOptions.None).Length - 1;
         }
 
         /// <summary>The program's log so far: every line of the message pad is in it.</summary>

@@ -75,6 +75,14 @@ namespace MRXManager.Tests.MainWindow
         /// </summary>
         internal static IDisposable MenuTab(MRXManagerForm mainWindow) => SurveyTabSession.GetField<Control>(mainWindow, "mMenuForm");
 
+        /// <summary>
+        /// A click on Tools > Options: its handler returns once the options window is closed.
+        /// </summary>
+        internal static void ClickOptions(MRXManagerForm mainWindow)
+        {
+            typeof(MRXManagerForm).GetMethod("mOptionsToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainWindow, new object[] { null, EventArgs.Empty });
+        }
+
         private static T WindowCallback<T>(MRXManagerForm mainWindow, string methodName) => (T)(object)Delegate.CreateDelegate(typeof(T), mainWindow, methodName);
 
         /// <summary>
@@ -266,7 +274,7 @@ namespace MRXManager.Tests.MainWindow
                         }
                         options.Close();
                     });
-                    typeof(MRXManagerForm).GetMethod("mOptionsToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainWindow, new object[] { null, EventArgs.Empty });
+                    ClickOptions(mainWindow);
                 }
 
                 Assert.Null(failure);

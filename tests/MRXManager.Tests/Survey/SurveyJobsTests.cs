@@ -171,7 +171,7 @@ namespace MRXManager.Tests.Survey
                         depthFormats.SelectedItem = depthFormats.Items.Cast<object>().Single(item => item.ToString() == "Millimetres");
                         options.Close();
                     });
-                    typeof(MRXManagerForm).GetMethod("mOptionsToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(mainWindow, new object[] { null, EventArgs.Empty });
+                    MainWindow.MainWindowJobsTests.ClickOptions(mainWindow);
 
                     var logs = IoSerializer.ReadFromDisk<TaggableLog<SurveyMeasurementLogData>>(session.LogFile);
                     Assert.Equal(logs.Select(log => DistanceConversionFunctions.ConvertToFormat(log.Value.Depth, DistanceFormat.millimetres)), rows.Cast<MRXManager.LogRecordControls.FlatSurveyMeasurementLog>().Select(row => row.Depth));
