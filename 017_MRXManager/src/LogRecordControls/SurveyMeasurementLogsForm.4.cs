@@ -565,7 +565,7 @@ namespace MRXManager.LogRecordControls
             try
             {
                 // Every edit updates the stored filter text, but rows are refilled only by Apply,
-                // Enter, Cancel or a locator change.
+                // Enter, Cancel, a locator change or a new depth format.
                 mszFilterText = mFilterToolStripTextBox.Text;
             }
             catch (Exception f)

@@ -1,4 +1,5 @@
 using MRXManager.Event;
+using Rentadex.Bellelor.Configuration;
 using Rentadex.Bellelor.Desktop.WinForms;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
@@ -448,20 +449,20 @@ namespace MRXManager.OptionsForm
         {
             SaveMessagePadColors(this.mInformationColourButton);
             // The button's BackColor is bound to this setting with OnPropertyChanged. A colour
-            // placed on the button reaches the settings object, and Save then persists it.
-            messagePadInformationColors.Save();
+            // placed on the button reaches the settings object, and SaveEveryValue then persists it.
+            messagePadInformationColors.SaveEveryValue();
         }
 
         private void mWarningColourButton_Click(object sender, EventArgs e)
         {
             SaveMessagePadColors(this.mWarningColourButton);
-            messagePadWarningColors.Save();
+            messagePadWarningColors.SaveEveryValue();
         }
 
         private void mErrorColourButton_Click(object sender, EventArgs e)
         {
             SaveMessagePadColors(this.mErrorColourButton);
-            messagePadErrorColors.Save();
+            messagePadErrorColors.SaveEveryValue();
         }
 
         private void measurementTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)

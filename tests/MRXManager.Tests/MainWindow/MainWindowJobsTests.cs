@@ -248,7 +248,7 @@ namespace MRXManager.Tests.MainWindow
         }
 
         [Fact]
-        public void Options_AMessagePadColourChosenThereIsUsed()
+        public void Options_AMessagePadColourChosenThereIsUsedAndKept()
         {
             Exception failure = null;
             try
@@ -267,6 +267,8 @@ namespace MRXManager.Tests.MainWindow
                                 SurveyTabSession.Click(colorDialog, "OK");
                             });
                             SurveyTabSession.GetField<Button>(options, "mInformationColourButton").PerformClick();
+                            SurveyTabSession.AnswerNextDialog(colorDialog => SurveyTabSession.Click(colorDialog, "Cancel"));
+                            SurveyTabSession.GetField<Button>(options, "mWarningColourButton").PerformClick();
                         }
                         catch (Exception exception)
                         {
@@ -278,12 +280,16 @@ namespace MRXManager.Tests.MainWindow
                 }
 
                 Assert.Null(failure);
-                // The message pad's information lines take the colour of this setting, which Options saved.
+                // The message pad's lines take the colours of these settings, which Options saved and
+                // a fresh instance, as at the next start, reads back: the chosen one and the kept default.
                 Assert.Equal(Color.Purple.ToArgb(), MessagePadInformationColors.Default.MessagePadInformationColour.ToArgb());
+                Assert.Equal(Color.Purple.ToArgb(), new MessagePadInformationColors().MessagePadInformationColour.ToArgb());
+                Assert.Equal(Color.Goldenrod.ToArgb(), new MessagePadWarningColors().MessagePadWarningColour.ToArgb());
             }
             finally
             {
                 MessagePadInformationColors.Default.Reset();
+                MessagePadWarningColors.Default.Reset();
             }
         }
 
