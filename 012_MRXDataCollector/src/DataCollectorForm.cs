@@ -57,6 +57,11 @@ namespace MRXDataCollector
         private DistanceFormat mDistanceFormat;
 
         /// <summary>
+        /// The date format of the registry that the filter tree's keys were built with.
+        /// </summary>
+        private string mDateFormat = string.Empty;
+
+        /// <summary>
         /// Kept for the life of the window, so the chosen colours last from one KML options dialog
         /// to the next.
         /// </summary>
@@ -259,7 +264,7 @@ namespace MRXDataCollector
             return realTimeClockDateTime.ToString(DateTimeFormatStringCreator.CreateUniversalDateTimeFormatStringWithMilliseconds(), CultureInfo.InvariantCulture);
         }
 
-        private static string CreateKmlPlacemarkDescriptor(LowResolutionUsageLogData value, PlacemarkDescriptorFormattingOptions formattingOptions)
+        private string CreateKmlPlacemarkDescriptor(LowResolutionUsageLogData value, PlacemarkDescriptorFormattingOptions formattingOptions)
         {
             string CreateDescriptorRow(string dataLabel, object data)
             {
@@ -268,7 +273,7 @@ namespace MRXDataCollector
 
             return $"<table style=\"background-color:{ColorTranslator.ToHtml(formattingOptions.BackgroundColor)}\">" +
                    CreateDescriptorRow("Session ID", value.Settings.SessionReference) +
-                   CreateDescriptorRow("Depth", DistanceConversionFunctions.ConvertToFormat(value.Depth, MRXRegistry.Instance.GetDistanceFormat())) +
+                   CreateDescriptorRow("Depth", DistanceConversionFunctions.ConvertToFormat(value.Depth, mDistanceFormat)) +
                    CreateDescriptorRow("Gain", value.Gain) +
                    "</table>";
         }
@@ -494,15 +499,14 @@ namespace MRXDataCollector
         /// </summary>
         private void PopulateDataFilterTreeView()
         {
-            string dateFormat = string.Empty;
-            MRXRegistry.Instance.GetDateFormat(ref dateFormat);
+            MRXRegistry.Instance.GetDateFormat(ref mDateFormat);
 
             mDataFilterTreeView.Nodes.Clear();
             TreeNode usageLogsTreeNode = mDataFilterTreeView.Nodes.Add("Usage Logs");
 
             foreach (FileAssociatedObject<RxUsageLogGroup> usageLogGroup in mUsageLogGroups)
             {
-                string[] treeNodeKeys = CreateDataFilterTreeNodeKeys(usageLogGroup, dateFormat);
+                string[] treeNodeKeys = CreateDataFilterTreeNodeKeys(usageLogGroup, mDateFormat);
                 TreeNode fileTreeNode = usageLogsTreeNode.Nodes[treeNodeKeys[0]] ?? usageLogsTreeNode.Nodes.Add(treeNodeKeys[0], Path.GetFileName(treeNodeKeys[0]));
                 TreeNode dateTreeNode = fileTreeNode.Nodes[treeNodeKeys[1]] ?? fileTreeNode.Nodes.Add(treeNodeKeys[1], treeNodeKeys[1]);
 
@@ -534,11 +538,9 @@ namespace MRXDataCollector
         /// </summary>
         private void PopulateUsageLogsDataGridView()
         {
-            string dateFormat = string.Empty;
-            MRXRegistry.Instance.GetDateFormat(ref dateFormat);
             FileAssociatedObject<RxUsageLogGroup>[] displayedUsageLogGroups = mUsageLogGroups.Where(usageLogGroup =>
             {
-                string[] treeNodeKeys = CreateDataFilterTreeNodeKeys(usageLogGroup, dateFormat);
+                string[] treeNodeKeys = CreateDataFilterTreeNodeKeys(usageLogGroup, mDateFormat);
 
                 return mDataFilterTreeView.Nodes[0].Nodes[treeNodeKeys[0]].Nodes[treeNodeKeys[1]].Nodes[treeNodeKeys[2]].Checked;
             }).ToArray();

@@ -79,9 +79,6 @@ namespace MRXManager
                 mLanguagePanel.Controls.Add(mLanguageControl);
                 mPleaseWaitIdentifyForm = new PleaseWaitForm.PleaseWaitForm();
                 SetLanguages(this, EventArgs.Empty);
-                UpdateUsbConnectionStatus();
-                UpdateInternetConnectionStatus();
-                UpdateWebServiceConnectionStatus();
             }
             catch (Exception ex)
             {
@@ -538,7 +535,7 @@ namespace MRXManager
                 using (var colorDialog = new ColorDialog())
                 using (var optionsForm = new OptionsForm.OptionsForm { ColorDialog = colorDialog })
                 {
-                    optionsForm.SetCallbacks(new DateTimeEventHandler(DateTimeEvent), new DepthEventHandler(DepthEvent), new MeasurementTypeEventHandler(MeasurementTypeEvent));
+                    optionsForm.SetCallbacks(new DateTimeEventHandler(DateTimeEvent), new DepthEventHandler(DepthEvent), null);
                     optionsForm.ShowDialog(this);
                 }
             }
@@ -583,11 +580,6 @@ namespace MRXManager
         {
             // The Data Collector is told by the options window.
             mSurveyMeasurementLogsForm?.DepthEvent(source, e);
-        }
-
-        private void MeasurementTypeEvent(object source, MeasurementTypeEventArgs e)
-        {
-            // No tab of this window shows measurements.
         }
 
         /// <summary>

@@ -85,7 +85,6 @@ namespace MRXManager.LogRecordControls
 
         #region Fields
 
-        private VigenereCipherer fileNameCipherer;
         private string currentDeviceIntegratedFinancialSystemsSerialNumber;
         private uint numberOfSurveyMeasurementLogsOnLocator;
 
@@ -142,11 +141,7 @@ namespace MRXManager.LogRecordControls
         /// Enciphers the names of the log files; it must be the one the other tabs use, so that the
         /// names match.
         /// </summary>
-        public VigenereCipherer FileNameCipherer
-        {
-            get => this.fileNameCipherer;
-            set => this.fileNameCipherer = value;
-        }
+        public VigenereCipherer FileNameCipherer { get; set; }
 
         /// <summary>
         /// The serial number of the connected locator; null with none connected. The locator's
