@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Windows.Forms;
+using MRXManager.Tests.Survey;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MrxWebService;
 using Xunit;
@@ -23,7 +24,7 @@ namespace MRXManager.Tests.Account
 
         private static string LabelText(Control control, string name)
         {
-            return ((Label)control.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).Text;
+            return SurveyTabSession.GetField<Label>(control, name).Text;
         }
 
         [Fact]

@@ -34,10 +34,10 @@ namespace MRXManager.Tests.Account
         public ProgramSession(WebServiceStandIn webService, SmtpSinkStandIn mailServer, IDictionary<string, string> registryValues, bool locatorPlugged = false)
         {
             this.webService = webService;
-            string repositoryRoot = RepositoryRoot();
+            string repositoryRoot = StandInProcess.RepositoryRoot();
             Home = Path.Combine(Path.GetTempPath(), "MRXManagerHome-" + Guid.NewGuid().ToString("N"));
             runDirectory = Path.Combine(Home, "program");
-            CopyDirectory(Path.Combine(repositoryRoot, "build", "MRXManager", "bin", "Debug", "net48"), runDirectory);
+            StandInProcess.CopyDirectory(Path.Combine(repositoryRoot, "build", "MRXManager", "bin", "Debug", "net48"), runDirectory);
             // The program's installation data (languages, agreements, statements, firmware) in a folder of
             // the session's own, as the installer leaves it; the program copies it into the user's data at start.
             string installation = Path.Combine(Home, "installation");
@@ -71,7 +71,6 @@ namespace MRXManager.Tests.Account
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             };
-            startInfo.EnvironmentVariables["DISPLAY"] = display;
             startInfo.EnvironmentVariables["HOME"] = Home;
             startInfo.EnvironmentVariables["MONO_IOMAP"] = "all";
             startInfo.EnvironmentVariables["MRX_LOCATOR_PLUGGED"] = locatorPlugged ? "1" : "0";
@@ -163,13 +162,6 @@ namespace MRXManager.Tests.Account
             Click(window, x, y);
             Xdotool("type", "--delay", "30", text);
             Thread.Sleep(300);
-        }
-
-        /// <summary>Presses keys (xdotool key names) where the pointer is.</summary>
-        public void Key(params string[] keys)
-        {
-            Xdotool(new[] { "key" }.Concat(keys).ToArray());
-            Thread.Sleep(500);
         }
 
         /// <summary>Waits until the message pad (the program's log) has shown the text (times times).</summary>
@@ -415,31 +407,6 @@ namespace MRXManager.Tests.Account
                         new System.Xml.Linq.XElement("value", installationDataDirectory)))));
             root.Descendants("network").Single().SetAttributeValue("port", mailServerPort);
             configuration.Save(configurationFile);
-        }
-
-        private static void CopyDirectory(string source, string destination)
-        {
-            Directory.CreateDirectory(destination);
-            foreach (string file in Directory.GetFiles(source))
-            {
-                File.Copy(file, Path.Combine(destination, Path.GetFileName(file)));
-            }
-
-            foreach (string directory in Directory.GetDirectories(source))
-            {
-                CopyDirectory(directory, Path.Combine(destination, Path.GetFileName(directory)));
-            }
-        }
-
-        private static string RepositoryRoot()
-        {
-            var directory = Path.GetDirectoryName(new Uri(typeof(ProgramSession).Assembly.CodeBase).LocalPath);
-            while (!File.Exists(Path.Combine(directory, "MRXManager.sln")))
-            {
-                directory = Path.GetDirectoryName(directory);
-            }
-
-            return directory;
         }
     }
 }

@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MRXManager.Tests.Libraries;
+using MRXManager.Tests.Survey;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 
 namespace MRXManager.Tests.LanguageEditor
@@ -50,7 +52,7 @@ namespace MRXManager.Tests.LanguageEditor
             // folder used last, which may be as big as the temporary folder.
             foreach (var dialogField in new[] { "mSaveFileDialog", "mOpenFileDialog" })
             {
-                ((FileDialog)typeof(LanguageForm.LanguageForm).GetField(dialogField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Editor)).InitialDirectory = FilesDirectory;
+                SurveyTabSession.GetField<FileDialog>(Editor, dialogField).InitialDirectory = FilesDirectory;
             }
             beforeShow(Editor);
             // Load builds the table on a worker behind the modal please-wait form, so the grid is
@@ -129,24 +131,11 @@ namespace MRXManager.Tests.LanguageEditor
         /// </summary>
         public static void AnswerFileDialog(string path, string button)
         {
-            Answer(form => Descendants(form).OfType<Button>().Any(b => b.Text == button), form =>
+            Answer(form => WinFormsDriver.Descendants(form).OfType<Button>().Any(b => b.Text == button), form =>
             {
-                Descendants(form).OfType<ComboBox>().First(comboBox => comboBox.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                Descendants(form).OfType<Button>().First(b => b.Text == button).PerformClick();
+                WinFormsDriver.Descendants(form).OfType<ComboBox>().First(comboBox => comboBox.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                WinFormsDriver.Descendants(form).OfType<Button>().First(b => b.Text == button).PerformClick();
             });
-        }
-
-        public static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-
-                foreach (Control grandChild in Descendants(child))
-                {
-                    yield return grandChild;
-                }
-            }
         }
 
         private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
@@ -182,7 +171,7 @@ namespace MRXManager.Tests.LanguageEditor
         /// </summary>
         public void Dispose()
         {
-            Answer(form => form != Editor && Descendants(form).OfType<Button>().Any(b => b.Text == "No"), form => Descendants(form).OfType<Button>().First(b => b.Text == "No").PerformClick());
+            Answer(form => form != Editor && WinFormsDriver.Descendants(form).OfType<Button>().Any(b => b.Text == "No"), form => WinFormsDriver.Descendants(form).OfType<Button>().First(b => b.Text == "No").PerformClick());
             Editor.Close();
             Editor.Dispose();
 

@@ -74,7 +74,7 @@ namespace MRXManager.Tests.Libraries
             return Descendants(parent).OfType<TControl>().Single(control => control.Text == text);
         }
 
-        private static IEnumerable<Control> Descendants(Control parent)
+        public static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
             {

@@ -314,9 +314,9 @@ namespace MRXManager.Tests.MainWindow
                     // A click on the language's flag button (LanguageControl), whose Tag is the language.
                     languageEvent.Invoke(mainWindow, new object[] { new Button { Tag = "Testish" }, EventArgs.Empty });
 
-                    var softwareTabPage = (TabPage)typeof(MRXManagerForm).GetField("mSoftwareTabPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mainWindow);
+                    var softwareTabPage = SurveyTabSession.GetField<TabPage>(mainWindow, "mSoftwareTabPage");
                     var softwareForm = softwareTabPage.Controls.OfType<MRXManager.SoftwareForm.SoftwareForm>().Single();
-                    var currentVersionLabel = (Label)typeof(MRXManager.SoftwareForm.SoftwareForm).GetField("mSoftwareCurrentVersionLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(softwareForm);
+                    var currentVersionLabel = SurveyTabSession.GetField<Label>(softwareForm, "mSoftwareCurrentVersionLabel");
                     Assert.Equal("Micrologiciel", softwareTabPage.Text);
                     Assert.Equal("Actuelle", currentVersionLabel.Text);
 

@@ -1,6 +1,6 @@
-using System.Reflection;
 using System.Windows.Forms;
 using MRXManager.MRXMessage;
+using MRXManager.Tests.Survey;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Xunit;
 
@@ -13,11 +13,6 @@ namespace MRXManager.Tests.MainWindow
     [Collection("Locator")]
     public class MainWindowRuleTests
     {
-        private static T GetField<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
         [Theory]
         [InlineData(3003000u, 3002004u, true)]   // 3.3.0 on the PC, 3.2.4 on the locator
         [InlineData(3002004u, 3002004u, false)]  // the same version
@@ -31,11 +26,11 @@ namespace MRXManager.Tests.MainWindow
 
                 softwareForm.ConnectedDeviceFirmwareVersion = new FirmwareVersion { OverallVersion = locatorVersion };
 
-                Assert.Equal(isEnabled, GetField<ToolStripButton>(softwareForm, "mWriteSoftwareToolStripButton").Enabled);
+                Assert.Equal(isEnabled, SurveyTabSession.GetField<ToolStripButton>(softwareForm, "mWriteSoftwareToolStripButton").Enabled);
 
                 softwareForm.ConnectedDeviceFirmwareVersion = null;
 
-                Assert.False(GetField<ToolStripButton>(softwareForm, "mWriteSoftwareToolStripButton").Enabled);
+                Assert.False(SurveyTabSession.GetField<ToolStripButton>(softwareForm, "mWriteSoftwareToolStripButton").Enabled);
             }
         }
 
@@ -45,8 +40,8 @@ namespace MRXManager.Tests.MainWindow
             var connectionManager = MRXManager.ConnectionManager.ConnectionManager.Instance;
             using (var menuForm = new MRXManager.MenuForm.MenuForm(connectionManager))
             {
-                var deviceModelComboBox = GetField<ToolStripComboBox>(menuForm, "deviceModelComboBox");
-                var writeSettingsToolStripButton = GetField<ToolStripButton>(menuForm, "writeSettingsToolStripButton");
+                var deviceModelComboBox = SurveyTabSession.GetField<ToolStripComboBox>(menuForm, "deviceModelComboBox");
+                var writeSettingsToolStripButton = SurveyTabSession.GetField<ToolStripButton>(menuForm, "writeSettingsToolStripButton");
                 deviceModelComboBox.Items.AddRange(new object[] { "RD8200", "MRX SG", "RD7200" });
                 var unitHeader = new UnitHeader { IntegratedFinancialSystemsSerialNumber = "10/82MRXSG-120034" };
 

@@ -93,7 +93,7 @@ namespace MRXManager.Tests.Survey
         /// </summary>
         internal static void Click(Form dialog, string buttonText)
         {
-            Descendants(dialog).OfType<Button>().Single(button => button.Text.Replace("&", string.Empty) == buttonText).PerformClick();
+            WinFormsDriver.Descendants(dialog).OfType<Button>().Single(button => button.Text.Replace("&", string.Empty) == buttonText).PerformClick();
         }
 
         /// <summary>
@@ -101,25 +101,13 @@ namespace MRXManager.Tests.Survey
         /// </summary>
         internal static void Save(Form dialog, string filePath)
         {
-            Descendants(dialog).OfType<ComboBox>().First(comboBox => comboBox.DropDownStyle == ComboBoxStyle.DropDown).Text = filePath;
+            WinFormsDriver.Descendants(dialog).OfType<ComboBox>().First(comboBox => comboBox.DropDownStyle == ComboBoxStyle.DropDown).Text = filePath;
             Click(dialog, "Save");
         }
 
         internal static T GetField<T>(object instance, string name)
         {
             return (T)instance.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(instance);
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control descendant in Descendants(child))
-                {
-                    yield return descendant;
-                }
-            }
         }
 
         private void DeleteLogFile()

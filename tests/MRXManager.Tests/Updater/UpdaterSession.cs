@@ -38,11 +38,7 @@ namespace MRXManager.Tests.Updater
         {
             StandIn = standIn;
             var testDirectory = Path.GetDirectoryName(new Uri(typeof(UpdaterSession).Assembly.CodeBase).LocalPath);
-            repositoryRoot = testDirectory;
-            while (!File.Exists(Path.Combine(repositoryRoot, "MRXManager.sln")))
-            {
-                repositoryRoot = Path.GetDirectoryName(repositoryRoot);
-            }
+            repositoryRoot = StandInProcess.RepositoryRoot();
 
             // The updater's output of the tests' own configuration (…/bin/<configuration>/net48).
             var configuration = Path.GetFileName(Path.GetDirectoryName(testDirectory));
@@ -58,7 +54,7 @@ namespace MRXManager.Tests.Updater
             // A copy of the output as an installation of its own: Mono reads the settings from the configuration
             // file beside the entry assembly (not the domain's), which the session writes.
             ProgramDirectory = Path.Combine(directory, "program");
-            Copy(outputDirectory, ProgramDirectory);
+            StandInProcess.CopyDirectory(outputDirectory, ProgramDirectory);
             ProgramPath = Path.Combine(ProgramDirectory, "RdManagerOnlineUpdater.exe");
 
             // The roaming and local application data folders (FileManagement's data folders) under Mono.
@@ -69,7 +65,7 @@ namespace MRXManager.Tests.Updater
             // folder (this machine's own, /usr/share/Bellelor/MRXManager under Mono, stays out).
             InstallationDataFolder = Path.Combine(directory, "installation");
             var configurationFile = ProgramPath + ".config";
-            var configurationText = Regex.Replace(File.ReadAllText(ProgramPath + ".config"), @"http://127\.0\.0\.1:\d+/", $"http://127.0.0.1:{standIn.Port}/");
+            var configurationText = Regex.Replace(File.ReadAllText(configurationFile), @"http://127\.0\.0\.1:\d+/", $"http://127.0.0.1:{standIn.Port}/");
             const string commonSettings = "<Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Properties.Settings>";
             configurationText = configurationText.Replace(commonSettings, commonSettings +
                 $"<setting name=\"InstallationDataDirectory\" serializeAs=\"String\"><value>{InstallationDataFolder}</value></setting>");
@@ -131,7 +127,7 @@ namespace MRXManager.Tests.Updater
         }
 
         /// <summary>Copies the firmware package of MRXManager's program data into the installation's data folder, as the installer does.</summary>
-        public void PutFirmwarePackage() => Copy(Path.Combine(repositoryRoot, "017_MRXManager", "ProgramData", "Firmware"), Path.Combine(InstallationDataFolder, "Firmware"));
+        public void PutFirmwarePackage() => StandInProcess.CopyDirectory(Path.Combine(repositoryRoot, "017_MRXManager", "ProgramData", "Firmware"), Path.Combine(InstallationDataFolder, "Firmware"));
 
         /// <summary>The stand-in's file of this path under its files folder.</summary>
         public string ServerFile(string relativePath) => Path.Combine(StandIn.DataDirectory, "files", relativePath);
@@ -219,20 +215,6 @@ namespace MRXManager.Tests.Updater
             T result = null;
             WaitUntil(() => (result = value()) != null, what);
             return result;
-        }
-
-        private static void Copy(string sourceDirectory, string targetDirectory)
-        {
-            Directory.CreateDirectory(targetDirectory);
-            foreach (var file in Directory.GetFiles(sourceDirectory))
-            {
-                File.Copy(file, Path.Combine(targetDirectory, Path.GetFileName(file)));
-            }
-
-            foreach (var subdirectory in Directory.GetDirectories(sourceDirectory))
-            {
-                Copy(subdirectory, Path.Combine(targetDirectory, Path.GetFileName(subdirectory)));
-            }
         }
 
         public void Dispose()
