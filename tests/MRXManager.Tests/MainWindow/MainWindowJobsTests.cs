@@ -251,6 +251,16 @@ namespace MRXManager.Tests.MainWindow
         public void Options_AMessagePadColourChosenThereIsUsedAndKept()
         {
             Exception failure = null;
+            // No colour is stored yet, as at a first start, so only a save by Options can keep the default.
+            foreach (string company in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)))
+            {
+                foreach (string settingsFolder in Directory.GetDirectories(company, Path.GetFileName(Assembly.GetEntryAssembly().Location) + "_*"))
+                {
+                    File.Delete(Path.Combine(settingsFolder, "user.config"));
+                }
+            }
+            MessagePadInformationColors.Default.Reload();
+            MessagePadWarningColors.Default.Reload();
             try
             {
                 using (var mainWindow = new MRXManagerForm())
