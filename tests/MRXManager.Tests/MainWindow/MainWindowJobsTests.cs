@@ -212,15 +212,8 @@ namespace MRXManager.Tests.MainWindow
             {
                 // The battery test before a clear reads its thresholds from the registry keys Create makes.
                 // Create first mirrors the installed program data (FileManagement.SourceDataDirectory),
-                // which must exist, and reads iMeasure, which Windows always has and Mono's registry lacks.
+                // which must exist.
                 Directory.CreateDirectory(FileManagement.SourceDataDirectory);
-                using (var international = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International"))
-                {
-                    if (international.GetValue("iMeasure") == null)
-                    {
-                        international.SetValue("iMeasure", "0");
-                    }
-                }
                 MRXRegistry.Instance.Create();
                 var directories = Identify(mainWindow);
                 var cipherer = new VigenereCipherer(Properties.Settings.Default.LogFileNameCipherKey, Properties.Settings.Default.LogFileNameCipherableCharacters);
