@@ -60,9 +60,10 @@ namespace MRXManager.Tests.Account
             }
 
             // A screen of its own with a window manager, as on a desktop: the program's modal dialogs
-            // take the focus when they open (without a window manager, Mono's forms do not).
+            // take the focus when they open (without a window manager, Mono's forms do not). Its font is the
+            // X server's built-in "fixed": without its default, "variable" (not on every machine), it exits at once.
             display = StartScreen(out screen);
-            windowManager = Start("evilwm", "");
+            windowManager = Start("evilwm", "-fn fixed");
 
             var startInfo = new ProcessStartInfo("mono", "MRXManager.exe")
             {
