@@ -552,6 +552,7 @@ namespace CustomFrequenciesControl
             {
                 this.FrequencyDataChanged(this, e);
             }
+            this.UpdateCd(0);
         }
         private void radioButtonCustomFrequency2Line_CheckedChanged(Object sender, EventArgs e)
         {
@@ -559,6 +560,7 @@ namespace CustomFrequenciesControl
             {
                 this.FrequencyDataChanged(this, e);
             }
+            this.UpdateCd(1);
         }
         private void radioButtonCustomFrequency3Line_CheckedChanged(Object sender, EventArgs e)
         {
@@ -566,6 +568,7 @@ namespace CustomFrequenciesControl
             {
                 this.FrequencyDataChanged(this, e);
             }
+            this.UpdateCd(2);
         }
         private void radioButtonCustomFrequency4Line_CheckedChanged(Object sender, EventArgs e)
         {
@@ -573,6 +576,7 @@ namespace CustomFrequenciesControl
             {
                 this.FrequencyDataChanged(this, e);
             }
+            this.UpdateCd(3);
         }
         private void radioButtonCustomFrequency5Line_CheckedChanged(Object sender, EventArgs e)
         {
@@ -580,6 +584,7 @@ namespace CustomFrequenciesControl
             {
                 this.FrequencyDataChanged(this, e);
             }
+            this.UpdateCd(4);
         }
         private void radioButtonCustomFrequency1Sonde_CheckedChanged(Object sender, EventArgs e)
         {
