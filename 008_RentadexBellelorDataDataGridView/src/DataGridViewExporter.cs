@@ -13,10 +13,10 @@ namespace Rentadex.Bellelor.Data.DataGridView
     public static class DataGridViewExporter
     {
         /// <summary>
-        /// A value holding the separator or a double quote is wrapped in quotes with inner quotes
+        /// A value holding the separator, a double quote or a line break is wrapped in quotes with inner quotes
         /// doubled, so a"b becomes "a""b". Null passes through and joins as an empty field.
         /// </summary>
-        private static string EscapeListSeparatorAndDoubleQuoteLiterals(string cellValue, string listSeparator) => cellValue != null && (cellValue.Contains(listSeparator) || cellValue.Contains('"')) ? "\"" + cellValue.Replace("\"", "\"\"") + "\"" : cellValue;
+        private static string EscapeListSeparatorAndDoubleQuoteLiterals(string cellValue, string listSeparator) => cellValue != null && (cellValue.Contains(listSeparator) || cellValue.Contains('"') || cellValue.Contains('\n') || cellValue.Contains('\r')) ? "\"" + cellValue.Replace("\"", "\"\"") + "\"" : cellValue;
 
         public static void ExportToCsv(this System.Windows.Forms.DataGridView dataGridView, string csvFilePath, Action<Progress> progressReporter = null)
         {
