@@ -698,6 +698,10 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                                 }
                                                             case JsonToken.StartArray:
                                                                 {
+                                                                    if (emitsComma)
+                                                                    {
+                                                                        usageLogGroupJsonStringBuilder.Append(',');
+                                                                    }
                                                                     usageLogGroupJsonStringBuilder.Append('[');
 
                                                                     break;
@@ -720,8 +724,15 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                             case JsonToken.Float:
                                                             case JsonToken.Bytes:
                                                                 {
+                                                                    if (emitsComma)
+                                                                    {
+                                                                        usageLogGroupJsonStringBuilder.Append(',');
+                                                                    }
                                                                     usageLogGroupJsonStringBuilder.Append(
-                                                                        jsonTextReader.Value
+                                                                        System.Convert.ToString(
+                                                                            jsonTextReader.Value,
+                                                                            System.Globalization.CultureInfo.InvariantCulture
+                                                                        )
                                                                     );
 
 
@@ -729,6 +740,10 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                                 }
                                                             case JsonToken.Boolean:
                                                                 {
+                                                                    if (emitsComma)
+                                                                    {
+                                                                        usageLogGroupJsonStringBuilder.Append(',');
+                                                                    }
                                                                     // bool.ToString gives "True" or "False". JSON
                                                                     // requires lowercase literals.
                                                                     usageLogGroupJsonStringBuilder.Append(
@@ -741,6 +756,10 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                                 }
                                                             case JsonToken.Null:
                                                                 {
+                                                                    if (emitsComma)
+                                                                    {
+                                                                        usageLogGroupJsonStringBuilder.Append(',');
+                                                                    }
                                                                     usageLogGroupJsonStringBuilder.Append(
                                                                         "null"
                                                                     );
@@ -753,7 +772,12 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                             // deserializer reads the same clock time back.
                                                             case JsonToken.Date:
                                                                 {
+                                                                    if (emitsComma)
+                                                                    {
+                                                                        usageLogGroupJsonStringBuilder.Append(',');
+                                                                    }
                                                                     usageLogGroupJsonStringBuilder.AppendFormat(
+                                                                        System.Globalization.CultureInfo.InvariantCulture,
                                                                         //  Not simply using JsonConvert after
                                                                         //  reading the actual value becaues
                                                                         //  it's already been converted to
@@ -769,9 +793,14 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                                 }
                                                             case JsonToken.String:
                                                                 {
-                                                                    usageLogGroupJsonStringBuilder.AppendFormat(
-                                                                        "\"{0}\"",
-                                                                        jsonTextReader.Value
+                                                                    if (emitsComma)
+                                                                    {
+                                                                        usageLogGroupJsonStringBuilder.Append(',');
+                                                                    }
+                                                                    usageLogGroupJsonStringBuilder.Append(
+                                                                        JsonConvert.ToString(
+                                                                            (string)jsonTextReader.Value
+                                                                        )
                                                                     );
 
                                                                     break;
