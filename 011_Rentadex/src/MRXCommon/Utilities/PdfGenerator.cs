@@ -27,6 +27,8 @@ namespace MRXCommon.Utilities
             // Changes the process-wide current directory so that relative paths in the HTML, such
             // as stylesheet links, resolve against the resources folder.
             Directory.SetCurrentDirectory(resourcesRootDirectory);
+            try
+            {
 
             // FileMode.Create replaces any existing file at filePath.
             using (FileStream fileStream = new FileStream(filePath, FileMode.Create))
@@ -64,7 +66,10 @@ namespace MRXCommon.Utilities
                 converterProperties.SetFontProvider(fontProvider);
 
                 HtmlConverter.ConvertToPdf(html, fileStream, converterProperties);
-
+            }
+            }
+            finally
+            {
                 // Puts back the working directory that was saved before the conversion.
                 Directory.SetCurrentDirectory(workingDirectory);
             }
