@@ -384,6 +384,7 @@ namespace MRXCommon.WebServiceInterface
 
 				// Encryption order does not matter, since each field goes into its own variable.
 				// Only the parameter order in the service call below must match.
+				Encryption.Encryption.Encrypt(szRealName, ref szRealNameEncrypted);
 				Encryption.Encryption.Encrypt(szAccess, ref szAccessEncrypted);
 				Encryption.Encryption.Encrypt(szCompany, ref szCompanyEncrypted);
 				Encryption.Encryption.Encrypt(szAddressLine1, ref szAddressLine1Encrypted);
@@ -534,6 +535,7 @@ namespace MRXCommon.WebServiceInterface
 				// Decryption runs only after the service call returns. If a Decrypt throws
 				// partway, the earlier ref outputs are already overwritten. The email and password
 				// returned by the service are not copied back to the caller.
+				Encryption.Encryption.Decrypt(szRealNameEncrypted, ref szRealName);
 				Encryption.Encryption.Decrypt(szAccessEncrpyted, ref szAccess);
 				Encryption.Encryption.Decrypt(szCompanyEncrypted, ref szCompany);
 				Encryption.Encryption.Decrypt(szAddressLine1Encrypted, ref szAddressLine1);
