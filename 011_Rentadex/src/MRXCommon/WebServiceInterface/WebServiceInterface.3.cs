@@ -103,16 +103,16 @@ namespace MRXCommon.WebServiceInterface
             ref string szError)
         {
 
-            string szSmtpServer = null;
-            MRXRegistry.MRXRegistry.Instance.GetMailServer(ref szSmtpServer);
-
-            EmailWorker.Send(szSmtpServer, szFrom, szTo, cc, bcc, szSubject, szBody, null, emailSentCallback);
-
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
                 return (-1);
             }
+
+            string szSmtpServer = null;
+            MRXRegistry.MRXRegistry.Instance.GetMailServer(ref szSmtpServer);
+
+            EmailWorker.Send(szSmtpServer, szFrom, szTo, cc, bcc, szSubject, szBody, null, emailSentCallback);
 
             int nRetVal = 0;
             try
@@ -120,6 +120,10 @@ namespace MRXCommon.WebServiceInterface
                 int nMessageID = -1;
                 nRetVal = AddMessageRecord(szUsername, szFrom, nDay, nMonth, nYear, nHour, nMinute, nSecond,
                                            szSubject, szBody, ref nMessageID, ref szError);
+                if (nRetVal < 0)
+                {
+                    return (nRetVal);
+                }
                 nRetVal = AddMessageToRecord(nMessageID, szTo, "UNREAD", ref szError);
             }
             catch (Exception ex)
