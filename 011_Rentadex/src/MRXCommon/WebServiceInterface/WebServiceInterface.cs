@@ -50,10 +50,10 @@ namespace MRXCommon.WebServiceInterface
 		{
 			get
 			{
-				// A new instance is built on every read and overwrites mInstance, so callers never
-				// share state through this property; each result starts with no web service proxy
-				// of its own.
+				// Every read builds a new object with its own web service proxy, as the callers
+				// dispose each object they read.
 				mInstance = new WebServiceInterface();
+				mInstance.Connect();
 				return mInstance;
 			}
 		}
@@ -177,11 +177,21 @@ namespace MRXCommon.WebServiceInterface
 				return WS_ERROR;
 			}
 
-			// Unlike the other calls, this one has no try/catch, so a communication failure
-			// surfaces as an exception, the proxy is not disposed and errorMessage is not set.
-			lock(mLock)
+			// A communication failure is logged, the proxy is disposed and errorMessage is set.
+			try
 			{
-				return mWebService.AddLogRecord(description);
+				lock(mLock)
+				{
+					return mWebService.AddLogRecord(description);
+				}
+			}
+			catch (Exception exception)
+			{
+				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddLogRecord", exception);
+
+				errorMessage = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, exception.Message);
+				Dispose();
+				return WS_ERROR;
 			}
 		}
 
@@ -914,9 +924,9 @@ namespace MRXCommon.WebServiceInterface
 				string encNotification = string.Empty;
 				string encMarketingNotification = string.Empty;
 
-				// Unlike AddUserRecord, szRealName is not encrypted here, so encRealName stays
-				// empty when it is sent to the service.
+				// As in AddUserRecord, every field is encrypted before it is sent to the service.
 				Encryption.Encryption.Encrypt(szEmailAddress, ref encEmailAddress);
+				Encryption.Encryption.Encrypt(szRealName, ref encRealName);
 				if (szPassWord.Length == 64)
 				{
 					encPassWord = szPassWord;
