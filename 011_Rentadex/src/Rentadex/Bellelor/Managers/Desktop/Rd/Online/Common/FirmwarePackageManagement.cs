@@ -88,45 +88,57 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
                         string name = null;
                         DateTime? timestamp = null;
                         Version version = null;
+                        var readerAdvanced = false;
 
                         // Stops as soon as all three values are known, so any later duplicate
                         // elements are ignored.
-                        while (xmlReader.Read() && (name == null || timestamp == null || version == null))
+                        while ((readerAdvanced || xmlReader.Read()) && (name == null || timestamp == null || version == null))
                         {
+                            readerAdvanced = false;
+
                             if (xmlReader.NodeType == XmlNodeType.Element)
                             {
                                 switch (xmlReader.Name)
                                 {
                                     case string x when x == firmwareVersionXmlParserInformation.ProductNameElementName:
                                         name = xmlReader.ReadElementContentAsString();
+                                        readerAdvanced = true;
                                         break;
 
                                     case string x when x == firmwareVersionXmlParserInformation.DateElementName:
                                         int? year = null;
                                         int? month = null;
                                         int? day = null;
+                                        var dateDepth = xmlReader.Depth;
 
                                         //Start reading all of date's contents
-                                        while (xmlReader.Read() && (year == null || month == null || day == null))
+                                        while ((readerAdvanced || xmlReader.Read()) && xmlReader.Depth > dateDepth && (year == null || month == null || day == null))
                                         {
+                                            readerAdvanced = false;
+
                                             if (xmlReader.NodeType == XmlNodeType.Element)
                                             {
                                                 switch (xmlReader.Name)
                                                 {
                                                     case string y when y == firmwareVersionXmlParserInformation.DateYearElementName:
                                                         year = xmlReader.ReadElementContentAsInt();
+                                                        readerAdvanced = true;
                                                         break;
 
                                                     case string y when y == firmwareVersionXmlParserInformation.DateMonthElementName:
                                                         month = xmlReader.ReadElementContentAsInt();
+                                                        readerAdvanced = true;
                                                         break;
 
                                                     case string y when y == firmwareVersionXmlParserInformation.DateDayElementName:
                                                         day = xmlReader.ReadElementContentAsInt();
+                                                        readerAdvanced = true;
                                                         break;
                                                 }
                                             }
                                         }
+
+                                        readerAdvanced = xmlReader.NodeType != XmlNodeType.EndElement;
 
                                         // A partial date, such as a missing day, falls back to the
                                         // folder timestamp instead of failing. Out-of-range values
@@ -138,28 +150,36 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
                                         int? @major = null;
                                         int? minor = null;
                                         int? build = null;
+                                        var versionDepth = xmlReader.Depth;
 
                                         //Start reading all of version's contents
-                                        while (xmlReader.Read() && (@major == null || minor == null || build == null))
+                                        while ((readerAdvanced || xmlReader.Read()) && xmlReader.Depth > versionDepth && (@major == null || minor == null || build == null))
                                         {
+                                            readerAdvanced = false;
+
                                             if (xmlReader.NodeType == XmlNodeType.Element)
                                             {
                                                 switch (xmlReader.Name)
                                                 {
                                                     case string y when y == firmwareVersionXmlParserInformation.VersionMajorComponentElementName:
                                                         @major = xmlReader.ReadElementContentAsInt();
+                                                        readerAdvanced = true;
                                                         break;
 
                                                     case string y when y == firmwareVersionXmlParserInformation.VersionMinorComponentElementName:
                                                         minor = xmlReader.ReadElementContentAsInt();
+                                                        readerAdvanced = true;
                                                         break;
 
                                                     case string y when y == firmwareVersionXmlParserInformation.VersionBuildComponentElementName:
                                                         build = xmlReader.ReadElementContentAsInt();
+                                                        readerAdvanced = true;
                                                         break;
                                                 }
                                             }
                                         }
+
+                                        readerAdvanced = xmlReader.NodeType != XmlNodeType.EndElement;
 
                                         // Only a full major.minor.build triple gives a version.
                                         // For example 2, 5 and 7 give 2.5.7, and anything less
@@ -271,6 +291,8 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
                     }
                 }
 
+                Directory.CreateDirectory(targetDirectory);
+
                 foreach (var sourceSubDirectoryInformation in sourceDirectoryInformation.EnumerateDirectories())
                     SynchronizeFolderHierarchies(sourceSubDirectoryInformation, Path.Combine(targetDirectory, sourceSubDirectoryInformation.Name));
 
@@ -348,6 +370,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common
             {
                 var sourceFirmwareDirectoryInformation = DirectoryInfoFrom(Path.Combine(sourceDataDirectory, firmwareFolder));
                 var targetFirmwareDirectoryInformation = DirectoryInfoFrom(Path.Combine(targetDataDirectory, firmwareFolder));
+
+                if (sourceFirmwareDirectoryInformation == null || targetFirmwareDirectoryInformation == null)
+                    return Enumerable.Empty<FileInfo>();
 
                 if (sourceFirmwareDirectoryInformation.Exists)
                     return UpdateFirmwarePackage(sourceFirmwareDirectoryInformation, targetFirmwareDirectoryInformation, systemExceptionHandler);
