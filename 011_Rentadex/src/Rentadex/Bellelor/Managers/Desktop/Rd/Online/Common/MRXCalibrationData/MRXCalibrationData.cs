@@ -113,6 +113,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
             catch (Exception ex)
             {
                 ExceptionLog.ExceptionLog.Instance.Write("MRXCalibrationData.Write", ex);
+                throw;
             }
         }
 
