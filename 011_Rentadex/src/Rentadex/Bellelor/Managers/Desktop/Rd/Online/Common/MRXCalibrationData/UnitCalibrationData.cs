@@ -414,7 +414,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
                     html.Append("<td align=\"center\">" + zz.Uncertainty + "</td>");
                     html.Append("<td align=\"center\">" + zz.HighLimit + "</td>");
                     html.Append("<td align=\"center\">" + zz.LowLimit + "</td>");
-                    html.AppendLine("<td align=\"center\">" + szPass + "</td></tr>");
+                    html.AppendLine("<td align=\"center\">" + (String.Compare(zz.Status, "PASS", StringComparison.OrdinalIgnoreCase) == 0 ? szPass : szFail) + "</td></tr>");
                 }
 
                 html.AppendLine("</table><hr>");
