@@ -142,6 +142,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXConfigData
             catch (Exception exError)
             {
                 ExceptionLog.Instance.Write("MRXConfigData.MRXConfigData", exError);
+                throw;
             }
         }
 
