@@ -395,7 +395,7 @@ public class MRXData
                     configModeData.K1 = Convert.ToDouble(instanceDataRow[7], System.Globalization.CultureInfo.InvariantCulture);
                     configModeData.PowerSwitchID = Convert.ToInt32(instanceDataRow[8]);
                     configModeData.DepthSwitchID = Convert.ToInt32(instanceDataRow[9]);
-                    configModeData.ActiveFrequency = Convert.ToDouble(instanceDataRow[10]);
+                    configModeData.ActiveFrequency = Convert.ToDouble(instanceDataRow[10], System.Globalization.CultureInfo.InvariantCulture);
                     configModeData.CDEnabled = Convert.ToInt32(instanceDataRow[11]);
                     // CDRatio is parsed with the invariant culture, like K1 above.
                     configModeData.CDRatio = Convert.ToDouble(instanceDataRow[12], System.Globalization.CultureInfo.InvariantCulture);
