@@ -218,6 +218,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXLoggingData
             catch (Exception theException)
             {
                 ExceptionLog.Instance.Write("MRXLoggingData.WriteContents", theException);
+                throw;
             }
         }
 
@@ -432,6 +433,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXLoggingData
             catch (Exception theException)
             {
                 ExceptionLog.Instance.Write("MRXLoggingIndexData.WriteContents", theException);
+                throw;
             }
         }
 
