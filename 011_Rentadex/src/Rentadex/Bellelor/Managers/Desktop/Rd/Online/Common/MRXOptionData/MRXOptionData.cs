@@ -138,6 +138,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXOptionData
             catch (Exception theException)
             {
                 ExceptionLog.Instance.Write("MRXOptionData.Write", theException);
+                throw;
             }
         }
 
