@@ -262,6 +262,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData
 			catch (Exception exc)
 			{
 				ExceptionLog.ExceptionLog.Instance.Write("MRXSurveyData.Writecontents", exc);
+				throw;
 			}
 		}
 
