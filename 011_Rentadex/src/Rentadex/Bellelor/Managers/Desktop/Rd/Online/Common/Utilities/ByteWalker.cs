@@ -27,7 +27,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities
         {
             // Marshal.SizeOf gives the unmanaged size, for example 2 for ushort and 8 for double.
             int lenT = Marshal.SizeOf(default(T));
-            if (lenT * amount < _dataToWalk.Length)
+            if (_position + lenT * amount <= _dataToWalk.Length)
             {
                 _position += (lenT * amount);
                 return true;
@@ -66,7 +66,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities
                 byte[] returningData = _dataToWalk.Skip(_position).Take(lenT).ToArray();
                 // Dispatch is by type name. A type not listed, such as byte or decimal, returns
                 // default and leaves the position where it is.
-                string t = typeof(T).ToString().ToLower();
+                string t = typeof(T).ToString().ToLowerInvariant();
                 T returnVal = default(T);
                 switch (t)
                 {
