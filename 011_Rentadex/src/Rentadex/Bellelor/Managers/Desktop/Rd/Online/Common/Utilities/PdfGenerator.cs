@@ -23,6 +23,8 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities
             // HTML against the current directory, which is now the resources root.
             Directory.SetCurrentDirectory(resourcesRootDirectory);
 
+            try
+            {
             using (var targetPdfFileStream = new FileStream(filePath, FileMode.Create))
             {
                 var fontProvider = new FontProvider();
@@ -48,7 +50,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities
                 var converterProperties = new ConverterProperties();
                 converterProperties.SetFontProvider(fontProvider);
                 HtmlConverter.ConvertToPdf(html, targetPdfFileStream, converterProperties);
-
+            }
+            }
+            finally
+            {
                 //  Reset our current directory
                 Directory.SetCurrentDirectory(oldCurrentDirectory);
             }
