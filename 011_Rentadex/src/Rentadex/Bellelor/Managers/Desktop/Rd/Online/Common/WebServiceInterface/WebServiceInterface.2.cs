@@ -265,6 +265,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				{
                     Encryption.Encryption.EncryptPassword(szNewPassWord, ref text4);
 				}
+				Encryption.Encryption.Encrypt(szRealName, ref text5);
 				Encryption.Encryption.Encrypt(szAccess, ref text6);
 				Encryption.Encryption.Encrypt(szCompany, ref text7);
 				Encryption.Encryption.Encrypt(szAddressLine1, ref text8);
@@ -331,6 +332,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                     Encryption.Encryption.EncryptPassword(szPassWord, ref text2);
 				}
 			    num = this.webService.GetUserRecord(ref text, ref text2, ref text3, ref text4, ref text5, ref text6, ref text7, ref text8, ref text9, ref text10, ref text11, ref text12, ref text13, ref text14, ref text15, ref text16, clientSoftware, clientSoftwareVersion.Major, clientSoftwareVersion.Minor, clientSoftwareVersion.Build, clientSoftwareVersion.Revision);
+				Encryption.Encryption.Decrypt(text3, ref szRealName);
 				Encryption.Encryption.Decrypt(text4, ref szAccess);
 				Encryption.Encryption.Decrypt(text5, ref szCompany);
 				Encryption.Encryption.Decrypt(text6, ref szAddressLine1);
