@@ -637,6 +637,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 
         public int SendMessage(string szUsername, string szFrom, string szTo, string cc, string bcc, int nDay, int nMonth, int nYear, int nHour, int nMinute, int nSecond, string szSubject, string szBody, Action<SendProgressState> emailSentCallback, ref string szError)
         {
+            if (AccessProtection.AccessProtection.Instance.MRXManager == false &&
+                AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
+            {
+                szError = "Illegal Access";
+                return -1;
+            }
+
             string mMailServerName = null;
             MRXRegistry.MRXRegistry.Instance.GetMailServer(ref mMailServerName);
             
@@ -649,13 +656,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szSubject: szSubject,
                 szBody: szBody,
                 emailSentCallback: emailSentCallback);
-            
-            if (AccessProtection.AccessProtection.Instance.MRXManager == false &&
-                AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
-            {
-                szError = "Illegal Access";
-                return -1;
-            }
 
             int nResult = 0;
 
@@ -676,6 +676,11 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                     szBody,
                     ref nMessageRecordId,
                     ref szError);
+
+                if (nResult < 0)
+                {
+                    return nResult;
+                }
 
                 nResult = AddMessageToRecord(
                     nMessageRecordId,
