@@ -350,7 +350,18 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             {
                 // The return value is passed through unchanged, so a -1 from the service looks the
                 // same as WS_ERROR.
-                logId = webService.AddLogRecord(description);
+                try
+                {
+                    logId = webService.AddLogRecord(description);
+                }
+                catch (Exception e)
+                {
+                    ExceptionLog.Instance.Write("WebServiceInterface.AddLogRecord", e);
+                    errorMessage = string.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
+                            productName, Environment.NewLine, e.Message);
+                    Dispose();
+                    return WS_ERROR;
+                }
             }
 
             return logId;
