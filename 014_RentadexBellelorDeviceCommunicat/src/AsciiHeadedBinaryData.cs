@@ -39,7 +39,7 @@ namespace Rentadex.Bellelor.Device.Communication
             // Packets are compared element by element in order, and a null sequence equals only
             // another null sequence.
             var result = this.MainResponseHeader.Equals(other.MainResponseHeader) &&
-                         ((this.ResponseDataPackets == null) ? (other.ResponseDataPackets == null) : this.ResponseDataPackets.SequenceEqual(other.ResponseDataPackets));
+                         ((this.ResponseDataPackets == null) ? (other.ResponseDataPackets == null) : (other.ResponseDataPackets != null && this.ResponseDataPackets.SequenceEqual(other.ResponseDataPackets)));
 
             return result;
         }
@@ -52,7 +52,7 @@ namespace Rentadex.Bellelor.Device.Communication
             // XORing the byte hashes ignores order, which still gives equal sequences equal
             // hashes. Null packets leave this null, so the nullable XOR below is null and the hash
             // becomes 0.
-            var responseDataPacketsHashCode = this.ResponseDataPackets?.Select(item => item.GetHashCode()).Aggregate((hashCode1, hashCode2) => hashCode1 ^ hashCode2);
+            var responseDataPacketsHashCode = this.ResponseDataPackets?.Select(item => item.GetHashCode()).Aggregate(0, (hashCode1, hashCode2) => hashCode1 ^ hashCode2);
             var result = mainResponseHeaderHashCode ^ responseDataPacketsHashCode;
 
             return result.GetValueOrDefault();
