@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 using Rentadex.Bellelor.Device.Communication.Exceptions;
@@ -101,7 +102,7 @@ namespace Rentadex.Bellelor.Device.Communication.Clock
                         commandSender,
                         DeviceAttributes.UtcRealTimeClock,
                         overallFirmwareVersion,
-                        utcDateTime.ToString("yyyy,M,d,H,m,s").Split(',')),
+                        utcDateTime.ToString("yyyy,M,d,H,m,s", CultureInfo.InvariantCulture).Split(',')),
                     overallFirmwareVersion);
         }
 
