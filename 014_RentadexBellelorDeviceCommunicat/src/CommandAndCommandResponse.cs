@@ -46,7 +46,7 @@ namespace Rentadex.Bellelor.Device.Communication
         {
             // Both parts must be equal. The response is compared with its own Equals, so a
             // reference type without an override compares by reference.
-            var result = (this.Command.Equals(other.Command)) && (this.CommandResponse.Equals(other.CommandResponse));
+            var result = string.Equals(this.Command, other.Command) && System.Collections.Generic.EqualityComparer<TCommandResponse>.Default.Equals(this.CommandResponse, other.CommandResponse);
 
             return result;
         }
@@ -56,7 +56,7 @@ namespace Rentadex.Bellelor.Device.Communication
         /// <summary>
         /// Equal pairs get equal hashes because both parts that Equals checks are XORed here.
         /// </summary>
-        public override int GetHashCode() => this.Command.GetHashCode() ^ this.CommandResponse.GetHashCode();
+        public override int GetHashCode() => (this.Command?.GetHashCode() ?? 0) ^ System.Collections.Generic.EqualityComparer<TCommandResponse>.Default.GetHashCode(this.CommandResponse);
 
         #endregion
     }
