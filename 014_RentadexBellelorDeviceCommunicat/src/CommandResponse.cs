@@ -34,9 +34,9 @@ namespace Rentadex.Bellelor.Device.Communication
     {
         #region Static Members
 
-        public static bool operator ==(CommandResponse<TResponse> left, CommandResponse<TResponse> right) => left.Equals(right);
+        public static bool operator ==(CommandResponse<TResponse> left, CommandResponse<TResponse> right) => (left is null) ? (right is null) : left.Equals(right);
 
-        public static bool operator !=(CommandResponse<TResponse> left, CommandResponse<TResponse> right) => !left.Equals(right);
+        public static bool operator !=(CommandResponse<TResponse> left, CommandResponse<TResponse> right) => !(left == right);
 
         #endregion
 
@@ -75,9 +75,9 @@ namespace Rentadex.Bellelor.Device.Communication
         {
             // Response codes must match in the same order, and a null list matches only another
             // null list.
-            var result = (this.CommandResponseCodes.Equals(other.CommandResponseCodes)) &&
-                         ((this.ResponseCodes == null) ? (other.ResponseCodes == null) : this.ResponseCodes.SequenceEqual(other.ResponseCodes)) &&
-                         (this.ResponseMessage.Equals(other.ResponseMessage)) &&
+            var result = !(other is null) && (this.CommandResponseCodes.Equals(other.CommandResponseCodes)) &&
+                         ((this.ResponseCodes == null) ? (other.ResponseCodes == null) : (other.ResponseCodes != null && this.ResponseCodes.SequenceEqual(other.ResponseCodes))) &&
+                         (EqualityComparer<TResponse>.Default.Equals(this.ResponseMessage, other.ResponseMessage)) &&
                          ((this.DeviceResponseError == null) ? (other.DeviceResponseError == null) : this.DeviceResponseError.Equals(other.DeviceResponseError));
 
             return result;
@@ -88,12 +88,12 @@ namespace Rentadex.Bellelor.Device.Communication
         public override int GetHashCode()
         {
             var commandResponseCodesHashCode = this.CommandResponseCodes.GetHashCode();
-            var responseCodesHashCode = this.ResponseCodes?.Select(item => item.GetHashCode()).Aggregate((hashCode1, hashCode2) => hashCode1 ^ hashCode2);
+            var responseCodesHashCode = this.ResponseCodes?.Select(item => item.GetHashCode()).Aggregate(0, (hashCode1, hashCode2) => hashCode1 ^ hashCode2);
             // When ResponseCodes is non-null, only the two code hashes are used and the message
             // and device error are left out. The message and error are hashed only when
             // ResponseCodes is null. Either way, equal instances hash alike. With null codes and
             // no device error the whole expression is null, and the hash becomes 0.
-            var result = (commandResponseCodesHashCode ^ responseCodesHashCode) ?? (this.ResponseMessage.GetHashCode() ^ this.DeviceResponseError?.GetHashCode());
+            var result = (commandResponseCodesHashCode ^ responseCodesHashCode) ?? (EqualityComparer<TResponse>.Default.GetHashCode(this.ResponseMessage) ^ this.DeviceResponseError?.GetHashCode());
 
             return result.GetValueOrDefault();
         }
