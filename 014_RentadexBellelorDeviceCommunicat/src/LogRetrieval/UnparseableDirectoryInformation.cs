@@ -47,7 +47,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// element in order.
         /// </summary>
         public bool Equals(UnparseableDirectoryInformation other)=>
-            (RawCommaSeparatedValues is null ? other.RawCommaSeparatedValues is null : RawCommaSeparatedValues.SequenceEqual(other.RawCommaSeparatedValues))&&
+            (RawCommaSeparatedValues is null ? other.RawCommaSeparatedValues is null : other.RawCommaSeparatedValues!=null&&RawCommaSeparatedValues.SequenceEqual(other.RawCommaSeparatedValues))&&
             (Iso8601ComposedDateTimeString is null ? other.Iso8601ComposedDateTimeString is null : Iso8601ComposedDateTimeString.Equals(other.Iso8601ComposedDateTimeString));
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// unequal. The date string only contributes when the array is null.
         /// </summary>
         public override int GetHashCode()=>
-            RawCommaSeparatedValues?.Select(item=>item?.GetHashCode() ?? 0).Aggregate((hashCode1,hashCode2)=>hashCode1^hashCode2) ?? Iso8601ComposedDateTimeString?.GetHashCode() ?? 0;
+            RawCommaSeparatedValues?.Select(item=>item?.GetHashCode() ?? 0).Aggregate(0,(hashCode1,hashCode2)=>hashCode1^hashCode2) ?? Iso8601ComposedDateTimeString?.GetHashCode() ?? 0;
 
         public static bool operator ==(UnparseableDirectoryInformation left,UnparseableDirectoryInformation right)=>left.Equals(right);
 
@@ -72,7 +72,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// </summary>
         public override string ToString()=>string.Join(Environment.NewLine,new[]
         {
-            $"{"DirectoryIndex".ToTitleCase()}: {RawCommaSeparatedValues.FirstOrDefault() ?? "[null]"}",
+            $"{"DirectoryIndex".ToTitleCase()}: {RawCommaSeparatedValues?.FirstOrDefault() ?? "[null]"}",
             Iso8601ComposedDateTimeString is null ? null : $"{"DirectoryDateTime".ToTitleCase()}: {Iso8601ComposedDateTimeString}"
         }.Where(line=>line!=null));
     }
