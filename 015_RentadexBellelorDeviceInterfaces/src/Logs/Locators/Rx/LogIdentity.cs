@@ -15,10 +15,10 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
             => $"{nameof(LogRecordIdentifier)} = {LogRecordIdentifier}, {nameof(RealTimeClockDateTime)} = {RealTimeClockDateTime}";
 
         public static bool operator ==(LogIdentity left, LogIdentity right)
-            => left.Equals(right);
+            => object.Equals(left, right);
 
         public static bool operator !=(LogIdentity left, LogIdentity right)
-            => !left.Equals(right);
+            => !object.Equals(left, right);
 
 
 
@@ -43,7 +43,8 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
         /// different identities.
         /// </summary>
         public bool Equals(LogIdentity other)
-            =>      LogRecordIdentifier  .Equals(other.LogRecordIdentifier  )
+            =>      !(other is null)
+            &&      LogRecordIdentifier  .Equals(other.LogRecordIdentifier  )
             &&      RealTimeClockDateTime.Equals(other.RealTimeClockDateTime)
             ;
 
