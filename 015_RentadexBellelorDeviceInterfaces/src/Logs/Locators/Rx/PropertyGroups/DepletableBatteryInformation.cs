@@ -37,11 +37,12 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.PropertyGroups
         }
 
         /// <summary>
-        /// Equality is by value over the target and the voltage, and must stay consistent with
+        /// Equality is by value over the runtime type, the target and the voltage, and must stay consistent with
         /// GetHashCode.
         /// </summary>
         public bool Equals(BatteryInformation other)
             => !(other is null)
+               && GetType() == other.GetType()
                && BatteryTargets.Equals(other.BatteryTargets)
                && Voltage.Equals(other.Voltage);
 
