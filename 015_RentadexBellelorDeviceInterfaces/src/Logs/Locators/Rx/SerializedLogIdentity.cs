@@ -21,10 +21,10 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
             => $"{base.ToString()}, {nameof(LogRecordSerializationPath)} = \"{LogRecordSerializationPath}\", {nameof(FilePath)} = \"{FilePath}\".";
 
         public static bool operator ==(SerializedLogIdentity left, SerializedLogIdentity right)
-            => left.Equals(right);
+            => left is null ? right is null : left.Equals(right);
 
         public static bool operator !=(SerializedLogIdentity left, SerializedLogIdentity right)
-            => !left.Equals(right);
+            => !(left is null ? right is null : left.Equals(right));
 
 
 
