@@ -16,10 +16,10 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
           IEquatable<TaggableChronoDynamicLog<TValue>>
     {
         public static bool operator ==(TaggableChronoDynamicLog<TValue> left, TaggableChronoDynamicLog<TValue> right)
-            => left.Equals(right);
+            => left?.Equals(right) ?? right is null;
 
         public static bool operator !=(TaggableChronoDynamicLog<TValue> left, TaggableChronoDynamicLog<TValue> right)
-            => !left.Equals(right);
+            => !(left == right);
 
 
 
@@ -70,10 +70,10 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
           IEquatable<ChronoDynamicLog<TValue>>
     {
         public static bool operator ==(ChronoDynamicLog<TValue> left, ChronoDynamicLog<TValue> right)
-            => left.Equals(right);
+            => left?.Equals(right) ?? right is null;
 
         public static bool operator !=(ChronoDynamicLog<TValue> left, ChronoDynamicLog<TValue> right)
-            => !left.Equals(right);
+            => !(left == right);
 
 
 
@@ -124,10 +124,10 @@ namespace Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx
           IEquatable<TaggableLog<TValue>>
     {
         public static bool operator ==(TaggableLog<TValue> left, TaggableLog<TValue> right)
-            => left.Equals(right);
+            => left?.Equals(right) ?? right is null;
 
         public static bool operator !=(TaggableLog<TValue> left, TaggableLog<TValue> right)
-            => !left.Equals(right);
+            => !(left == right);
 
 
 
