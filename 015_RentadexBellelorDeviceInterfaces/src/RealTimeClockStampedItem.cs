@@ -19,10 +19,10 @@ namespace Rentadex.Bellelor.Device.Interfaces
     public class RealTimeClockStampedItem<TValue> : IRealTimeClockTimestampable, IEquatable<RealTimeClockStampedItem<TValue>>
     {
         public static bool operator ==(RealTimeClockStampedItem<TValue> left, RealTimeClockStampedItem<TValue> right)
-            => left.Equals(right);
+            => left is null ? right is null : left.Equals(right);
 
         public static bool operator !=(RealTimeClockStampedItem<TValue> left, RealTimeClockStampedItem<TValue> right)
-            => !left.Equals(right);
+            => !(left is null ? right is null : left.Equals(right));
 
 
 
@@ -46,11 +46,11 @@ namespace Rentadex.Bellelor.Device.Interfaces
         #region Equality and Comparison
 
         /// <summary>
-        /// The base comparison runs first, then the timestamp, then Value through its own Equals.
+        /// A null check runs first, then the timestamp, then Value through its own Equals.
         /// Subclasses build on this by calling base.Equals before their own fields.
         /// </summary>
         public bool Equals(RealTimeClockStampedItem<TValue> other)
-            =>      base.                     Equals(other)
+            =>      !(other is null)
             && this.RealTimeClockDateTime.Equals(other.RealTimeClockDateTime)
             && this.Value                .Equals(other.Value                )
             ;
@@ -65,8 +65,7 @@ namespace Rentadex.Bellelor.Device.Interfaces
         /// swapped parts can collide.
         /// </summary>
         public override int GetHashCode()
-            => base.GetHashCode()
-            ^  RealTimeClockDateTime.GetHashCode()
+            => RealTimeClockDateTime.GetHashCode()
             ^  Value                .GetHashCode();
 
         #endregion
