@@ -54,7 +54,7 @@ namespace MRXManager.ConnectionManager
         {
             try
             {
-                while (true)
+                while (!IsThreadCancelled())
                 {
                     string errorMessage = String.Empty;
 
