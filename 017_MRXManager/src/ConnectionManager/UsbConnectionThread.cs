@@ -109,7 +109,7 @@ namespace MRXManager.ConnectionManager
                             {
                                 DeviceDriverCorrector.CorrectBadDeviceDrivers(supportedDeviceInstancePaths);
                             }
-                            catch (System.ComponentModel.Win32Exception e) when (e.Message == "The operation was canceled by the user")
+                            catch (System.ComponentModel.Win32Exception e) when (e.NativeErrorCode == 1223) // ERROR_CANCELLED
                             {
                                 //  Cannot correct, so we don't try again until the application restarts...
                                 errorCallback(new SecurityException("Administrative privilieges were required but declined to be given in order to correct the bad device driver for the connected device.  Please restart the application and provide the necessary administrative user credentials in order to perform this correction so that the connected device can be identified.", e));
