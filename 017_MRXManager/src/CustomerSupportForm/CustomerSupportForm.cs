@@ -142,7 +142,8 @@ namespace MRXManager.CustomerSupportForm
             {
                 //Check connection status
                 if (ConnectionManager.ConnectionManager.Instance.MyWebServiceConnectionStatus == ConnectionManager.ConnectionManager.WebServiceConnectionStatus.Offline ||
-                    ConnectionManager.ConnectionManager.Instance.MyInternetConnectionStatus == ConnectionManager.ConnectionManager.InternetConnectionStatus.Disconnected)
+                    ConnectionManager.ConnectionManager.Instance.MyInternetConnectionStatus == ConnectionManager.ConnectionManager.InternetConnectionStatus.Disconnected ||
+                    string.IsNullOrEmpty(mszSupport))
                 {
                     string szErrorMessage = LanguageData.Instance.GetTagFromName("MRXManager.CustomerSupportForm.ErrorSendingEmail", "Error Sending Email");
                     SystemMessageData.SystemMessageData.Instance.Text(szErrorMessage, SystemMessageData.SystemMessageData.Message.Error);
