@@ -111,10 +111,11 @@ namespace MRXManager.FirmwareUpdates
                 protocolBin[6] = 0;
                 protocolBin[7] = 0;
 
-                // Copies a full 128 bytes even at the end of the file, so a file whose length is
-                // not a multiple of 128 makes the copy throw.
-                Array.Copy(fileArray, i, sendArray, 0, 128);
-                Array.Copy(fileArray, i, protocolBin, 8, 128);
+                // Copies up to 128 bytes; the last packet of a file whose length is not a
+                // multiple of 128 carries only the remaining bytes.
+                int count = Math.Min(128, fileArray.Length - i);
+                Array.Copy(fileArray, i, sendArray, 0, count);
+                Array.Copy(fileArray, i, protocolBin, 8, count);
                 
                 System.Threading.Thread.Sleep(20);
                 NewProtocol.SendBin(protocolBin);
