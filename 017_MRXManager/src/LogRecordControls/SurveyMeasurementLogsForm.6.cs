@@ -57,7 +57,7 @@ namespace MRXManager.LogRecordControls
                     },
                     Point = new kmlDocumentPlacemarkPoint()
                     {
-                        coordinates = string.Join(",", (new string[] { longitude.ToString(), latitude.ToString(), (altitude != null) ? altitude.ToString() : null }).Where(delegate (string value)
+                        coordinates = string.Join(",", (new string[] { longitude.ToString(System.Globalization.CultureInfo.InvariantCulture), latitude.ToString(System.Globalization.CultureInfo.InvariantCulture), (altitude != null) ? altitude.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) : null }).Where(delegate (string value)
                         {
                             return value != null;
                         }))
@@ -104,7 +104,7 @@ namespace MRXManager.ConnectionManager
         public static bool operator !=(FileSystemRedirectionDependentAction left, FileSystemRedirectionDependentAction right)
         {
             // Mirrors the equality operator, so null against null gives false.
-            return left is null ? right?.Equals(left) ?? false : !left.Equals(right);
+            return left is null ? !(right?.Equals(left) ?? true) : !left.Equals(right);
         }
 
         [DisplayName("Was File System Redirection Disabled Before Operation?")]
@@ -150,7 +150,7 @@ namespace MRXManager.ConnectionManager
 
         public static bool operator !=(FileSystemRedirectionDependentFunction<TFunctionResult> left, FileSystemRedirectionDependentFunction<TFunctionResult> right)
         {
-            return left is null ? right?.Equals(left) ?? false : !left.Equals(right);
+            return left is null ? !(right?.Equals(left) ?? true) : !left.Equals(right);
         }
 
         [DisplayName("Function Result")]
@@ -167,7 +167,7 @@ namespace MRXManager.ConnectionManager
             // Enumerable results are compared item by item, so two separate arrays with the same
             // contents count as equal. A null result equals only another null result.
             return base.Equals((FileSystemRedirectionDependentAction)other) && other != null && (!(FunctionResult is null) ? 
-                FunctionResult is System.Collections.IEnumerable ? ((System.Collections.IEnumerable)FunctionResult).Cast<object>().SequenceEqual(((System.Collections.IEnumerable)other.FunctionResult)?.Cast<object>()) : FunctionResult.Equals(other.FunctionResult) 
+                FunctionResult is System.Collections.IEnumerable ? other.FunctionResult is System.Collections.IEnumerable && ((System.Collections.IEnumerable)FunctionResult).Cast<object>().SequenceEqual(((System.Collections.IEnumerable)other.FunctionResult).Cast<object>()) : FunctionResult.Equals(other.FunctionResult) 
                 : other.FunctionResult is null);
         }
 
