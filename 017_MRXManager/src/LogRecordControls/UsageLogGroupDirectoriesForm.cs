@@ -554,11 +554,11 @@ namespace MRXManager.LogRecordControls
                     Name = "Transfer Data Logs",
                 };
 
-                // If nothing is selected, every listed directory is sent. Otherwise only the
-                // selected ones are sent. Each item's Tag holds the DirectoryInformation assigned
+                // In "All" mode, or if nothing is selected, every listed directory is sent.
+                // Otherwise only the selected ones are sent. Each item's Tag holds the DirectoryInformation assigned
                 // in UsageLogGroupDirectoriesForm_DirectoriesInformationChanged.
                 var directoryInformation = (
-                    this.availableUsageLogDirectoriesListView.SelectedItems.Count == 0 ?
+                    (LoggingData.Instance.DataLog.TransferMode == TransferMode.All || this.availableUsageLogDirectoriesListView.SelectedItems.Count == 0) ?
                         this.availableUsageLogDirectoriesListView.Items.Cast<ListViewItem>() :
                         this.availableUsageLogDirectoriesListView.SelectedItems.Cast<ListViewItem>()
                     ).Select(
@@ -696,9 +696,8 @@ namespace MRXManager.LogRecordControls
         {
             try
             {
-                // "All" mode leaves MRXDragAndDropList as it is. RunTransferDataLogThread picks
-                // the directories from the current selection, or all items when nothing is
-                // selected.
+                // "All" mode leaves MRXDragAndDropList as it is. RunTransferDataLogThread sends
+                // every listed directory in this mode, whatever is selected.
                 LoggingData.Instance.DataLog.TransferMode = TransferMode.All;
 
                 this.RunTransferDataLogThread();
