@@ -45,9 +45,9 @@ namespace MRXManager.MRXData
             this.mK1 = mode.K1;
             this.mK2 = mode.K2;
             this.mK3 = mode.K3;
-            // The array properties hand back the source's own arrays, so this copy and the source
-            // hold the same array objects.
-            this.mAntennaModes = mode.AntennaModes;
+            // The array properties hand back the source's own arrays, so they are cloned to keep
+            // this copy from holding the same array objects.
+            this.mAntennaModes = (uint[])mode.AntennaModes.Clone();
             this.mNumberOfAntennaModes = mode.NumberOfAntennaModes;
             this.mPowerSwitch = mode.PowerSwitch;
             this.mDepthSwitch = mode.DepthSwitch;
@@ -69,8 +69,8 @@ namespace MRXManager.MRXData
             this.mAlphanumericIndicator = mode.AlphanumericIndicator;
             this.mSound = mode.Sound;
             this.mHardwareHighGainEnabled = mode.HardwareHighGainEnabled;
-            this.mAdcSamples = mode.AdcSamples;
-            this.mRepeatControl = mode.RepeatControl;
+            this.mAdcSamples = (uint[])mode.AdcSamples.Clone();
+            this.mRepeatControl = (uint[])mode.RepeatControl.Clone();
         }
         
         /// <summary>
@@ -87,7 +87,7 @@ namespace MRXManager.MRXData
             this.mK1 = 0f;
             this.mK2 = 0f;
             this.mK3 = 0f;
-            this.mAntennaModes.Initialize();
+            Array.Clear(this.mAntennaModes, 0, this.mAntennaModes.Length);
             this.mNumberOfAntennaModes = 0;
             this.mPowerSwitch = 0;
             this.mDepthSwitch = 0;
@@ -108,8 +108,8 @@ namespace MRXManager.MRXData
             this.mTransform = 0;
             this.mSound = 0;
             this.mHardwareHighGainEnabled = 0;
-            this.mAdcSamples.Initialize();
-            this.mRepeatControl.Initialize();
+            Array.Clear(this.mAdcSamples, 0, this.mAdcSamples.Length);
+            Array.Clear(this.mRepeatControl, 0, this.mRepeatControl.Length);
         }
 
         public UInt32 DspFunction
