@@ -61,7 +61,7 @@ namespace MRXManager.MRXData
         private uint mEcertValidityPeriod;
         private uint mOriginalCalibrationValidityPeriod;
         private uint mCalSafeEnabled;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 15)]
         private uint[] mSpare;
         private uint mChecksum;
 
@@ -96,7 +96,7 @@ namespace MRXManager.MRXData
             mEcertValidityPeriod = ed.EcertValidityPeriod;
             mOriginalCalibrationValidityPeriod = ed.OriginalCalibrationValidityPeriod;
             mCalSafeEnabled = ed.CalSafeEnabled;
-            mAdditionalInformation = ed.AdditionalInformation;
+            mAdditionalInformation = (byte[])ed.AdditionalInformation.Clone();
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace MRXManager.MRXData
         /// <returns></returns>
         public byte[] ToBytes()
         {
-            // Layout is seven 4-byte fields (28 bytes), then 64 zero bytes of spare space, then a
+            // Layout is eight 4-byte fields (32 bytes), then 60 zero bytes of spare space, then a
             // 4-byte checksum over the preceding 92 bytes, for 96 bytes in all. BinaryWriter
             // writes each uint little-endian.
             using (var stream = new MemoryStream())
@@ -191,7 +191,8 @@ namespace MRXManager.MRXData
                     output.Write(EcertDate);
                     output.Write(EcertValidityPeriod);
                     output.Write(OriginalCalibrationValidityPeriod);
-                    output.Write(new byte[16 * 4]);
+                    output.Write(CalSafeEnabled);
+                    output.Write(new byte[15 * 4]);
                     // Flush before reading the stream so the checksum covers every byte written so
                     // far.
                     output.Flush();
