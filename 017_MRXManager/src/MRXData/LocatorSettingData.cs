@@ -28,7 +28,11 @@ namespace MRXManager.MRXData
 			set { this.mGlobalModeData = value; }
 		}
 
-		public MenuAndLogData MenuAndLogData { get; set; }
+		public MenuAndLogData MenuAndLogData
+		{
+			get { return this.mMenuAndLogData; }
+			set { this.mMenuAndLogData = value; }
+		}
 
 		public List<uint> AntennaEnabledFlags
 		{
@@ -108,7 +112,7 @@ namespace MRXManager.MRXData
 
 		#region Variable
 		private GlobalModeData mGlobalModeData;
-        private readonly MenuAndLogData mMenuAndLogData;
+        private MenuAndLogData mMenuAndLogData;
 		private List<uint> mAntennaEnabledFlags;
 		private List<uint> mModeEnabledFlags;
         private MarkerData mMarkerEnabledData;
