@@ -115,17 +115,18 @@ namespace MRXManager.MRXMessage
                 uint u32CRC, u32No16BitWords;
                 u32CRC = u32No16BitWords = 0;
                 // Each image is erased, written and checked against the device CRC in turn.
-                // retCode is reassigned by every call, so the checks below act on the result of
-                // the language write.
+                // Each later step runs only while retCode is 0.
                 retCode = FlashWriteFile(szFileName, 0x10000,
                                  ref u32CRC, ref u32No16BitWords, true, true);
                 szFileName = string.Format(@"{0}\{1}\loc_usb.bin", strUpgradeFolderPath, szProductType);
                 uint u32USB_CRC, u32No16BitWords_USB;
                 u32USB_CRC = u32No16BitWords_USB = 0;
-                retCode = FlashWriteFile(szFileName, 0x38000,
+                if (retCode == 0)
+                    retCode = FlashWriteFile(szFileName, 0x38000,
                                          ref u32USB_CRC, ref u32No16BitWords_USB, true, true);
                 szFileName = string.Format(@"{0}\{1}\loc_comm1.bin", strUpgradeFolderPath, szProductType);
-                retCode = FlashWriteFile(szFileName, 0x38000,
+                if (retCode == 0)
+                    retCode = FlashWriteFile(szFileName, 0x38000,
                                          ref u32USB_CRC, ref u32No16BitWords_USB, true, true);
 
                 szFileName = string.Format(@"{0}\{1}\Languages.bin", strUpgradeFolderPath, szProductType);
@@ -133,7 +134,8 @@ namespace MRXManager.MRXMessage
                 u32Language_CRC = u32No16BitWords_Language = 0;
 
                 //set crc = 0 and don't remove trailing zeros
-                retCode = FlashWriteFile(szFileName, 0xE8000,
+                if (retCode == 0)
+                    retCode = FlashWriteFile(szFileName, 0xE8000,
                                              ref u32Language_CRC, ref u32No16BitWords_Language, false, false);
                 if (retCode == 0)
                 {
@@ -206,7 +208,7 @@ namespace MRXManager.MRXMessage
                 USBInterface.SetCommandMessage(1, (uint)DSPMsgDevice.SP_A);//message source : byte 1
                 USBInterface.SetCommandMessage(2, (uint)USB_MainCommand.WRITE_SECTOR); //message type : byte 2
                 // The values in slots 6 and 7 are the language CRC and word count returned by the
-                // language write. They are 0 if that write's CRC check failed.
+                // language write.
                 USBInterface.SetCommandMessage(4, 0xE8000);//sector base address
                 USBInterface.SetCommandMessage(5, 0x7FFC);
                 USBInterface.SetCommandMessage(6, u32CRC);//Language CRC
@@ -389,7 +391,8 @@ namespace MRXManager.MRXMessage
             try
             {
                 // Return codes: -1 for no file name, -2 when the file cannot be opened, -3 when an
-                // erase fails, -4 when a read is short, otherwise the last USB result.
+                // erase fails, -4 when a read is short, -5 when the flash CRC does not match,
+                // otherwise the last USB result.
                 if (string.IsNullOrEmpty(szFileName))
                 {
                     log.Info("No File Name Specified");
@@ -436,11 +439,11 @@ namespace MRXManager.MRXMessage
                     if (bApp)
                     {
                         if (bResult)
-                            FlashSectorErase(u32BaseAddress + 0x8000);
+                            bResult = FlashSectorErase(u32BaseAddress + 0x8000) != 0;
                         if (bResult)
-                            FlashSectorErase(u32BaseAddress + 0x10000);
+                            bResult = FlashSectorErase(u32BaseAddress + 0x10000) != 0;
                         if (bResult)
-                            FlashSectorErase(u32BaseAddress + 0x18000);
+                            bResult = FlashSectorErase(u32BaseAddress + 0x18000) != 0;
                     }
                 }
 
@@ -615,6 +618,7 @@ namespace MRXManager.MRXMessage
                         else
                         {
                             log.Info("FAILURE, DSP Flash and Firmware File CRCs NOT equal");
+                            retCode = -5;
                         }
 
                     }
