@@ -56,7 +56,7 @@ namespace MRXManager.MRXThread
             loggingData.Status = true;
 
             // This check sits outside the try block. Returning here skips the finally block, so
-            // neither the completion message nor the callback runs when the USB link is down.
+            // the completion message does not run and the callback is invoked here with false.
             if (connection.MyUSBConnectionStatus == ConnectionManager.ConnectionManager.USBConnectionStatus.Disconnected)
             {
                 var message1 = LanguageData.Instance.GetTagFromName("MRXManager.DataLogForm.USBConnectionFailed", "USB Connection Failed");
@@ -65,6 +65,7 @@ namespace MRXManager.MRXThread
                 systemMessageData.Text(message2, SystemMessageData.SystemMessageData.Message.Error);
                 systemMessageData.Divider(SystemMessageData.SystemMessageData.Message.Error);
                 LoggingData.Instance.Status = false;
+                parameter.Callback?.Invoke(false);
                 return;
             }
 
