@@ -89,8 +89,8 @@ namespace MRXManager.MRXThread {
             // be started with a boxed Parameter.
             Parameter tempParameter = ((Parameter)(unparsedParameter));
             try {
-                // Set before any other step. It is cleared again only on the disconnected path, so
-                // after a logged exception it stays true.
+                // Set before any other step. It is cleared again on the disconnected path and
+                // after a logged exception.
                 MRXManager.MRXData.SoftwareData.Instance.Status = true;
                 string tempStatusText = string.Empty;
                 // Only the Disconnected state stops the write. Any other connection state goes on
@@ -123,9 +123,10 @@ namespace MRXManager.MRXThread {
                 MRXManager.SystemMessageData.SystemMessageData.Instance.Text(tempStatusText, MRXManager.SystemMessageData.SystemMessageData.Message.Information);
                 MRXManager.SystemMessageData.SystemMessageData.Instance.Divider(MRXManager.SystemMessageData.SystemMessageData.Message.Information);
             } catch(System.Exception tempException) {
-                // The exception is only logged and the thread ends quietly. No warning is shown to
-                // the user.
+                // The exception is logged, the status is cleared and the thread ends quietly. No
+                // warning is shown to the user.
                 Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog.ExceptionLog.Instance.Write("SoftwareWriteThread.Run", tempException);
+                MRXManager.MRXData.SoftwareData.Instance.Status = false;
             } finally {
                 // Runs on every exit path, including the early return for a disconnected USB link
                 // and any logged exception, so the caller is always told the job has finished. If

@@ -323,6 +323,11 @@ namespace MRXManager.SoftwareForm
             {
                 // Closing the dialog releases the ShowDialog call in RunWriteSoftwareThread.
                 mPleaseWaitWriteSoftwareForm.Close(true);
+                // A write that failed or never started is not announced as completed.
+                if (!MRXData.SoftwareData.Instance.Status)
+                {
+                    return;
+                }
 
                 var msgData = SystemMessageData.SystemMessageData.Instance;
                 msgData.Text("Firmware update completed. \n\nPlease ensure the screen shows “DONE” before unpluging the usb cable or powering the unit down.", SystemMessageData.SystemMessageData.Message.Information);
