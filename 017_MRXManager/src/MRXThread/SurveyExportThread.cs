@@ -4,7 +4,6 @@ namespace MRXManager.MRXThread
     using System.Data;
     using System.IO;
     using System.Linq;
-    using System.Runtime.InteropServices;
     using System.Text;
 
     using Rentadex.Bellelor.Processing;
@@ -91,7 +90,7 @@ namespace MRXManager.MRXThread
                             DataType = dataType,
                             value = columnCell.value,
                             IsLastColumn = index == lastColumnIndex,
-                            CellDataSize = stringType.IsAssignableFrom(dataType) ? Encoding.UTF8.GetByteCount(columnCell.value?.ToString()) : Marshal.SizeOf(dataType)
+                            CellDataSize = stringType.IsAssignableFrom(dataType) ? Encoding.UTF8.GetByteCount(columnCell.value?.ToString()) : Encoding.UTF8.GetByteCount(Convert.ToString(columnCell.value))
                         };
                     }).ToArray()
                 }).ToArray();
