@@ -158,6 +158,7 @@ namespace MRXManager.MRXThread
                 // The time field is decimal text HHMMSS. At 5 characters or fewer the hour has one
                 // digit, e.g. "93015" gives 9:30:15, and the minute and second offsets move left
                 // by one.
+                log[18] = log[18].PadLeft(5, '0');
                 bool shortTime = (log.ElementAt(18).Length <= 5);
                 surveyRecord.RtcData.Time.Hour = (shortTime) ?
                     Convert.ToByte(log.ElementAt(18).Substring(0, 1)) :
