@@ -381,7 +381,7 @@ namespace MRXManager.MenuForm
                                 }
                                 else if (string.Equals(menuOption.Widget, "RADIOTRIO", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    if ((product != "10/72") || (product != "10/82E") || (nOption != "GPS"))
+                                    if (((product != "10/72") && (product != "10/82E")) || (nOption != "GPS"))
                                     {
                                         // The 10/82 GPS trio is built from a copy with "Internal"
                                         // removed, so the shared configuration option stays
@@ -508,7 +508,7 @@ namespace MRXManager.MenuForm
                             }
                             else if (string.Equals(menuOption.Widget, "RADIOTRIO", StringComparison.OrdinalIgnoreCase))
                             {
-                                if ((product != "10/72") || (product != "10/82E") || (nOption != "GPS"))
+                                if (((product != "10/72") && (product != "10/82E")) || (nOption != "GPS"))
                                 {
                                     var item = (product == "10/82") && (nOption == "GPS") ? CreateRd8200GpsMenuOption(menuOption) : menuOption;
                                     this.CreateRadioButtons(item, nYOffset, nValue);
@@ -594,6 +594,7 @@ namespace MRXManager.MenuForm
                             
                             //treat option as if they had set it to off
                             nValue = 3;
+                            MenuEditorData.Instance.MenuConfigurationValue.SetOptionValue(menuOption.ID, nValue);
 
                             systemMessageData.Divider(SystemMessageData3.Message.Warning);
                         }
@@ -1203,6 +1204,12 @@ namespace MRXManager.MenuForm
                 {
                     MenuOption menuOption = (MenuOption)radioButton.Tag;
                     string szOption = radioButton.Text;
+                    var translatedOptions = GetTranslatedOptions(menuOption.DefaultOptionsText, menuOption.OptionsLanguageTag, LanguageData.Instance.GetTagFromName);
+                    var optionIndex = Array.IndexOf(translatedOptions, szOption);
+                    if (optionIndex != -1)
+                    {
+                        szOption = menuOption.DefaultOptionsText.Split('|')[optionIndex];
+                    }
                     int nValue;
                     if (menuOption.DefaultText == "GPS")
                     {
