@@ -45,6 +45,7 @@ namespace MRXManager.RegistrationForm
         #region Protected Storage Attributes
 
         private System.Timers.Timer _ConnectedUnitTimer;
+        private volatile Boolean _ConnectedUnitTimerStopped;
 
         #endregion
 
@@ -112,6 +113,7 @@ namespace MRXManager.RegistrationForm
 
                 // System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread,
                 // so the handler marshals through Invoke. It polls the connection every 3 seconds.
+                _ConnectedUnitTimerStopped = false;
                 _ConnectedUnitTimer = new System.Timers.Timer(3000);
                 _ConnectedUnitTimer.Elapsed += new System.Timers.ElapsedEventHandler(ConnectedUnitTimer_Elapsed);
                 _ConnectedUnitTimer.Start();
@@ -214,7 +216,7 @@ namespace MRXManager.RegistrationForm
             try
             {
                 // Disabled while this runs so a slow Invoke cannot overlap the next tick. The
-                // finally block re-enables it even when the body throws.
+                // finally block re-enables it even when the body throws, unless the form is closing.
                 _ConnectedUnitTimer.Enabled = false;
 
                 // Invoke throws once the form's handle is gone. That exception is caught and
@@ -245,7 +247,10 @@ namespace MRXManager.RegistrationForm
             }
             finally
             {
-                _ConnectedUnitTimer.Enabled = true;
+                if (!_ConnectedUnitTimerStopped)
+                {
+                    _ConnectedUnitTimer.Enabled = true;
+                }
             }
         }
 
@@ -275,6 +280,7 @@ namespace MRXManager.RegistrationForm
             {
                 // Stops polling on close. If Load failed before the timer was created, this throws
                 // and the exception is logged.
+                _ConnectedUnitTimerStopped = true;
                 _ConnectedUnitTimer.Stop();
             }
             catch (Exception ex)
