@@ -549,6 +549,7 @@ namespace MRXManager.UserDetailsForm
                         if (UpdateNewUser(user, ref szError) == -1)
                         {
                             MRXManager.SystemMessageData.SystemMessageData.Instance.Text(szError, SystemMessageData.Message.Warning);
+                            return;
                         }
                         else
                         {
@@ -566,6 +567,7 @@ namespace MRXManager.UserDetailsForm
                         if (RegisterNewUser(user, ref szError) == -1)
                         {
                             MRXManager.SystemMessageData.SystemMessageData.Instance.Text(szError, SystemMessageData.Message.Warning);
+                            return;
                         }
                         else
                         {
