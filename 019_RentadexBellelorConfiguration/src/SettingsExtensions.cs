@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using System.ComponentModel;
 using System.Configuration;
 using System.Drawing;
 using System.Linq;
@@ -61,7 +62,7 @@ namespace Rentadex.Bellelor.Configuration
 		{
 			object deserializedValue;
 			// Strings are checked first so they are returned as they are and never go through
-			// Convert.ChangeType.
+			// the type converter.
 			if (stringType.IsAssignableFrom(propertyType))
 			{
 				deserializedValue = serializedSettingValue;
@@ -75,7 +76,7 @@ namespace Rentadex.Bellelor.Configuration
 			}
 			else
 			{
-				var valueResult = Convert.ChangeType(serializedSettingValue, propertyType);
+				var valueResult = TypeDescriptor.GetConverter(propertyType).ConvertFromInvariantString(serializedSettingValue);
 
 				deserializedValue = valueResult;
 			}
@@ -85,8 +86,11 @@ namespace Rentadex.Bellelor.Configuration
 
 		private static object GetDefaultSettingsValue(SettingsProperty settingsProperty)
 		{
-			// Assumes the default is held in its serialized string form.
-			var defaultValueString = (string)settingsProperty.DefaultValue;
+			// The default is held either in its serialized string form or as the typed value.
+			if (!(settingsProperty.DefaultValue is string defaultValueString))
+			{
+				return settingsProperty.DefaultValue;
+			}
 
 			var typedDefaultValue = DeserializeSettingValue(defaultValueString, settingsProperty.PropertyType);
 
