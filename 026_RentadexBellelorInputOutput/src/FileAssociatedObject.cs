@@ -38,8 +38,8 @@ namespace Rentadex.Bellelor.InputOutput {
 					// Collections compare item by item in order, so two distinct list instances
 					// holding equal items count as equal.
 					if(this.Object is IEnumerable thisEnumerable) {
-						isEqual &= thisEnumerable.Cast<object>()
-							.SequenceEqual(((IEnumerable)other.Object)?.Cast<object>());
+						isEqual &= null != other.Object && thisEnumerable.Cast<object>()
+							.SequenceEqual(((IEnumerable)other.Object).Cast<object>());
 					}
 					else {
 						isEqual &= this.Object.Equals(other.Object);
