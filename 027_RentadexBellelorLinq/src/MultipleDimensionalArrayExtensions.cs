@@ -10,7 +10,7 @@ namespace Rentadex.Bellelor.Linq
             arrays = arrays.ToArray();
             // Width is the longest row. Shorter rows keep default(T) at the end, e.g. rows {1,2}
             // and {3} give [1,1] = 0.
-            var rectangularArray = new T[arrays.Count(), arrays.Max(array => array.Count())];
+            var rectangularArray = new T[arrays.Count(), arrays.Select(array => array.Count()).DefaultIfEmpty(0).Max()];
             for (var x = 0; x < arrays.Count(); x++)
             {
                 var array = arrays.ElementAt(x);
