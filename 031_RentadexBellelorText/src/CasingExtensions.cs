@@ -20,10 +20,10 @@ namespace Rentadex.Bellelor.Text
 			// Each run of word characters becomes one word; everything else, such as spaces and
 			// punctuation, is dropped, so "my file name" gives "myFileName". Only the first letter
 			// changes case.
-			return string.Join(null, codeWordRegex.Matches(@string).Cast<Match>().Select(match =>
+			return string.Join(null, codeWordRegex.Matches(@string).Cast<Match>().Select((match, index) =>
 																									 {
 																										 string firstLetter = match.Groups[1].Value;
-																										 string upperLowerFirstLetter = isFirstLetterPerWordUppercase ? firstLetter.ToUpper() : firstLetter.ToLower();
+																										 string upperLowerFirstLetter = isFirstLetterPerWordUppercase || index > 0 ? firstLetter.ToUpper() : firstLetter.ToLower();
 
 																										 string upperLowerFirstLetterWord = upperLowerFirstLetter + match.Groups[2].Value;
 																										 return upperLowerFirstLetterWord;
