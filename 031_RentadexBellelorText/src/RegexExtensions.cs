@@ -6,9 +6,9 @@ namespace Rentadex.Bellelor.Text
 	{
 		public static string ChangeToCompleteMatchString(this string regexString)
 		{
-			// Lookarounds anchor the pattern without consuming characters; a pattern containing
-			// top-level alternation is not grouped.
-			return "(?<=^)" + regexString + "(?=$)";
+			// Lookarounds anchor the pattern without consuming characters; the pattern is wrapped
+			// in a non-capturing group so top-level alternation is anchored as a whole.
+			return "(?<=^)(?:" + regexString + ")(?=$)";
 		}
 	}
 }
