@@ -124,7 +124,8 @@ namespace MRXManager.ServiceRequestForm
             {
                 //Check connection status
                 if (ConnectionManager.ConnectionManager.Instance.MyWebServiceConnectionStatus == ConnectionManager.ConnectionManager.WebServiceConnectionStatus.Offline ||
-                    ConnectionManager.ConnectionManager.Instance.MyInternetConnectionStatus == ConnectionManager.ConnectionManager.InternetConnectionStatus.Disconnected)
+                    ConnectionManager.ConnectionManager.Instance.MyInternetConnectionStatus == ConnectionManager.ConnectionManager.InternetConnectionStatus.Disconnected ||
+                    string.IsNullOrEmpty(mszSupport))
                 {
                     string szErrorMessage = LanguageData.Instance.GetTagFromName("MRXManager.ServiceRequestForm.ErrorSendingEmail", "Error Sending Email");
                     SystemMessageData.Instance.Text(szErrorMessage, SystemMessageData.Message.Error);
