@@ -259,7 +259,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                         configModeData.K1 = Convert.ToDouble(dataRow[7], CultureInfo.InvariantCulture);
                         configModeData.PowerSwitchID = Convert.ToInt32(dataRow[8]);
                         configModeData.DepthSwitchID = Convert.ToInt32(dataRow[9]);
-                        configModeData.ActiveFrequency = Convert.ToDouble(dataRow[10]);
+                        configModeData.ActiveFrequency = Convert.ToDouble(dataRow[10], CultureInfo.InvariantCulture);
                         configModeData.CDEnabled = Convert.ToInt32(dataRow[11]);
                         configModeData.CDRatio = Convert.ToDouble(dataRow[12], CultureInfo.InvariantCulture);
                         configModeData.Decimation = Convert.ToInt32(dataRow[13]);
