@@ -163,8 +163,7 @@ namespace Rentadex.Bellelor.Data
 
         /// <summary>
         /// Only the first non-null of MemberPath or MemberInfo feeds the hash. Equal instances
-        /// share these values, so they still hash alike. MemberPath, if set, must hold at least one
-        /// reference, because Aggregate throws on an empty sequence.
+        /// share these values, so they still hash alike.
         /// </summary>
         public override int GetHashCode()
         {
@@ -172,7 +171,7 @@ namespace Rentadex.Bellelor.Data
             {
                 // XOR does not depend on order, so paths holding the same references in a
                 // different order hash alike. They still compare unequal.
-                return MemberPath.Select(item => item.GetHashCode()).Aggregate((hashCode1, hashCode2) => hashCode1 ^ hashCode2);
+                return MemberPath.Select(item => item.GetHashCode()).Aggregate(0, (hashCode1, hashCode2) => hashCode1 ^ hashCode2);
             }
             else if (MemberInfo != null)
             {
@@ -181,7 +180,7 @@ namespace Rentadex.Bellelor.Data
             else
             {
                 var result = DataType.GetHashCode();
-                if (DataSymbols != null) return result ^ DataSymbols.Select((IDataSymbol item) => item?.GetHashCode() ?? 0).Aggregate((hashCode1, hashCode2) => hashCode1 ^ hashCode2);
+                if (DataSymbols != null) return result ^ DataSymbols.Select((IDataSymbol item) => item?.GetHashCode() ?? 0).Aggregate(0, (hashCode1, hashCode2) => hashCode1 ^ hashCode2);
                 return TextPresentationDataClassification.GetHashCode() ^ IsRecordKey.GetHashCode() ^ IsHidden.GetHashCode();
             }
         }
