@@ -96,7 +96,7 @@ namespace MRXManager.ConnectionManager
                 //  Prepare the device communicator for instantiation(s)...
                 USBInterface.Initialise();
 
-                while (true)
+                while (!parameter.StopEvent.WaitOne(0))
                 {
                     //  If the application has just started communicating and there is a device with a bad driver plugged in at start-up, proactively correct the driver...
                     if (!isConnected && doProvideIncorrectDevicesWithCorrectDeviceDrivers && supportedDeviceInstancePaths.Any(DeviceDriverCorrector.IsDevicePresentAndStopped))
@@ -194,7 +194,7 @@ namespace MRXManager.ConnectionManager
                         parameter.ConnectedDeviceChangedCallback(parameter.ConnectionManager, unparsedUsageLogGroupDirectories, locatorIdentification);
                     }
 
-                    // Sets how often the port is polled; the loop ends only through an exception.
+                    // Sets how often the port is polled; the loop ends when the stop event is set or through an exception.
                     Thread.Sleep(identificationInterval);
                 }
             }
