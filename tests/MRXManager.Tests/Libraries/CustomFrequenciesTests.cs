@@ -89,6 +89,12 @@ namespace MRXManager.Tests.Libraries
             this.control.EnableCd(1, true);
             Assert.False(this.control.IsCheckedCd(1));
             Assert.True(this.control.SetFrequency(1, 900));
+
+            // A CD row switched to sonde loses CD and its narrowed range.
+            this.control.EnableCd(2, true);
+            this.control.SetLineOrSonde(2, CustomFrequencies.LineOrSonde.Sonde);
+            Assert.False(this.control.IsCheckedCd(2));
+            Assert.True(this.control.SetFrequency(2, 900));
         }
 
         [Fact]

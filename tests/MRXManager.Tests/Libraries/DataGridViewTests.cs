@@ -152,6 +152,27 @@ namespace MRXManager.Tests.Libraries
         }
 
         [Fact]
+        public void CsvQuotesAValueThatHoldsALineBreak()
+        {
+            var dataGridView = new DataGridView();
+            dataGridView.Columns.Add("note", "Note");
+            dataGridView.Rows.Add("first" + Environment.NewLine + "second");
+            dataGridView.Rows[0].Selected = true;
+            string csvFilePath = Path.GetTempFileName();
+
+            try
+            {
+                dataGridView.ExportToCsv(csvFilePath);
+
+                Assert.Equal("Note" + Environment.NewLine + "\"first" + Environment.NewLine + "second\"", File.ReadAllText(csvFilePath));
+            }
+            finally
+            {
+                File.Delete(csvFilePath);
+            }
+        }
+
+        [Fact]
         public void FlagsAreDisplayedWithTheirSeparator()
         {
             var dataGridView = new DataGridView();

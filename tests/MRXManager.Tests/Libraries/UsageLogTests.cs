@@ -41,7 +41,7 @@ namespace MRXManager.Tests.Libraries
         /// One group as a locator records it: a low resolution log, five medium resolution logs
         /// 200 ms apart and twenty five high resolution logs 40 ms apart, the first one tagged.
         /// </summary>
-        private static UsageLogGroup CreateUsageLogGroup(System.DateTime realTimeClockDateTime, ushort sessionReference, uint logRecordIdentifier, bool wasRealTimeClockTimeUpdated = false)
+        private static UsageLogGroup CreateUsageLogGroup(System.DateTime realTimeClockDateTime, ushort sessionReference, uint logRecordIdentifier, bool wasRealTimeClockTimeUpdated = false, string tag = "Start")
         {
             var lowResolutionUsageLogData = new LowResolutionUsageLogData(1.5f, 0.5f, 12, new SignalStrengthsGroup(1, 2, 3, 4, 5), 10, 11,
                                                                           false, false, false, new CompassDirectionsGroup(90, 91), KeypadButtonEvents.None,
@@ -63,7 +63,7 @@ namespace MRXManager.Tests.Libraries
                                          realTimeClockDateTime.AddMilliseconds(40 * index),
                                          new HighResolutionUsageLogData((byte)index),
                                          false,
-                                         index == 0 ? "Start" : null)).ToArray());
+                                         index == 0 ? tag : null)).ToArray());
         }
 
         [Fact]
@@ -101,6 +101,31 @@ namespace MRXManager.Tests.Libraries
             }
             finally
             {
+                File.Delete(jsonFilePath);
+            }
+        }
+
+        [Fact]
+        public void UsageLogJsonIsReadBackUnderADecimalCommaCultureWithAQuotedTag()
+        {
+            const string tag = @"C:\logs\""A""";
+            var usageLogGroup = CreateUsageLogGroup(new System.DateTime(2021, 3, 4, 10, 0, 5), 1, 100, tag: tag);
+            string jsonFilePath = Path.GetTempFileName();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+
+            try
+            {
+                File.WriteAllText(jsonFilePath, JsonConvert.SerializeObject(new[] { usageLogGroup }));
+                var identities = UsageLogGroupDeserializer.ReadHighResolutionUsageLogIdentitiesFromDisk(jsonFilePath, (sender, e) => { });
+                UsageLogGroup readGroup = UsageLogGroupDeserializer.DeserializeUsageLogGroups(new[] { identities }).Single().Object.Single();
+
+                Assert.Equal(usageLogGroup.LowResolutionUsageLog.Value, readGroup.LowResolutionUsageLog.Value);
+                Assert.Equal(tag, readGroup.HighResolutionUsageLogs.First().Reference);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
                 File.Delete(jsonFilePath);
             }
         }

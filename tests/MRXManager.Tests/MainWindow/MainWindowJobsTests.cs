@@ -194,14 +194,36 @@ namespace MRXManager.Tests.MainWindow
             using (MenuTab(mainWindow))
             {
                 Identify(mainWindow);
-                // The package MRXManager ships (017_MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
-                string firmwareFolder = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainWindowJobsTests).Assembly.Location), "..", "..", "..", "..", "..", "017_MRXManager", "ProgramData", "Firmware", "RD8200"));
 
-                MRXManager.FirmwareUpdates.FUpdate.Update(firmwareFolder, ConnectedVersion, new ManualResetEvent(true));
+                MRXManager.FirmwareUpdates.FUpdate.Update(ShippedFirmwarePackage, ConnectedVersion, new ManualResetEvent(true));
 
                 Assert.Equal("3003000", ReadState(locator)["version"].Single());
             }
         }
+
+        [Fact]
+        public void FirmwareUpdate_SendsAModuleWhoseLengthIsNoMultipleOf128()
+        {
+            using (var locator = new LocatorSession())
+            using (var mainWindow = new MRXManagerForm())
+            using (MenuTab(mainWindow))
+            {
+                Identify(mainWindow);
+                string firmwareFolder = Path.Combine(Path.GetTempPath(), "MainWindowJobsTests-" + Guid.NewGuid().ToString("N"));
+                MRXManager.Tests.WebService.StandInProcess.CopyDirectory(ShippedFirmwarePackage, firmwareFolder);
+                File.WriteAllBytes(Path.Combine(firmwareFolder, "loc_usb.bin"), new byte[300]);
+
+                MRXManager.FirmwareUpdates.FUpdate.Update(firmwareFolder, ConnectedVersion, new ManualResetEvent(true));
+
+                Assert.Equal("3003000", ReadState(locator)["version"].Single());
+                Directory.Delete(firmwareFolder, true);
+            }
+        }
+
+        /// <summary>
+        /// The package MRXManager ships (017_MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
+        /// </summary>
+        private static string ShippedFirmwarePackage => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainWindowJobsTests).Assembly.Location), "..", "..", "..", "..", "..", "017_MRXManager", "ProgramData", "Firmware", "RD8200"));
 
         [Fact]
         public void UsageLogs_AreTransferredToDailyJsonFilesAndThenClearedOnTheLocator()
@@ -237,6 +259,13 @@ namespace MRXManager.Tests.MainWindow
 
                 Assert.True(cleared);
                 Assert.Empty(ReadState(locator)["usage"]);
+
+                // Unplugged, the clear is not run, and its caller is still told that it ended.
+                connectionManager.MyUSBConnectionStatus = Manager.USBConnectionStatus.Disconnected;
+                cleared = null;
+                DataLogClearThread.Run(new DataLogClearThread.Parameter(wasCleared => cleared = wasCleared, ConnectedVersion));
+
+                Assert.False(cleared);
             }
         }
 

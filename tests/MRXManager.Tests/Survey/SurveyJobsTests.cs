@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -200,6 +201,11 @@ namespace MRXManager.Tests.Survey
                     Export(tab, "mExportToCSVAllSurveyMeasurementsToolStripMenuItem", Path.Combine(folder, "logs.csv"));
                     Export(tab, "mExportToXLSAllSurveyMeasurementsToolStripMenuItem", Path.Combine(folder, "logs.xlsx"));
                     Export(tab, "mExportToKMLAllSurveyMeasurementsToolStripMenuItem", Path.Combine(folder, "logs.kml"));
+                    // Where the decimal separator is a comma, as in Germany.
+                    var culture = Thread.CurrentThread.CurrentCulture;
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    Export(tab, "mExportToKMLAllSurveyMeasurementsToolStripMenuItem", Path.Combine(folder, "logs-de.kml"));
+                    Thread.CurrentThread.CurrentCulture = culture;
                 });
                 ConnectorsPlacemarkSettings.Default.Reload();
 
@@ -222,6 +228,7 @@ namespace MRXManager.Tests.Survey
                 Assert.Equal("-2.3601,51.3852,85.3", placemarks[0].Element(kml + "Point").Element(kml + "coordinates").Value);
                 Assert.Contains("33000 Hz", placemarks[0].Element(kml + "description").Value);
                 Assert.NotNull(placemarks[4].Element(kml + "LineString"));
+                Assert.Equal("-2.3601,51.3852,85.3", XDocument.Load(Path.Combine(folder, "logs-de.kml")).Descendants(kml + "coordinates").First().Value);
 
                 Directory.Delete(folder, true);
             }
@@ -256,6 +263,13 @@ namespace MRXManager.Tests.Survey
                 Assert.Contains("Location of Calibration: Calibration Laboratory,Bath,Somerset,BA1 3AD,United Kingdom", text);
                 Assert.Contains("34461A Digital Multimeter MY5301", text);
                 Assert.Contains("131000 1.000 0.990 1.006 0.994 0.5 1.050 0.950 PASS", text);
+
+                // A frequency that failed says so on its own row, as the certificate's result does.
+                var frequency = CalibrationData.Instance.UnitCalibrationData.FlashCalibrationData.Frequency.First();
+                frequency.Status = "FAIL";
+                string html = CalibrationData.Instance.UnitCalibrationData.GetHtml(serialNumber);
+                frequency.Status = "PASS";
+                Assert.Contains("<td align=\"center\">FAIL</td></tr>", html);
 
                 Directory.Delete(folder, true);
             }
