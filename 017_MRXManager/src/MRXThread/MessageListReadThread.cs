@@ -133,20 +133,20 @@ namespace MRXManager.MRXThread
                         int messageID = Convert.ToInt32(row[1]);
 
                         // Now read message records for this message
-                        string dateString = string.Empty, subject = string.Empty;
-                        int year = 0, month = 0, day = 0, hour = 0, minute = 0, seconds = 0;
+                        string userName = string.Empty, subject = string.Empty;
+                        int day = 0, month = 0, year = 0, hour = 0, minute = 0, seconds = 0;
                         string from = string.Empty, body = string.Empty;
 
                         // Each open message costs one more service call. The last error is
                         // overwritten on every call and is never checked here.
-                        WebServiceInterface.Instance.GetMessageRecordForID(messageID, ref dateString, ref from, ref year, ref month, ref day, ref hour, ref minute, ref seconds, ref subject, ref body, ref lastError);
+                        WebServiceInterface.Instance.GetMessageRecordForID(messageID, ref userName, ref from, ref day, ref month, ref year, ref hour, ref minute, ref seconds, ref subject, ref body, ref lastError);
 
                         MRXData.MessageListRecord listRecord = new MRXData.MessageListRecord();
                         listRecord.From = from;
                         listRecord.Subject = subject;
-                        // The casts narrow the values, so a year, month or day outside the byte or
+                        // The casts narrow the values, so a day, month or year outside the byte or
                         // short range is cut down without any error.
-                        Date date = new Date((byte)year, (byte)month, (short)day);
+                        Date date = new Date((byte)day, (byte)month, (short)year);
                         string shortTime = Date.GetLocalTimeShortDate(date.ConvertDateToString(dateFormat));
                         // The parts are zero-padded to two digits each, so 9, 5 and 3 give
                         // "09:05:03".
