@@ -82,39 +82,38 @@ public class MRXData
         int nReturn = 0;
         try
         {
-            int nDeviceCode = 0;
-            int nMainVersion = 0;
-            int nROM = 0;
-            int? nFW = null;
-            int? nSW = null;
-            int nYear = 0;
+            int nBitCount = 0;
+            int nMajorVersion = 0;
+            int nMinorVersion = 0;
+            int? build = null;
+            int? revision = null;
             int nDay = 0;
-            int nHour = 0;
+            int nMonth = 0;
+            int nYear = 0;
+            string szInstaller = String.Empty;
             string szDescription = String.Empty;
-            string szEnvironment = String.Empty;
-            string szNotes = String.Empty;
-            string szProduct = String.Empty;
+            string szLocalDownloadDirectory = String.Empty;
+            string szError = String.Empty;
 
-            // Device code 0 is passed as is. Every other value comes back through the ref
+            // Bit count 0 is passed as is. Every other value comes back through the ref
             // parameters and keeps its default here if the service does not set it.
-            if (WebServiceInterface.WebServiceInterface.Instance.GetVersionRecord("M-CONFIGURATION", nDeviceCode, ref nMainVersion, ref nROM, ref nFW, ref nSW, ref nYear, ref nDay, ref nHour, ref szDescription, ref szEnvironment, ref szNotes, ref szProduct) == -1)
+            if (WebServiceInterface.WebServiceInterface.Instance.GetVersionRecord("M-CONFIGURATION", nBitCount, ref nMajorVersion, ref nMinorVersion, ref build, ref revision, ref nDay, ref nMonth, ref nYear, ref szInstaller, ref szDescription, ref szLocalDownloadDirectory, ref szError) == -1)
                 return -1;
 
-            // Convert.ToByte throws OverflowException for a year or day outside 0 to 255.
-            // Convert.ToInt16 throws for hour, main version or ROM outside -32768 to 32767. For
-            // example, a year of 2024 would be rejected, the exception logged, and the version not
-            // assigned.
+            // Convert.ToByte throws OverflowException for a day or month outside 0 to 255.
+            // Convert.ToInt16 throws for a year, major or minor version outside -32768 to 32767;
+            // the exception is then logged and the version not assigned.
             CommonData.Version version = new CommonData.Version
-            (Convert.ToByte(nYear),
-             Convert.ToByte(nDay),
-             Convert.ToInt16(nHour),
-             Convert.ToInt16(nMainVersion),
-             Convert.ToInt16(nROM),
-             szEnvironment,
+            (Convert.ToByte(nDay),
+             Convert.ToByte(nMonth),
+             Convert.ToInt16(nYear),
+             Convert.ToInt16(nMajorVersion),
+             Convert.ToInt16(nMinorVersion),
              szDescription,
-             szNotes,
+             szInstaller,
+             szLocalDownloadDirectory,
              "M-CONFIGURATION",
-             "", nFW, nSW);
+             "", build, revision);
 
             // This goes through Instance rather than this, which is the same object once the
             // singleton exists. Calling it from inside the constructor would recurse.
