@@ -29,25 +29,25 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
             int result = 0;
             try
             {
-                int ServerLanguageVersionMajor = 0;
-                int LocalLanguageVersionMajor = 0;
-                int LocalLanguageVersionMinor = 0;
-                int? DateTicksMajor = null;
-                int? DateTicksMinor = null;
-                int MajorVersion = 0;
-                int MinorVersion = 0;
-                int Revision = 0;
-                string VersionDate = string.Empty;
-                string Note = string.Empty;
-                string Product = string.Empty;
-                string Comment = string.Empty;
+                int bitCount = 0;
+                int majorVersion = 0;
+                int minorVersion = 0;
+                int? build = null;
+                int? revision = null;
+                int day = 0;
+                int month = 0;
+                int year = 0;
+                string installer = string.Empty;
+                string localDownloadDirectory = string.Empty;
+                string description = string.Empty;
+                string errorMessage = string.Empty;
 
-                if (WebServiceInterface.Instance.GetVersionRecord("M-CONFIGURATION", ServerLanguageVersionMajor, ref LocalLanguageVersionMajor, ref LocalLanguageVersionMinor, ref DateTicksMajor, ref DateTicksMinor, ref MajorVersion, ref MinorVersion, ref Revision, ref VersionDate, ref Product, ref Note, ref Comment) == -1)
+                if (WebServiceInterface.Instance.GetVersionRecord("M-CONFIGURATION", bitCount, ref majorVersion, ref minorVersion, ref build, ref revision, ref day, ref month, ref year, ref installer, ref description, ref localDownloadDirectory, ref errorMessage) == -1)
                 {
                     return -1;
                 }
 
-                Version version = new Version(Convert.ToByte(MajorVersion), Convert.ToByte(MinorVersion), Convert.ToInt16(Revision), Convert.ToInt16(LocalLanguageVersionMajor), Convert.ToInt16(LocalLanguageVersionMinor), Product, VersionDate, Note, "M-CONFIGURATION", "", DateTicksMajor, DateTicksMinor);
+                Version version = new Version(Convert.ToByte(day), Convert.ToByte(month), Convert.ToInt16(year), Convert.ToInt16(majorVersion), Convert.ToInt16(minorVersion), description, installer, localDownloadDirectory, "M-CONFIGURATION", "", build, revision);
 
                 MRXData.Instance.ConfigData.Version = version;
 
