@@ -387,7 +387,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
             DateFormat currentDateFormat, string localDownloadDirectory, IEnumerable<string> fileNames,
             Assembly mainAssembly) {
             // ReSharper disable AccessToModifiedClosure
-            Predicate<String> isFileNameNeedlesslyWatched =
+            Predicate<String> isWatchedFileName =
                 affectedFileName => fileNames.Any(fileName => string.Equals(fileName, affectedFileName,
                                                                             StringComparison.OrdinalIgnoreCase));
             try {
@@ -414,21 +414,21 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
 
                 productFileWatcher.Changed += (sender, e) => {
                     var fileName = e.Name;
-                    if (isFileNameNeedlesslyWatched(fileName)) {
+                    if (isWatchedFileName(fileName)) {
                         onFileSystemEventRaised(e.FullPath, fileName);
                     }
                 };
 
                 productFileWatcher.Created += (sender, e) => {
                     var fileName = Path.GetFileName(e.Name);
-                    if (isFileNameNeedlesslyWatched(fileName)) {
+                    if (isWatchedFileName(fileName)) {
                         onFileSystemEventRaised(e.FullPath, fileName);
                     }
                 };
 
                 productFileWatcher.Deleted += (sender, e) => {
                     var fileName = e.Name;
-                    if (isFileNameNeedlesslyWatched(fileName)) {
+                    if (isWatchedFileName(fileName)) {
                         onFileSystemEventRaised(e.FullPath, fileName);
                     }
                 };
@@ -492,7 +492,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
             classifiedLocalVersions.Select(classifiedLocalVersion => {
                 var localProductVersion = classifiedLocalVersion.Version;
                 var classifiedLocalVersionType = classifiedLocalVersion.VersionType;
-                var operatingSystemBits = Environment.Is64BitProcess ? 64 : 32;
+                var processBitness = Environment.Is64BitProcess ? 64 : 32;
 
                 var latestVersionMajorRelease = 0;
                 var latestVersionMinorRelease = 0;
@@ -503,17 +503,17 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 var versionRecordMonth = 0;
                 var versionRecordYear = 0;
 
-                var versionRecordProductDescription = string.Empty;
-                var versionRecordOperatingSystem = string.Empty;
-                var versionRecordUiCulture = string.Empty;
+                var versionRecordInstaller = string.Empty;
+                var versionRecordDescription = string.Empty;
+                var versionRecordLocalDownloadDirectory = string.Empty;
 
                 var versionRecordErrorMessage = string.Empty;
 
                 var productsVersionWebServiceInterfaceReturnCode =
-                    webServiceInterface.GetVersionRecord(localProductVersion.product, operatingSystemBits,
+                    webServiceInterface.GetVersionRecord(localProductVersion.product, processBitness,
                         ref latestVersionMajorRelease, ref latestVersionMinorRelease, ref latestVersionBuild,
                         ref latestVersionRevision, ref versionRecordDay, ref versionRecordMonth, ref versionRecordYear,
-                        ref versionRecordProductDescription, ref versionRecordOperatingSystem, ref versionRecordUiCulture,
+                        ref versionRecordInstaller, ref versionRecordDescription, ref versionRecordLocalDownloadDirectory,
                         ref versionRecordErrorMessage);
 
                 if (productsVersionWebServiceInterfaceReturnCode == -1) {
@@ -527,10 +527,10 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 var isItRdManagerOnline = string.Equals(localProductVersion.product, mainAssembly.GetProductName());
                 var productVersion = new Version(Convert.ToByte(versionRecordDay), Convert.ToByte(versionRecordMonth),
                     Convert.ToInt16(versionRecordYear), Convert.ToInt16(latestVersionMajorRelease),
-                    Convert.ToInt16(latestVersionMinorRelease), versionRecordOperatingSystem,
-                    versionRecordProductDescription,
+                    Convert.ToInt16(latestVersionMinorRelease), versionRecordDescription,
+                    versionRecordInstaller,
                     // The record names the download folder relative to the data folder, as Version.xml does.
-                    Path.Combine(dataDirectory, versionRecordUiCulture ?? string.Empty), localProductVersion.product,
+                    Path.Combine(dataDirectory, versionRecordLocalDownloadDirectory ?? string.Empty), localProductVersion.product,
                     string.Empty, latestVersionBuild,
                     latestVersionRevision);
                 return new Product(productVersion,
