@@ -80,13 +80,13 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 DateTime realTimeClockDateTime=MessageInterpretter.ParseLocatorDateTimeWithHexadecimalTime(unparsedFieldValues.ParseUint(16,false),unparsedFieldValues.ParseUint(17,false),false,false);
                 uint logRecordIdentifier=unparsedFieldValues.ParseUint(indexFieldIndex,false);
                 byte operatingModeValue=unparsedFieldValues.ParseByte(1,false);
-                float signalLevel=unparsedFieldValues.ParseFloat(2);
+                float frequencyValue=unparsedFieldValues.ParseFloat(2);
                 // Field 3 holds four ASCII characters in one integer. The bytes are reversed so
                 // the most significant byte comes first, e.g. 0x41424344 gives "ABCD".
-                string additionalDetailsValue=MessageInterpretter.ParseDisplayText(Encoding.ASCII.GetString(BitConverter.GetBytes(unparsedFieldValues.ParseUint(3,false)).AsEnumerable().Reverse().ToArray()));
+                string displayTextValue=MessageInterpretter.ParseDisplayText(Encoding.ASCII.GetString(BitConverter.GetBytes(unparsedFieldValues.ParseUint(3,false)).AsEnumerable().Reverse().ToArray()));
                 uint communicationProtocolValue=indexStatus.GetBits(new Signed32BitIntegerRange(29,31));
-                // Nine bits (20-28), so depth ranges 0-511.
-                ushort depthValue=(ushort)indexStatus.GetBits(new Signed32BitIntegerRange(20,28));
+                // Nine bits (20-28), so the compass angle ranges 0-511.
+                ushort compassAngleValue=(ushort)indexStatus.GetBits(new Signed32BitIntegerRange(20,28));
                 uint horizontalCableLocationValue=indexStatus.GetBits(new Signed32BitIntegerRange(16,19));
                 byte currentAntennaModeValue=(byte)indexStatus.GetBits(new Signed32BitIntegerRange(12,15));
                 byte accessoryValue=(byte)indexStatus.GetBits(new Signed32BitIntegerRange(8,11));
@@ -95,32 +95,31 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 // Volume is three bits split across the word: bit 0 becomes the top bit above bits
                 // 2-3. For example, bit 0 = 1 and bits 2-3 = 0b10 give 0b110 = 6.
                 byte volumeLevelValue=(byte)(((indexStatus & 0x01) << 2) | indexStatus.GetBits(new Signed32BitIntegerRange(2,3)));
-                bool alarmTriggeredValue=Convert.ToBoolean(indexStatus.GetBits(new Signed32BitIntegerRange(1,1)));
-                float depthAccuracyResult=unparsedFieldValues.ParseFloat(5);
-                float instantaneousPeakXCoordinateValue=unparsedFieldValues.ParseFloat(6);
-                float instantaneousMinimumXCoordinateValue=unparsedFieldValues.ParseFloat(7);
-                float rollingPeakXCoordinateValue=unparsedFieldValues.ParseFloat(8);
-                float rollingMinimumXCoordinateValue=unparsedFieldValues.ParseFloat(9);
-                float fixedPeakXCoordinateValue=unparsedFieldValues.ParseFloat(10);
+                bool isOverloadedValue=Convert.ToBoolean(indexStatus.GetBits(new Signed32BitIntegerRange(1,1)));
+                float depthValue=unparsedFieldValues.ParseFloat(5);
+                float activeFaultFindingSignalValue=unparsedFieldValues.ParseFloat(6);
+                float currentValue=unparsedFieldValues.ParseFloat(7);
+                float currentDirectionPhaseValue=unparsedFieldValues.ParseFloat(8);
+                float signalStrengthValue=unparsedFieldValues.ParseFloat(9);
+                float gainValue=unparsedFieldValues.ParseFloat(10);
                 uint gpsModeValue=unparsedFieldValues.ParseUint(11,false);
                 Utility utilityValue=new Utility(unparsedFieldValues.ParseByte(12,false));
-                float utilityDepthValue=unparsedFieldValues.ParseFloat(13);
-                float peakAntennaCurrentValue=unparsedFieldValues.ParseFloat(14);
-                float primaryGainLevelValue=unparsedFieldValues.ParseFloat(15);
-                bool digitalScanModeLinearValue=Convert.ToBoolean(unparsedFieldValues.ParseUint(18,false));
+                float markerDepthValue=unparsedFieldValues.ParseFloat(13);
+                float markerSignalStrengthValue=unparsedFieldValues.ParseFloat(14);
+                float markerGainValue=unparsedFieldValues.ParseFloat(15);
+                bool wasRealTimeClockTimeUpdatedValue=Convert.ToBoolean(unparsedFieldValues.ParseUint(18,false));
                 // Throws InvalidDataException with the raw values when the date or time cannot be
                 // parsed.
                 DateTime? autonomousGpsDateTime=autonomousGpsFixReceived ? (DateTime?)ParseAutonomousGpsDateTime(unparsedFieldValues.ParseUint(19,false),unparsedFieldValues.ParseFloat(20)) : null;
                 // Only for a differential fix. Each unit of field 24 is 1000 ticks (100 µs), so 5
                 // gives 5000 ticks = 0.5 ms.
-                DateTime? satelliteGpsDateTime=gpsFix==GpsFix.Differential ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000u) : null;
-                uint? gpsRangeValue=autonomousGpsFixReceived ? (uint?)unparsedFieldValues.ParseUint(25,false) : null;
-                float? ggaSatelliteAltitudeValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(21) : null;
-                float? ggaGeoidHeightValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(22) : null;
-                float? ggaHdopValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(23) : null;
+                DateTime? differentialGpsDateTime=gpsFix==GpsFix.Differential ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000u) : null;
+                uint? differentialGpsIdentityValue=autonomousGpsFixReceived ? (uint?)unparsedFieldValues.ParseUint(25,false) : null;
+                float? horizontalDilutionOfPrecisionValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(21) : null;
+                float? altitudeValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(22) : null;
+                float? geoidHeightValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(23) : null;
                 GeoidUnits? ggaGeoidUnitsValue=autonomousGpsFixReceived ? (GeoidUnits?)unparsedFieldValues.ParseUint(26,false) : null;
-                GpsFix gpsFixValue=gpsFix;
-                uint gpsPlanarMeasurementAccuracyValue=unparsedFieldValues.ParseUint(28,false);
+                uint numberOfSatellitesValue=unparsedFieldValues.ParseUint(28,false);
                 uint gpsAltitudeUnitsValue=unparsedFieldValues.ParseUint(29,false);
                 // Longitude comes from field 31 and latitude from field 30, the reverse of their
                 // order here.
@@ -132,38 +131,38 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 (
                     logRecordIdentifier,
                     (OperatingMode)operatingModeValue,
-                    signalLevel,
-                    additionalDetailsValue,
+                    frequencyValue,
+                    displayTextValue,
                     (CommunicationProtocol)communicationProtocolValue,
-                    depthValue,
+                    compassAngleValue,
                     (HorizontalCableLocation)horizontalCableLocationValue,
                     (AntennaMode)currentAntennaModeValue,
                     (Accessory)accessoryValue,
                     (LocateMode)locateModeValue,
                     (BatteryState)batteryStateValue,
                     (VolumeLevel)volumeLevelValue,
-                    alarmTriggeredValue,
-                    depthAccuracyResult,
-                    instantaneousPeakXCoordinateValue,
-                    instantaneousMinimumXCoordinateValue,
-                    rollingPeakXCoordinateValue,
-                    rollingMinimumXCoordinateValue,
-                    fixedPeakXCoordinateValue,
+                    isOverloadedValue,
+                    depthValue,
+                    activeFaultFindingSignalValue,
+                    currentValue,
+                    currentDirectionPhaseValue,
+                    signalStrengthValue,
+                    gainValue,
                     (GpsMode)gpsModeValue,
                     utilityValue,
-                    utilityDepthValue,
-                    peakAntennaCurrentValue,
-                    primaryGainLevelValue,
-                    digitalScanModeLinearValue,
+                    markerDepthValue,
+                    markerSignalStrengthValue,
+                    markerGainValue,
+                    wasRealTimeClockTimeUpdatedValue,
                     autonomousGpsDateTime,
-                    satelliteGpsDateTime,
-                    gpsRangeValue,
-                    ggaSatelliteAltitudeValue,
-                    ggaGeoidHeightValue,
-                    ggaHdopValue,
+                    differentialGpsDateTime,
+                    differentialGpsIdentityValue,
+                    horizontalDilutionOfPrecisionValue,
+                    altitudeValue,
+                    geoidHeightValue,
                     ggaGeoidUnitsValue,
-                    gpsFixValue,
-                    gpsPlanarMeasurementAccuracyValue,
+                    gpsFix,
+                    numberOfSatellitesValue,
                     (AltitudeUnits)gpsAltitudeUnitsValue,
                     ggaLongitudeValue,
                     ggaLatitudeValue,
