@@ -80,7 +80,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
             // GPS values are present only when the fix byte is non-zero. Otherwise altitude,
             // seconds, position, heading and speed are all set to null rather than parsed.
             GpsFix gpsFix = (GpsFix)usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 19);
-            bool areGpsValuesValueNullables = (uint)gpsFix > 0;
+            bool hasGpsFix = (uint)gpsFix > 0;
             var settings = Communication.Properties.Settings.Default;
 
             // The argument order must match the constructor of the low rate data exactly. Fields
@@ -121,12 +121,12 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 System.Convert.ToBoolean(oneFramePerSecondBytes[1].GetBits(Bits.SeventhNumberedBit)), // isIn2kHzInterferenceConditionWarning
                 gpsFix,  // there is no null checking intentionally. this will be Unknown if no fix available.
                 usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 20), // numberOfSatellitesSeen
-                areGpsValuesValueNullables ? new Nullable<short>(usageLogGroupDataComponents.ParseShort(oneFramePerSecondLogDataOffset + 21)) : null, // locatorAltitude
-                areGpsValuesValueNullables ? new Nullable<byte>(usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 22)) : null, // locatorGpsSeconds
-                areGpsValuesValueNullables ? new Nullable<double>(usageLogGroupDataComponents.ParseDouble(oneFramePerSecondLogDataOffset + 24)) : null, // latitude
-                areGpsValuesValueNullables ? new Nullable<double>(usageLogGroupDataComponents.ParseDouble(oneFramePerSecondLogDataOffset + 23)) : null, // longitude
-                areGpsValuesValueNullables ? new Nullable<decimal>(usageLogGroupDataComponents.ParseUshort(oneFramePerSecondLogDataOffset + 27) * settings.GpsHeadingScaling) : null, // locatorGpsHeading
-                areGpsValuesValueNullables ? new Nullable<decimal>(usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 28) * settings.GpsGroundSpeedScaling) : null, // locatorGpsGroundSpeed
+                hasGpsFix ? new Nullable<short>(usageLogGroupDataComponents.ParseShort(oneFramePerSecondLogDataOffset + 21)) : null, // locatorAltitude
+                hasGpsFix ? new Nullable<byte>(usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 22)) : null, // locatorGpsSeconds
+                hasGpsFix ? new Nullable<double>(usageLogGroupDataComponents.ParseDouble(oneFramePerSecondLogDataOffset + 24)) : null, // latitude
+                hasGpsFix ? new Nullable<double>(usageLogGroupDataComponents.ParseDouble(oneFramePerSecondLogDataOffset + 23)) : null, // longitude
+                hasGpsFix ? new Nullable<decimal>(usageLogGroupDataComponents.ParseUshort(oneFramePerSecondLogDataOffset + 27) * settings.GpsHeadingScaling) : null, // locatorGpsHeading
+                hasGpsFix ? new Nullable<decimal>(usageLogGroupDataComponents.ParseByte(oneFramePerSecondLogDataOffset + 28) * settings.GpsGroundSpeedScaling) : null, // locatorGpsGroundSpeed
 
                 new Interfaces.Settings.Locators.Rx.Settings(
                     usageLogGroupDataComponents.ParseUshort(0),
