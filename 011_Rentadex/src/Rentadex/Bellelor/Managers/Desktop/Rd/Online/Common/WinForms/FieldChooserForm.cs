@@ -39,7 +39,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WinForms
     /// </summary>
     private IDictionary<string, FieldSelectionItem> fieldSelectionItemsOnFormPopulation;
 
-    private IEnumerable<DataGridViewColumn> columnData; // #35087 persistent reference of our columns
+    private IEnumerable<DataGridViewColumn> columnData; // persistent reference of our columns
 
     private bool mbCallback;
     private FieldEventHandler mFieldEvent;
@@ -96,12 +96,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WinForms
     }
 
     /// <summary>
-    /// When reset is true, the list mirrors the grid as displayed. When it is false, it lists the
+    /// When mirrorGrid is true, the list mirrors the grid as displayed. When it is false, it lists the
     /// columns in collection order with all of them checked.
     /// </summary>
-    public void Populate (IEnumerable<DataGridViewColumn> columns, bool reset)
+    public void Populate (IEnumerable<DataGridViewColumn> columns, bool mirrorGrid)
     {
-      if (reset) // Get everything from the grid. // #36070 reset is bad name.  Use this method to Reset a grid, or rebuild a grid, or render the initial grid.
+      if (mirrorGrid) // Get everything from the grid. Use this method to Reset a grid, or rebuild a grid, or render the initial grid.
       {
         // Kept as a deferred OrderBy so that Reset can enumerate the same columns again later.
         // Ordering by DisplayIndex shows fields in their current on-screen order with their
@@ -242,7 +242,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WinForms
 
     private void ResetButton_Click(object sender, EventArgs e)
     {
-      // Rebuilds the list from the columns kept by the last reset Populate, in collection order
+      // Rebuilds the list from the columns kept by the last Populate that mirrored the grid, in collection order
       // with every field checked.
       Populate (columnData, false);
     }
