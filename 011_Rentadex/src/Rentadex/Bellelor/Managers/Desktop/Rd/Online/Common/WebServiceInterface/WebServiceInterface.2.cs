@@ -27,49 +27,49 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				szError = "Illegal User Record";
 				return -1;
 			}
-			int num = 0;
+			int nResult = 0;
 			try
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				string text5 = string.Empty;
-				string text6 = string.Empty;
-				string text7 = string.Empty;
-				string text8 = string.Empty;
-				string text9 = string.Empty;
-				string text10 = string.Empty;
-				string text11 = string.Empty;
-				string text12 = string.Empty;
-				string text13 = string.Empty;
-				string text14 = string.Empty;
-				string text15 = string.Empty;
-				string text16 = string.Empty;
-				Encryption.Encryption.Encrypt(szEmailAddress, ref text);
+				string szEmailAddressEncrypted = string.Empty;
+				string szPassWordEncrypted = string.Empty;
+				string szRealNameEncrypted = string.Empty;
+				string szAccessEncrypted = string.Empty;
+				string szCompanyEncrypted = string.Empty;
+				string szAddressLine1Encrypted = string.Empty;
+				string szAddressLine2Encrypted = string.Empty;
+				string szPostCodeEncrypted = string.Empty;
+				string szCountyStateEncrypted = string.Empty;
+				string szCountryRegionEncrypted = string.Empty;
+				string szTelephoneNumberEncrypted = string.Empty;
+				string szMobileNumberEncrypted = string.Empty;
+				string szEcertCountEncrypted = string.Empty;
+				string szPrivilegeEncrypted = string.Empty;
+				string szNotificationEncrypted = string.Empty;
+				string szMarketingNotificationEncrypted = string.Empty;
+				Encryption.Encryption.Encrypt(szEmailAddress, ref szEmailAddressEncrypted);
 				if (szPassWord.Length == 64)
 				{
-					text2 = szPassWord;
+					szPassWordEncrypted = szPassWord;
 				}
 				else
 				{
-                    Encryption.Encryption.EncryptPassword(szPassWord, ref text2);
+                    Encryption.Encryption.EncryptPassword(szPassWord, ref szPassWordEncrypted);
 				}
-				Encryption.Encryption.Encrypt(szAccess, ref text4);
-				Encryption.Encryption.Encrypt(szCompany, ref text5);
-				Encryption.Encryption.Encrypt(szRealName, ref text3);
-				Encryption.Encryption.Encrypt(szAddressLine1, ref text6);
-				Encryption.Encryption.Encrypt(szAddressLine2, ref text7);
-				Encryption.Encryption.Encrypt(szPostCode, ref text8);
-				Encryption.Encryption.Encrypt(szCountyState, ref text9);
-				Encryption.Encryption.Encrypt(szCountryRegion, ref text10);
-				Encryption.Encryption.Encrypt(szTelephoneNumber, ref text11);
-				Encryption.Encryption.Encrypt(szMobileNumber, ref text12);
-				Encryption.Encryption.Encrypt(szEcertCount, ref text13);
-				Encryption.Encryption.Encrypt(szPrivilege, ref text14);
-				Encryption.Encryption.Encrypt(szNotification, ref text15);
-				Encryption.Encryption.Encrypt(szMarketingNotification, ref text16);
-			    num = this.webService.AddUserRecord(text, text2, text3, text4, text5, text6, text7, text8, text9, text10, text11, text12, text13, text14, text15, text16);
+				Encryption.Encryption.Encrypt(szAccess, ref szAccessEncrypted);
+				Encryption.Encryption.Encrypt(szCompany, ref szCompanyEncrypted);
+				Encryption.Encryption.Encrypt(szRealName, ref szRealNameEncrypted);
+				Encryption.Encryption.Encrypt(szAddressLine1, ref szAddressLine1Encrypted);
+				Encryption.Encryption.Encrypt(szAddressLine2, ref szAddressLine2Encrypted);
+				Encryption.Encryption.Encrypt(szPostCode, ref szPostCodeEncrypted);
+				Encryption.Encryption.Encrypt(szCountyState, ref szCountyStateEncrypted);
+				Encryption.Encryption.Encrypt(szCountryRegion, ref szCountryRegionEncrypted);
+				Encryption.Encryption.Encrypt(szTelephoneNumber, ref szTelephoneNumberEncrypted);
+				Encryption.Encryption.Encrypt(szMobileNumber, ref szMobileNumberEncrypted);
+				Encryption.Encryption.Encrypt(szEcertCount, ref szEcertCountEncrypted);
+				Encryption.Encryption.Encrypt(szPrivilege, ref szPrivilegeEncrypted);
+				Encryption.Encryption.Encrypt(szNotification, ref szNotificationEncrypted);
+				Encryption.Encryption.Encrypt(szMarketingNotification, ref szMarketingNotificationEncrypted);
+			    nResult = this.webService.AddUserRecord(szEmailAddressEncrypted, szPassWordEncrypted, szRealNameEncrypted, szAccessEncrypted, szCompanyEncrypted, szAddressLine1Encrypted, szAddressLine2Encrypted, szPostCodeEncrypted, szCountyStateEncrypted, szCountryRegionEncrypted, szTelephoneNumberEncrypted, szMobileNumberEncrypted, szEcertCountEncrypted, szPrivilegeEncrypted, szNotificationEncrypted, szMarketingNotificationEncrypted);
 			}
 			catch (Exception ex)
 			{
@@ -78,7 +78,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				Dispose();
 				return -1;
 			}
-			return num;
+			return nResult;
 		}
 
 		public int DeleteUserRecord(int nID, string szEmailAddress, ref string szError)
@@ -93,12 +93,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				szError = "Illegal User Record";
 				return -1;
 			}
-			int num = 0;
+			int nResult = 0;
 			try
 			{
-				string text = string.Empty;
-				Encryption.Encryption.Encrypt(szEmailAddress, ref text);
-			    num = this.webService.DeleteUserRecord(nID, text);
+				string szEmailAddressEncrypted = string.Empty;
+				Encryption.Encryption.Encrypt(szEmailAddress, ref szEmailAddressEncrypted);
+			    nResult = this.webService.DeleteUserRecord(nID, szEmailAddressEncrypted);
 			}
 			catch (Exception ex)
 			{
@@ -107,7 +107,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				Dispose();
 				return -1;
 			}
-			return num;
+			return nResult;
 		}
 
 		public int DeleteUserRecord2(string szEmailAddress, string szPassWord, ref string szError)
@@ -122,21 +122,21 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				szError = "Illegal User Record";
 				return -1;
 			}
-			int num = 0;
+			int nResult = 0;
 			try
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
-				Encryption.Encryption.Encrypt(szEmailAddress, ref text);
+				string szEmailAddressEncrypted = string.Empty;
+				string szPassWordEncrypted = string.Empty;
+				Encryption.Encryption.Encrypt(szEmailAddress, ref szEmailAddressEncrypted);
 				if (szPassWord.Length == 64)
 				{
-					text2 = szPassWord;
+					szPassWordEncrypted = szPassWord;
 				}
 				else
 				{
-                    Encryption.Encryption.EncryptPassword(szPassWord, ref text2);
+                    Encryption.Encryption.EncryptPassword(szPassWord, ref szPassWordEncrypted);
 				}
-			    num = this.webService.DeleteUserRecord2(text, text2);
+			    nResult = this.webService.DeleteUserRecord2(szEmailAddressEncrypted, szPassWordEncrypted);
 			}
 			catch (Exception ex)
 			{
@@ -145,7 +145,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				Dispose();
 				return -1;
 			}
-			return num;
+			return nResult;
 		}
 
 		public int EditUserRecord(int nID, string szEmailAddress, string szPassWord, String szRealName, string szAccess, string szCompany, string szAddressLine1, String szAddressLine2, String szPostCode, String szCountyState, String szCountryRegion, string szTelephoneNumber, string szMobileNumber, string szEcertCount, string szPrivilege, string szNotification, string szMarketingNotification, ref string szError)
@@ -160,49 +160,49 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				szError = "Illegal User Record";
 				return -1;
 			}
-			int num = 0;
+			int nResult = 0;
 			try
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				string text5 = string.Empty;
-				string text6 = string.Empty;
-				string text7 = string.Empty;
-				string text8 = string.Empty;
-				string text9 = string.Empty;
-				string text10 = string.Empty;
-				string text11 = string.Empty;
-				string text12 = string.Empty;
-				string text13 = string.Empty;
-				string text14 = string.Empty;
-				string text15 = string.Empty;
-				string text16 = string.Empty;
-				Encryption.Encryption.Encrypt(szEmailAddress, ref text);
+				string szEmailAddressEncrypted = string.Empty;
+				string szPassWordEncrypted = string.Empty;
+				string szRealNameEncrypted = string.Empty;
+				string szAccessEncrypted = string.Empty;
+				string szCompanyEncrypted = string.Empty;
+				string szAddressLine1Encrypted = string.Empty;
+				string szAddressLine2Encrypted = string.Empty;
+				string szPostCodeEncrypted = string.Empty;
+				string szCountyStateEncrypted = string.Empty;
+				string szCountryRegionEncrypted = string.Empty;
+				string szTelephoneNumberEncrypted = string.Empty;
+				string szMobileNumberEncrypted = string.Empty;
+				string szEcertCountEncrypted = string.Empty;
+				string szPrivilegeEncrypted = string.Empty;
+				string szNotificationEncrypted = string.Empty;
+				string szMarketingNotificationEncrypted = string.Empty;
+				Encryption.Encryption.Encrypt(szEmailAddress, ref szEmailAddressEncrypted);
 				if (szPassWord.Length != 64)
 				{
-					Encryption.Encryption.EncryptPassword(szPassWord, ref text2);
+					Encryption.Encryption.EncryptPassword(szPassWord, ref szPassWordEncrypted);
 				}
 				else
 				{
-					text2 = szPassWord;
+					szPassWordEncrypted = szPassWord;
 				}
-				Encryption.Encryption.Encrypt(szRealName, ref text3);
-				Encryption.Encryption.Encrypt(szAccess, ref text4);
-				Encryption.Encryption.Encrypt(szCompany, ref text5);
-				Encryption.Encryption.Encrypt(szAddressLine1, ref text6);
-				Encryption.Encryption.Encrypt(szAddressLine2, ref text7);
-				Encryption.Encryption.Encrypt(szPostCode, ref text8);
-				Encryption.Encryption.Encrypt(szCountyState, ref text9);
-				Encryption.Encryption.Encrypt(szCountryRegion, ref text10);
-				Encryption.Encryption.Encrypt(szTelephoneNumber, ref text11);
-				Encryption.Encryption.Encrypt(szMobileNumber, ref text12);
-				Encryption.Encryption.Encrypt(szEcertCount, ref text13);
-				Encryption.Encryption.Encrypt(szPrivilege, ref text14);
-				Encryption.Encryption.Encrypt(szNotification, ref text15);
-				Encryption.Encryption.Encrypt(szMarketingNotification, ref text16);
-			    num = this.webService.EditUserRecord(nID, text, text2, text3, text4, text5, text6, text7, text8, text9, text10, text11, text12, text13, text14, text15, text16);
+				Encryption.Encryption.Encrypt(szRealName, ref szRealNameEncrypted);
+				Encryption.Encryption.Encrypt(szAccess, ref szAccessEncrypted);
+				Encryption.Encryption.Encrypt(szCompany, ref szCompanyEncrypted);
+				Encryption.Encryption.Encrypt(szAddressLine1, ref szAddressLine1Encrypted);
+				Encryption.Encryption.Encrypt(szAddressLine2, ref szAddressLine2Encrypted);
+				Encryption.Encryption.Encrypt(szPostCode, ref szPostCodeEncrypted);
+				Encryption.Encryption.Encrypt(szCountyState, ref szCountyStateEncrypted);
+				Encryption.Encryption.Encrypt(szCountryRegion, ref szCountryRegionEncrypted);
+				Encryption.Encryption.Encrypt(szTelephoneNumber, ref szTelephoneNumberEncrypted);
+				Encryption.Encryption.Encrypt(szMobileNumber, ref szMobileNumberEncrypted);
+				Encryption.Encryption.Encrypt(szEcertCount, ref szEcertCountEncrypted);
+				Encryption.Encryption.Encrypt(szPrivilege, ref szPrivilegeEncrypted);
+				Encryption.Encryption.Encrypt(szNotification, ref szNotificationEncrypted);
+				Encryption.Encryption.Encrypt(szMarketingNotification, ref szMarketingNotificationEncrypted);
+			    nResult = this.webService.EditUserRecord(nID, szEmailAddressEncrypted, szPassWordEncrypted, szRealNameEncrypted, szAccessEncrypted, szCompanyEncrypted, szAddressLine1Encrypted, szAddressLine2Encrypted, szPostCodeEncrypted, szCountyStateEncrypted, szCountryRegionEncrypted, szTelephoneNumberEncrypted, szMobileNumberEncrypted, szEcertCountEncrypted, szPrivilegeEncrypted, szNotificationEncrypted, szMarketingNotificationEncrypted);
 			}
 			catch (Exception ex)
 			{
@@ -211,7 +211,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				Dispose();
 				return -1;
 			}
-			return num;
+			return nResult;
 		}
 
 		public int EditUserRecord(string szOldEmailAddress, string szOldPassWord, string szNewEmailAddress, string szNewPassWord, String szRealName, string szAccess, string szCompany, string szAddressLine1, String szAddressLine2, String szPostCode, String szCountyState, String szCountryRegion, string szTelephoneNumber, string szMobileNumber, string szEcertCount, string szPrivilege, string szNotification, string szMarketingNotification, ref string szError)
@@ -226,60 +226,60 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				szError = "Illegal User Record";
 				return -1;
 			}
-			int num = 0;
+			int nResult = 0;
 			try
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				string text5 = string.Empty;
-				string text6 = string.Empty;
-				string text7 = string.Empty;
-				string text8 = string.Empty;
-				string text9 = string.Empty;
-				string text10 = string.Empty;
-				string text11 = string.Empty;
-				string text12 = string.Empty;
-				string text13 = string.Empty;
-				string text14 = string.Empty;
-				string text15 = string.Empty;
-				string text16 = string.Empty;
-				string text17 = string.Empty;
-				string text18 = string.Empty;
-				Encryption.Encryption.Encrypt(szOldEmailAddress, ref text);
+				string szOldEmailAddressEncrypted = string.Empty;
+				string szOldPassWordEncrypted = string.Empty;
+				string szNewEmailAddressEncrypted = string.Empty;
+				string szNewPassWordEncrypted = string.Empty;
+				string szRealNameEncrypted = string.Empty;
+				string szAccessEncrypted = string.Empty;
+				string szCompanyEncrypted = string.Empty;
+				string szAddressLine1Encrypted = string.Empty;
+				string szAddressLine2Encrypted = string.Empty;
+				string szPostCodeEncrypted = string.Empty;
+				string szCountyStateEncrypted = string.Empty;
+				string szCountryRegionEncrypted = string.Empty;
+				string szTelephoneNumberEncrypted = string.Empty;
+				string szMobileNumberEncrypted = string.Empty;
+				string szEcertCountEncrypted = string.Empty;
+				string szPrivilegeEncrypted = string.Empty;
+				string szNotificationEncrypted = string.Empty;
+				string szMarketingNotificationEncrypted = string.Empty;
+				Encryption.Encryption.Encrypt(szOldEmailAddress, ref szOldEmailAddressEncrypted);
 				if (szOldPassWord.Length == 64)
 				{
-					text2 = szOldPassWord;
+					szOldPassWordEncrypted = szOldPassWord;
 				}
 				else
 				{
-                    Encryption.Encryption.EncryptPassword(szOldPassWord, ref text2);
+                    Encryption.Encryption.EncryptPassword(szOldPassWord, ref szOldPassWordEncrypted);
 				}
-				Encryption.Encryption.Encrypt(szNewEmailAddress, ref text3);
+				Encryption.Encryption.Encrypt(szNewEmailAddress, ref szNewEmailAddressEncrypted);
 				if (szNewPassWord.Length == 64)
 				{
-					text4 = szNewPassWord;
+					szNewPassWordEncrypted = szNewPassWord;
 				}
 				else
 				{
-                    Encryption.Encryption.EncryptPassword(szNewPassWord, ref text4);
+                    Encryption.Encryption.EncryptPassword(szNewPassWord, ref szNewPassWordEncrypted);
 				}
-				Encryption.Encryption.Encrypt(szRealName, ref text5);
-				Encryption.Encryption.Encrypt(szAccess, ref text6);
-				Encryption.Encryption.Encrypt(szCompany, ref text7);
-				Encryption.Encryption.Encrypt(szAddressLine1, ref text8);
-				Encryption.Encryption.Encrypt(szAddressLine2, ref text9);
-				Encryption.Encryption.Encrypt(szPostCode, ref text10);
-				Encryption.Encryption.Encrypt(szCountyState, ref text11);
-				Encryption.Encryption.Encrypt(szCountryRegion, ref text12);
-				Encryption.Encryption.Encrypt(szTelephoneNumber, ref text13);
-				Encryption.Encryption.Encrypt(szMobileNumber, ref text14);
-				Encryption.Encryption.Encrypt(szEcertCount, ref text15);
-				Encryption.Encryption.Encrypt(szPrivilege, ref text16);
-				Encryption.Encryption.Encrypt(szNotification, ref text17);
-				Encryption.Encryption.Encrypt(szMarketingNotification, ref text18);
-			    num = this.webService.EditUserRecord2(text, text2, text3, text4, text5, text6, text7, text8, text9, text10, text11, text12, text13, text14, text15, text16, text17, text18);
+				Encryption.Encryption.Encrypt(szRealName, ref szRealNameEncrypted);
+				Encryption.Encryption.Encrypt(szAccess, ref szAccessEncrypted);
+				Encryption.Encryption.Encrypt(szCompany, ref szCompanyEncrypted);
+				Encryption.Encryption.Encrypt(szAddressLine1, ref szAddressLine1Encrypted);
+				Encryption.Encryption.Encrypt(szAddressLine2, ref szAddressLine2Encrypted);
+				Encryption.Encryption.Encrypt(szPostCode, ref szPostCodeEncrypted);
+				Encryption.Encryption.Encrypt(szCountyState, ref szCountyStateEncrypted);
+				Encryption.Encryption.Encrypt(szCountryRegion, ref szCountryRegionEncrypted);
+				Encryption.Encryption.Encrypt(szTelephoneNumber, ref szTelephoneNumberEncrypted);
+				Encryption.Encryption.Encrypt(szMobileNumber, ref szMobileNumberEncrypted);
+				Encryption.Encryption.Encrypt(szEcertCount, ref szEcertCountEncrypted);
+				Encryption.Encryption.Encrypt(szPrivilege, ref szPrivilegeEncrypted);
+				Encryption.Encryption.Encrypt(szNotification, ref szNotificationEncrypted);
+				Encryption.Encryption.Encrypt(szMarketingNotification, ref szMarketingNotificationEncrypted);
+			    nResult = this.webService.EditUserRecord2(szOldEmailAddressEncrypted, szOldPassWordEncrypted, szNewEmailAddressEncrypted, szNewPassWordEncrypted, szRealNameEncrypted, szAccessEncrypted, szCompanyEncrypted, szAddressLine1Encrypted, szAddressLine2Encrypted, szPostCodeEncrypted, szCountyStateEncrypted, szCountryRegionEncrypted, szTelephoneNumberEncrypted, szMobileNumberEncrypted, szEcertCountEncrypted, szPrivilegeEncrypted, szNotificationEncrypted, szMarketingNotificationEncrypted);
 			}
 			catch (Exception ex)
 			{
@@ -288,7 +288,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				Dispose();
 				return -1;
 			}
-			return num;
+			return nResult;
 		}
 
 		public int GetUserRecord(string szEmailAddress, string szPassWord, ref string szRealName, ref string szAccess, ref string szCompany, ref string szAddressLine1, ref string szAddressLine2, ref string szPostCode, ref string szCountyState, ref string szCountryRegion, ref string szTelephoneNumber, ref string szMobileNumber, ref string szEcertCount, ref string szPrivilege, ref string szNotification, ref string szMarketingNotification, ref string szError, ClientSoftware clientSoftware, Version clientSoftwareVersion)
@@ -303,49 +303,49 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				szError = "Illegal User Record";
 				return -1;
 			}
-			int num = 0;
+			int nResult = 0;
 			try
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				string text5 = string.Empty;
-				string text6 = string.Empty;
-				string text7 = string.Empty;
-				string text8 = string.Empty;
-				string text9 = string.Empty;
-				string text10 = string.Empty;
-				string text11 = string.Empty;
-				string text12 = string.Empty;
-				string text13 = string.Empty;
-				string text14 = string.Empty;
-				string text15 = string.Empty;
-				string text16 = string.Empty;
-				Encryption.Encryption.Encrypt(szEmailAddress, ref text);
+				string szEmailAddressEncrypted = string.Empty;
+				string szPassWordEncrypted = string.Empty;
+				string szRealNameEncrypted = string.Empty;
+				string szAccessEncrypted = string.Empty;
+				string szCompanyEncrypted = string.Empty;
+				string szAddressLine1Encrypted = string.Empty;
+				string szAddressLine2Encrypted = string.Empty;
+				string szPostCodeEncrypted = string.Empty;
+				string szCountyStateEncrypted = string.Empty;
+				string szCountryRegionEncrypted = string.Empty;
+				string szTelephoneNumberEncrypted = string.Empty;
+				string szMobileNumberEncrypted = string.Empty;
+				string szEcertCountEncrypted = string.Empty;
+				string szPrivilegeEncrypted = string.Empty;
+				string szNotificationEncrypted = string.Empty;
+				string szMarketingNotificationEncrypted = string.Empty;
+				Encryption.Encryption.Encrypt(szEmailAddress, ref szEmailAddressEncrypted);
 				if (szPassWord.Length == 64)
 				{
-					text2 = szPassWord;
+					szPassWordEncrypted = szPassWord;
 				}
 				else
 				{
-                    Encryption.Encryption.EncryptPassword(szPassWord, ref text2);
+                    Encryption.Encryption.EncryptPassword(szPassWord, ref szPassWordEncrypted);
 				}
-			    num = this.webService.GetUserRecord(ref text, ref text2, ref text3, ref text4, ref text5, ref text6, ref text7, ref text8, ref text9, ref text10, ref text11, ref text12, ref text13, ref text14, ref text15, ref text16, clientSoftware, clientSoftwareVersion.Major, clientSoftwareVersion.Minor, clientSoftwareVersion.Build, clientSoftwareVersion.Revision);
-				Encryption.Encryption.Decrypt(text3, ref szRealName);
-				Encryption.Encryption.Decrypt(text4, ref szAccess);
-				Encryption.Encryption.Decrypt(text5, ref szCompany);
-				Encryption.Encryption.Decrypt(text6, ref szAddressLine1);
-				Encryption.Encryption.Decrypt(text7, ref szAddressLine2);
-				Encryption.Encryption.Decrypt(text8, ref szPostCode);
-				Encryption.Encryption.Decrypt(text9, ref szCountyState);
-				Encryption.Encryption.Decrypt(text10, ref szCountryRegion);
-				Encryption.Encryption.Decrypt(text11, ref szTelephoneNumber);
-				Encryption.Encryption.Decrypt(text12, ref szMobileNumber);
-				Encryption.Encryption.Decrypt(text13, ref szEcertCount);
-				Encryption.Encryption.Decrypt(text14, ref szPrivilege);
-				Encryption.Encryption.Decrypt(text15, ref szNotification);
-				Encryption.Encryption.Decrypt(text16, ref szMarketingNotification);
+			    nResult = this.webService.GetUserRecord(ref szEmailAddressEncrypted, ref szPassWordEncrypted, ref szRealNameEncrypted, ref szAccessEncrypted, ref szCompanyEncrypted, ref szAddressLine1Encrypted, ref szAddressLine2Encrypted, ref szPostCodeEncrypted, ref szCountyStateEncrypted, ref szCountryRegionEncrypted, ref szTelephoneNumberEncrypted, ref szMobileNumberEncrypted, ref szEcertCountEncrypted, ref szPrivilegeEncrypted, ref szNotificationEncrypted, ref szMarketingNotificationEncrypted, clientSoftware, clientSoftwareVersion.Major, clientSoftwareVersion.Minor, clientSoftwareVersion.Build, clientSoftwareVersion.Revision);
+				Encryption.Encryption.Decrypt(szRealNameEncrypted, ref szRealName);
+				Encryption.Encryption.Decrypt(szAccessEncrypted, ref szAccess);
+				Encryption.Encryption.Decrypt(szCompanyEncrypted, ref szCompany);
+				Encryption.Encryption.Decrypt(szAddressLine1Encrypted, ref szAddressLine1);
+				Encryption.Encryption.Decrypt(szAddressLine2Encrypted, ref szAddressLine2);
+				Encryption.Encryption.Decrypt(szPostCodeEncrypted, ref szPostCode);
+				Encryption.Encryption.Decrypt(szCountyStateEncrypted, ref szCountyState);
+				Encryption.Encryption.Decrypt(szCountryRegionEncrypted, ref szCountryRegion);
+				Encryption.Encryption.Decrypt(szTelephoneNumberEncrypted, ref szTelephoneNumber);
+				Encryption.Encryption.Decrypt(szMobileNumberEncrypted, ref szMobileNumber);
+				Encryption.Encryption.Decrypt(szEcertCountEncrypted, ref szEcertCount);
+				Encryption.Encryption.Decrypt(szPrivilegeEncrypted, ref szPrivilege);
+				Encryption.Encryption.Decrypt(szNotificationEncrypted, ref szNotification);
+				Encryption.Encryption.Decrypt(szMarketingNotificationEncrypted, ref szMarketingNotification);
 			}
 			catch (Exception ex)
 			{
@@ -354,7 +354,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				Dispose();
 				return -1;
 			}
-			return num;
+			return nResult;
 		}
 
 		/// <summary>
@@ -427,20 +427,20 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				szError = "Illegal Access";
 				return -1;
 			}
-			int num = 0;
+			int nResult = 0;
 			try
 			{
-			    num = this.webService.GetAllUserRecords(ref dataTable);
+			    nResult = this.webService.GetAllUserRecords(ref dataTable);
 				foreach (DataRow dataRow in dataTable.Rows)
 				{
 					int i = 1;
 					while (i < dataRow.ItemArray.Length)
 					{
-						string text = string.Empty;
+						string szDecrypted = string.Empty;
 						if (i != 2)
 						{
-							Encryption.Encryption.Decrypt(dataRow[i].ToString(), ref text);
-							dataRow[i] = text;
+							Encryption.Encryption.Decrypt(dataRow[i].ToString(), ref szDecrypted);
+							dataRow[i] = szDecrypted;
 						}
 						i++;
 					}
@@ -453,7 +453,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				Dispose();
 				return -1;
 			}
-			return num;
+			return nResult;
 		}
 
         /// <summary>
