@@ -104,7 +104,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if(AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 
 			Int32 rValue = 0;
@@ -122,7 +122,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				// this instance rely on whatever Dispose leaves behind.
 				Dispose();
 
-				return -1;
+				return WS_ERROR;
 			}
 			return rValue;
 		}

@@ -20,12 +20,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 			if (!DataValidation.DataValidation.IsUsernameValid(szEmailAddress) || !DataValidation.DataValidation.IsPasswordValid(szPassWord) || String.IsNullOrEmpty(szAccess) || String.IsNullOrEmpty(szCompany) || String.IsNullOrEmpty(szAddressLine1) || String.IsNullOrEmpty(szPostCode) || String.IsNullOrEmpty(szCountyState) || String.IsNullOrEmpty(szCountryRegion) || String.IsNullOrEmpty(szEcertCount) || String.IsNullOrEmpty(szPrivilege) || String.IsNullOrEmpty(szNotification) || String.IsNullOrEmpty(szMarketingNotification))
 			{
 				szError = "Illegal User Record";
-				return -1;
+				return WS_ERROR;
 			}
 			int nResult = 0;
 			try
@@ -76,7 +76,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddUserRecord", ex);
 				szError = String.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
 				Dispose();
-				return -1;
+				return WS_ERROR;
 			}
 			return nResult;
 		}
@@ -86,12 +86,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 			if (nID < 0 || !DataValidation.DataValidation.IsUsernameValid(szEmailAddress))
 			{
 				szError = "Illegal User Record";
-				return -1;
+				return WS_ERROR;
 			}
 			int nResult = 0;
 			try
@@ -105,7 +105,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteUserRecord", ex);
 				szError = String.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
 				Dispose();
-				return -1;
+				return WS_ERROR;
 			}
 			return nResult;
 		}
@@ -115,12 +115,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if (!AccessProtection.AccessProtection.Instance.MRXManager)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 			if (!DataValidation.DataValidation.IsUsernameValid(szEmailAddress) || !DataValidation.DataValidation.IsPasswordValid(szPassWord))
 			{
 				szError = "Illegal User Record";
-				return -1;
+				return WS_ERROR;
 			}
 			int nResult = 0;
 			try
@@ -143,7 +143,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteUserRecord2", ex);
 				szError = String.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
 				Dispose();
-				return -1;
+				return WS_ERROR;
 			}
 			return nResult;
 		}
@@ -153,12 +153,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 			if (nID < 0 || !DataValidation.DataValidation.IsUsernameValid(szEmailAddress) || !DataValidation.DataValidation.IsPasswordValid(szPassWord) || String.IsNullOrEmpty(szAccess) || String.IsNullOrEmpty(szCompany) || String.IsNullOrEmpty(szAddressLine1) || String.IsNullOrEmpty(szPostCode) || String.IsNullOrEmpty(szCountyState) || String.IsNullOrEmpty(szCountryRegion) || String.IsNullOrEmpty(szEcertCount) || String.IsNullOrEmpty(szPrivilege) || String.IsNullOrEmpty(szNotification) || String.IsNullOrEmpty(szMarketingNotification))
 			{
 				szError = "Illegal User Record";
-				return -1;
+				return WS_ERROR;
 			}
 			int nResult = 0;
 			try
@@ -209,7 +209,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditUserRecord(1)", ex);
 				szError = String.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
 				Dispose();
-				return -1;
+				return WS_ERROR;
 			}
 			return nResult;
 		}
@@ -219,12 +219,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 			if (!DataValidation.DataValidation.IsUsernameValid(szOldEmailAddress) || !DataValidation.DataValidation.IsPasswordValid(szOldPassWord) || !DataValidation.DataValidation.IsUsernameValid(szNewEmailAddress) || !DataValidation.DataValidation.IsPasswordValid(szNewPassWord) || String.IsNullOrEmpty(szAccess) || String.IsNullOrEmpty(szCompany) || String.IsNullOrEmpty(szAddressLine1) || String.IsNullOrEmpty(szPostCode) || String.IsNullOrEmpty(szCountyState) || String.IsNullOrEmpty(szCountryRegion) || String.IsNullOrEmpty(szEcertCount) || String.IsNullOrEmpty(szPrivilege) || String.IsNullOrEmpty(szNotification) || String.IsNullOrEmpty(szMarketingNotification))
 			{
 				szError = "Illegal User Record";
-				return -1;
+				return WS_ERROR;
 			}
 			int nResult = 0;
 			try
@@ -286,7 +286,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditUserRecord(2)", ex);
 				szError = String.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
 				Dispose();
-				return -1;
+				return WS_ERROR;
 			}
 			return nResult;
 		}
@@ -296,12 +296,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 			if (!DataValidation.DataValidation.IsUsernameValid(szEmailAddress) || !DataValidation.DataValidation.IsPasswordValid(szPassWord))
 			{
 				szError = "Illegal User Record";
-				return -1;
+				return WS_ERROR;
 			}
 			int nResult = 0;
 			try
@@ -352,7 +352,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetUserRecord", ex);
 				szError = String.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
 				Dispose();
-				return -1;
+				return WS_ERROR;
 			}
 			return nResult;
 		}
@@ -390,7 +390,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			// Call web service to retrieve user record.
 			int ret = GetUserRecord(userName, password, ref userRealName, ref userAccess, ref company, ref addressLine1, ref addressLine2, ref postCode, ref county, ref country, ref telephone, ref mobile, ref ecertCount, ref privilege, ref notificationsOnline, ref notificationsEcert, ref error, clientSoftware, clientSoftwareVersion);
 
-			if (ret != -1)
+			if (ret != WS_ERROR)
 			{
 				// Parse response into user object
 				User userRecord = new User
@@ -425,7 +425,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 			int nResult = 0;
 			try
@@ -451,7 +451,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllUserRecords", ex);
 				szError = String.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
 				Dispose();
-				return -1;
+				return WS_ERROR;
 			}
 			return nResult;
 		}
@@ -498,13 +498,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			if (!am.MRXManager && !am.MRXDBAdmistrator)
 			{
 				szError = "Illegal Access";
-				return -1;
+				return WS_ERROR;
 			}
 
 			if (!DataValidation.DataValidation.IsUsernameValid(szEmailAddress) || !DataValidation.DataValidation.IsPasswordValid(szPassWord))
 			{
 				szError = "Illegal User Record";
-				return -1;
+				return WS_ERROR;
 			}
 
 		    var encodedEmailAddress = String.Empty;
@@ -531,7 +531,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				szError = "A problem occurred when trying to encode/encrypt the login credentials:\r\n" + ex.Message;
 				Dispose();
 				bExists = false;
-				return -1;
+				return WS_ERROR;
 			}
 
 			var webServiceCallResult
@@ -557,7 +557,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 
 			// A problem occurred when trying to call the web service.
 			szError = webServiceCallResult.UserErrorMessage;
-			return -1;
+			return WS_ERROR;
 		}
 
 		public int UserNameExists(String szUserName, ref bool bExists)

@@ -41,13 +41,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (!DataValidation.DataValidation.IsUsernameValid(szUserName))
             {
                 szError = "Illegal User Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -67,7 +67,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
         }
 
@@ -148,7 +148,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -169,7 +169,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;
@@ -186,7 +186,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -208,7 +208,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -219,7 +219,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -237,7 +237,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -253,7 +253,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -275,7 +275,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;
@@ -287,7 +287,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -307,7 +307,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -318,7 +318,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -336,7 +336,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;
@@ -348,13 +348,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (string.IsNullOrEmpty(szMarker))
             {
                 szError = "Illegal Marker Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -372,7 +372,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -382,14 +382,14 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (nID < 0 ||
                 string.IsNullOrEmpty(szMarker))
             {
                 szError = "Illegal Marker Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -407,7 +407,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -417,14 +417,14 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (nID < 0 ||
                 string.IsNullOrEmpty(szMarker))
             {
                 szError = "Illegal Marker Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -442,7 +442,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -454,7 +454,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -472,7 +472,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;
@@ -483,7 +483,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -501,7 +501,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -512,7 +512,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -530,7 +530,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;
@@ -541,13 +541,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (nID < 0)
             {
                 szError = "Illegal Marker Mode Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -565,7 +565,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -575,13 +575,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (nID < 0)
             {
                 szError = "Illegal Marker Mode Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -599,7 +599,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -611,7 +611,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -629,7 +629,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;
@@ -641,7 +641,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             string mMailServerName = null;
@@ -697,7 +697,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
             return nResult;
         }
@@ -708,7 +708,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -719,7 +719,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !DataValidation.DataValidation.IsIntValid(nYear.ToString()))
             {
                 szError = "Illegal Message Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -756,7 +756,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           ex.Message);
                 nID = -1;
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;
@@ -767,7 +767,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -778,7 +778,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !DataValidation.DataValidation.IsIntValid(nYear.ToString()))
             {
                 szError = "Illegal Message Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -814,7 +814,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;
@@ -825,7 +825,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (AccessProtection.AccessProtection.Instance.MRXDBAdmistrator == false)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nResult = 0;
@@ -836,7 +836,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !DataValidation.DataValidation.IsIntValid(nYear.ToString()))
             {
                 szError = "Illegal Message Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -872,7 +872,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                           Environment.NewLine,
                           ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nResult;

@@ -35,7 +35,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -66,7 +66,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 // Every exception path disposes this instance before returning -1. Any later call
                 // on the same object runs after Dispose.
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -85,7 +85,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -121,7 +121,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllMessageRecords", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -141,7 +141,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -152,7 +152,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!DataValidation.DataValidation.IsIntValid(nMessageID.ToString()))
             {
                 szError = "Illegal MessageTo Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -172,7 +172,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddMessageToRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -194,7 +194,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -204,7 +204,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!DataValidation.DataValidation.IsIntValid(nID.ToString()) || !DataValidation.DataValidation.IsIntValid(nMessageID.ToString()))
             {
                 szError = "Illegal MessageTo Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -224,7 +224,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteMessageToRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -246,7 +246,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -254,7 +254,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!DataValidation.DataValidation.IsIntValid(nID.ToString()) || !DataValidation.DataValidation.IsIntValid(nMessageID.ToString()))
             {
                 szError = "Illegal MessageTo Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -274,7 +274,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditMessageToRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -295,7 +295,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -326,7 +326,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllMessageToRecordsForUser", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -345,7 +345,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -362,7 +362,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteAllMessageToRecordsForUser", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -381,7 +381,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -406,7 +406,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.RecoverMessageToRecordsForUser", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -426,7 +426,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -452,7 +452,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllMessageToRecords", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -480,7 +480,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -496,7 +496,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !DataValidation.DataValidation.IsIntValid(nMonth.ToString()) || !DataValidation.DataValidation.IsIntValid(nYear.ToString()))
             {
                 szError = "Illegal Version Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -511,7 +511,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddVersionRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -540,7 +540,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -556,7 +556,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !DataValidation.DataValidation.IsIntValid(nYear.ToString()))
             {
                 szError = "Illegal Version Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -569,7 +569,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteVersionRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -597,7 +597,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -611,7 +611,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !DataValidation.DataValidation.IsIntValid(nYear.ToString()))
             {
                 szError = "Illegal Version Record";
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -624,7 +624,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditVersionRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -652,7 +652,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.RdManagerOnlineUpdater)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -665,7 +665,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 // Any message ProductExists wrote is kept and prefixed, so the caller sees why the
                 // product check failed.
                 szError = "Illegal Version Record " + szError;
-                return -1;
+                return WS_ERROR;
             }
 
             try
@@ -680,7 +680,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetVersionRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             // This runs after any normal return from the service, including a non-zero result. The
@@ -705,7 +705,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.RdManagerOnlineUpdater)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -719,7 +719,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllVersionRecords", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -741,7 +741,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -755,7 +755,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddMenuRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -777,7 +777,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             // A negative record ID is refused before the service is called. Zero is passed
@@ -785,7 +785,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (nID < 0)
             {
                 szError = "Illegal Menu Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -799,7 +799,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteMenuRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -820,13 +820,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (nID < 0)
             {
                 szError = "Illegal Menu Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -841,7 +841,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditMenuRecord(1)", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -860,7 +860,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.RdManagerOnlineUpdater && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -875,7 +875,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllMenuRecords", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -897,7 +897,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXManager && !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             // Only the page name is required. A null or empty name is refused, while the value,
@@ -905,7 +905,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (String.IsNullOrEmpty(szPage))
             {
                 szError = "Illegal Menu Page Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -920,7 +920,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddMenuPageRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;
@@ -942,7 +942,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             // The request is refused when nID is negative or the page name is null or empty. The
@@ -950,7 +950,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (nID < 0 || String.IsNullOrEmpty(szPage))
             {
                 szError = "Illegal Menu Page Record";
-                return -1;
+                return WS_ERROR;
             }
 
             int nRetVal = 0;
@@ -964,7 +964,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteMenuPageRecord", ex);
                 szError = String.Format(Properties.Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nRetVal;

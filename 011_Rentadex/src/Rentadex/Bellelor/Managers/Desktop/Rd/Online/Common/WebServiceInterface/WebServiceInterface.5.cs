@@ -21,7 +21,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             // The record is rejected before any network traffic when the ID is negative or the
@@ -29,7 +29,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if ((nID < 0) || string.IsNullOrEmpty(szPage))
             {
                 szError = "Illegal Menu Page Record";
-                return -1;
+                return WS_ERROR;
             }
 
             // This stays 0 unless the service call completes; on an exception the catch block
@@ -59,7 +59,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 // on the same instance depend on how Dispose leaves webService; callers should
                 // treat a -1 with a communication message as the end of this object's usable life.
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -77,7 +77,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -96,7 +96,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -111,7 +111,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -127,7 +127,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -145,13 +145,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (string.IsNullOrEmpty(szOption))
             {
                 szError = "Illegal Menu Option Record";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -168,7 +168,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -185,7 +185,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             // The same guard as edit: a negative ID or an empty option name fails locally with the
@@ -193,7 +193,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if ((nID < 0) || string.IsNullOrEmpty(szOption))
             {
                 szError = "Illegal Menu Option Record";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -210,7 +210,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -223,13 +223,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if ((nID < 0) || string.IsNullOrEmpty(szOption))
             {
                 szError = "Illegal Menu Option Record";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -246,7 +246,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -263,7 +263,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -279,7 +279,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -294,7 +294,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -310,7 +310,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -326,13 +326,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if (string.IsNullOrEmpty(szWidget))
             {
                 szError = "Illegal Menu Widget Record";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -348,7 +348,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -363,13 +363,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if ((nID < 0) || string.IsNullOrEmpty(szWidget))
             {
                 szError = "Illegal Menu Widget Record";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -385,7 +385,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -399,13 +399,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             if ((nID < 0) || string.IsNullOrEmpty(szWidget))
             {
                 szError = "Illegal Menu Widget Record";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -421,7 +421,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -434,7 +434,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -450,7 +450,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -465,7 +465,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -481,7 +481,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -499,7 +499,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -518,7 +518,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -536,7 +536,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -555,7 +555,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -572,7 +572,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -591,7 +591,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -607,7 +607,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -623,7 +623,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -638,7 +638,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -654,7 +654,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -670,7 +670,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -686,7 +686,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -702,7 +702,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -718,7 +718,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -734,7 +734,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -750,7 +750,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -766,7 +766,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -782,7 +782,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -804,7 +804,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -826,7 +826,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;
@@ -846,7 +846,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return -1;
+                return WS_ERROR;
             }
 
             var nStatus = 0;
@@ -866,7 +866,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString,
                     productName, Environment.NewLine, e.Message);
                 Dispose();
-                return -1;
+                return WS_ERROR;
             }
 
             return nStatus;

@@ -20,19 +20,19 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 // Every failure path returns -1: refused access, rejected input, or a thrown
                 // exception. The caller tells them apart only by the text in szError. Any other
                 // value is whatever the service returned, passed through as is.
-                return (int)(-1);
+                return WS_ERROR;
             }
             // The ID is rejected only when negative, so zero is still sent to the service. An
             // empty or null bandwidth name is refused before any network call.
             if (nID < 0 || string.IsNullOrEmpty(szBandwidth))
             {
                 szError = "Illegal Config FIR Bandwidth Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
             // This stays 0 only if the call throws before assigning it, and in that case the catch
             // block returns -1 instead. On success it always holds the service's result.
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 // The name and value are sent along with the ID. The service receives the full
@@ -52,10 +52,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 // on the same instance go through a disposed service proxy. Callers that keep the
                 // object after a -1 should expect that and create a new one.
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -68,15 +68,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szBandwidth))
             {
                 szError = "Illegal Config FIR Bandwidth Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 // The ID selects the record. The name and value are the new contents sent to the
@@ -88,10 +88,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditConfigFIRBandwidthRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -105,10 +105,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 // The table is passed by reference, so the service call decides what the caller's
@@ -123,10 +123,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 Dispose();
                 // Unlike edit and delete, the list methods have no input check. Access rights and
                 // the service call are the only ways to fail.
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -141,10 +141,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 // The name goes to the service without any null or empty check, unlike add, edit
@@ -157,10 +157,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetConfigFIRBandwidthIDFromName", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -177,17 +177,17 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             // Only the name is checked. nValue is sent as given, including zero or negative
             // values.
             if (string.IsNullOrEmpty(szSignal))
             {
                 szError = "Illegal Config Signal Path Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.AddConfigSignalPathRecord(szSignal, nValue);
@@ -197,10 +197,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddConfigSignalPathRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -214,15 +214,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szSignal))
             {
                 szError = "Illegal Config Signal Path Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.DeleteConfigSignalPathRecord(nID, szSignal, nValue);
@@ -232,10 +232,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteConfigSignalPathRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -244,15 +244,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szSignal))
             {
                 szError = "Illegal Config Signal Path Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.EditConfigSignalPathRecord(nID, szSignal, nValue);
@@ -262,10 +262,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditConfigSignalPathRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -279,10 +279,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetAllConfigSignalPathRecords(ref dataTable);
@@ -292,10 +292,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllConfigSignalPathRecords", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -308,10 +308,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetConfigSignalPathIDFromName(szSignal, ref nId);
@@ -321,10 +321,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetConfigSignalPathIDFromName", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -338,15 +338,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (string.IsNullOrEmpty(szWaveform))
             {
                 szError = "Illegal Config Waveform Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.AddConfigWaveformRecord(szWaveform, nValue);
@@ -356,10 +356,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddConfigWaveformRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -372,15 +372,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szWaveform))
             {
                 szError = "Illegal Config Waveform Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.DeleteConfigWaveformRecord(nID, szWaveform, nValue);
@@ -390,10 +390,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteConfigWaveformRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -405,15 +405,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szWaveform))
             {
                 szError = "Illegal Config Waveform Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.EditConfigWaveformRecord(nID, szWaveform, nValue);
@@ -423,10 +423,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditConfigWaveformRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -440,10 +440,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetAllConfigWaveformRecords(ref dataTable);
@@ -453,10 +453,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllConfigWaveformRecords", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -468,10 +468,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetConfigWaveformIDFromName(szWaveform, ref nId);
@@ -481,10 +481,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetConfigWaveformIDFromName", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -497,15 +497,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (string.IsNullOrEmpty(szTransform))
             {
                 szError = "Illegal Config Transform Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.AddConfigTransformRecord(szTransform, nValue);
@@ -515,10 +515,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddConfigTransformRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -531,15 +531,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szTransform))
             {
                 szError = "Illegal Config Transform Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.DeleteConfigTransformRecord(nID, szTransform, nValue);
@@ -549,10 +549,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteConfigTransformRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -564,15 +564,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szTransform))
             {
                 szError = "Illegal Config Transform Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.EditConfigTransformRecord(nID, szTransform, nValue);
@@ -582,10 +582,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditConfigTransformRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -599,10 +599,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetAllConfigTransformRecords(ref dataTable);
@@ -612,10 +612,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllConfigTransformRecords", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -627,10 +627,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetConfigTransformIDFromName(szTransform, ref nId);
@@ -640,10 +640,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetConfigTransformIDFromName", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -656,15 +656,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (string.IsNullOrEmpty(szAlphanumeric))
             {
                 szError = "Illegal Config Alphanumeric Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.AddConfigAlphanumericRecord(szAlphanumeric, nValue);
@@ -674,10 +674,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddConfigAlphanumericRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -690,15 +690,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szAlphanumeric))
             {
                 szError = "Illegal Config Alphanumeric Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.DeleteConfigAlphanumericRecord(nID, szAlphanumeric, nValue);
@@ -708,10 +708,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteConfigAlphanumericRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -723,15 +723,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szAlphanumeric))
             {
                 szError = "Illegal Config Alphanumeric Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.EditConfigAlphanumericRecord(nID, szAlphanumeric, nValue);
@@ -741,10 +741,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditConfigAlphanumericRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -758,10 +758,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetAllConfigAlphanumericRecords(ref dataTable);
@@ -771,10 +771,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllConfigAlphanumericRecords", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -786,10 +786,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetConfigAlphanumericIDFromName(szAlphanumeric, ref nId);
@@ -799,10 +799,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetConfigAlphanumericIDFromName", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -815,15 +815,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (string.IsNullOrEmpty(szSound))
             {
                 szError = "Illegal Config Sound Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.AddConfigSoundRecord(szSound, nValue);
@@ -833,10 +833,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.AddConfigSoundRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -849,15 +849,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szSound))
             {
                 szError = "Illegal Config Sound Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.DeleteConfigSoundRecord(nID, szSound, nValue);
@@ -867,10 +867,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.DeleteConfigSoundRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -882,15 +882,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
             if (!AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
             if (nID < 0 || string.IsNullOrEmpty(szSound))
             {
                 szError = "Illegal Config Sound Record";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.EditConfigSoundRecord(nID, szSound, nValue);
@@ -900,10 +900,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.EditConfigSoundRecord", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
         #region
@@ -918,10 +918,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 !AccessProtection.AccessProtection.Instance.MRXDBAdmistrator)
             {
                 szError = "Illegal Access";
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            int nRet = (int)(0);
+            int nRet = 0;
             try
             {
                 nRet = webService.GetAllConfigSoundRecords(ref dataTable);
@@ -931,10 +931,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetAllConfigSoundRecords", ex);
                 szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, ex.Message);
                 Dispose();
-                return (int)(-1);
+                return WS_ERROR;
             }
 
-            return (int)(nRet);
+            return nRet;
         }
         #endregion
 
