@@ -48,13 +48,13 @@ namespace MRXManager.LogRecordControls
                     double distanceInRadiansBetweenLatitudes = DegreesToRadians((double)surveyMeasurementLog.Value.Latitude - (double)previousRowLatitude);
                     double distanceInRadiansBetweenLongitudes = DegreesToRadians((double)surveyMeasurementLog.Value.Longitude - (double)previousRowLongitude);
                     
-                    double harversineFormulaResult = Math.Sin(distanceInRadiansBetweenLatitudes / 2) * Math.Sin(distanceInRadiansBetweenLatitudes / 2) + 
+                    double haversineFormulaResult = Math.Sin(distanceInRadiansBetweenLatitudes / 2) * Math.Sin(distanceInRadiansBetweenLatitudes / 2) + 
                                                      Math.Cos(DegreesToRadians((double)previousRowLatitude)) * Math.Cos(DegreesToRadians((double)surveyMeasurementLog.Value.Latitude)) 
                                                      * Math.Sin(distanceInRadiansBetweenLongitudes / 2) * Math.Sin(distanceInRadiansBetweenLongitudes / 2);
 
                     // Central angle c = 2·atan2(√a, √(1−a)), and distance = R·c. For example,
                     // 0.001° of latitude apart gives about 111 m.
-                    return (2 * radiusOfEarthInKilometers * 1000 * Math.Atan2(Math.Sqrt(harversineFormulaResult), Math.Sqrt(1 - harversineFormulaResult)));
+                    return (2 * radiusOfEarthInKilometers * 1000 * Math.Atan2(Math.Sqrt(haversineFormulaResult), Math.Sqrt(1 - haversineFormulaResult)));
                 }
             }
             
@@ -97,7 +97,6 @@ namespace MRXManager.LogRecordControls
 
             try
             {
-                User loggedInUser = LoggedInUser;
 
                 Thread readSurveyMeasurementLogsThread = new Thread(SurveyMeasurementLogsThread.Read)
                 {
@@ -174,7 +173,6 @@ namespace MRXManager.LogRecordControls
                     throw new InvalidOperationException("Unable to Invoke SaveSurveyMeasurementLogsAndPopulateDataGridView - IsHandleCreated is " + bool.FalseString + ".");
                 };
 
-                var firmwareVersion = overallFirmwareVersion;
                 // A configured maximum of 0 means no limit and is passed on as null, so 0 never
                 // reaches the reader as a limit. For example, 500 passes 500.
                 var thisMaximumLogsToReadFromRx = maximumLogsToReadFromRx > 0 ? (uint?)maximumLogsToReadFromRx : default(uint?);
@@ -188,7 +186,7 @@ namespace MRXManager.LogRecordControls
                         deleteLogsAfterReading,
                         UpdateProgress,
                         SaveSurveyMeasurementLogsAndPopulateDataGridViewPrefunctionedForThread,
-                        firmwareVersion,
+                        overallFirmwareVersion,
                         thisMaximumLogsToReadFromRx
                     )
                 );
@@ -275,14 +273,11 @@ namespace MRXManager.LogRecordControls
             try
             {
                 // Get strings
-                string text = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.ExportToCSVSurveyMeasurementsToolStripMenuItem.Text", "Export to CSV/XLS");
-                string text1 = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.exportSelectedToKmlToolStripMenuItem.Text", "Export to KML");
-                string text2 = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.ExportToXLSSurveyMeasurementsToolStripMenuItem.Text", "Export to XLS");
-                string text3 = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.NoRowsSelected", " : No Rows Selected");
-                string text4 = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.NoExcel", " : No Microsoft Exel installed");
-                string text5 = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.ResetFields", " : Reset Fields");
+                string exportToCsvText = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.ExportToCSVSurveyMeasurementsToolStripMenuItem.Text", "Export to CSV/XLS");
+                string exportToXlsText = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.ExportToXLSSurveyMeasurementsToolStripMenuItem.Text", "Export to XLS");
+                string noExcelSuffix = LanguageData.Instance.GetTagFromName("MRXManager.SurveyForm.NoExcel", " : No Microsoft Exel installed");
 
-                mExportToCSVSurveyMeasurementsToolStripMenuItem.Text = text;
+                mExportToCSVSurveyMeasurementsToolStripMenuItem.Text = exportToCsvText;
 
                 // The Excel item is updated only when rows are selected. With no selection its
                 // Enabled state and text stay as last set.
@@ -293,7 +288,7 @@ namespace MRXManager.LogRecordControls
                     {
                         // The "not installed" suffix is appended on every opening while Excel is
                         // missing and is never reset here, so it can repeat.
-                        mExportToXLSSurveyMeasurementsToolStripMenuItem.Text = text2 + text4;
+                        mExportToXLSSurveyMeasurementsToolStripMenuItem.Text = exportToXlsText + noExcelSuffix;
                     }
                 }
             }
