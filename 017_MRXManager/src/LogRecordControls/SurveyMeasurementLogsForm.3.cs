@@ -41,7 +41,7 @@ namespace MRXManager.LogRecordControls {
             // placed on the map, so the others are left out. The satellite test is repeated here
             // against the log value itself.
             var exportableSurveyMeasurementLogs = surveyMeasurementLogs.Where((surveyMeasurementLog, index) => exportableIndices.Contains(index) && DoesLogHaveGpsData(surveyMeasurementLog.Value) && (filterDisplayedData ? surveyMeasurementLog.Value.NumberOfSatellites >= displayedDataTabSettings.MinimumNumberOfSatellites : true));
-            // The query is lazy. It is evaluated here for Any and again at 47, so the grid and
+            // The query is lazy. It is evaluated here for Any and again by ToArray below, so the grid and
             // settings must not change in between.
             var exportableExists = exportableSurveyMeasurementLogs.Any();
             if (exportableExists && saveFileDialog.ShowDialog() == DialogResult.OK) {
@@ -52,11 +52,10 @@ namespace MRXManager.LogRecordControls {
                 var surveyMeasurementLogsToExport = exportableSurveyMeasurementLogs.Where((surveyMeasurementLogToExport, index) => (Decimal)index % Convert.ToDecimal(1) == 0m).ToArray();
                 var displayPlacemarkConnectors = connectorsPlacemarkSettings.DisplayPlacemarkConnectors;
 
-                // The using block closes the file before it is opened at 115, so the viewer sees
+                // The using block closes the file before Process.Start below opens it, so the viewer sees
                 // the complete KML.
                 using (StreamWriter streamWriter = new StreamWriter(filename)) {
                     var xmlSerializer = new XmlSerializer(typeof(kml));
-                    TextWriter textWriter = streamWriter;
                     var kml = new kml {
                         Document = new kmlDocument {
                             name = filename,
@@ -127,7 +126,7 @@ namespace MRXManager.LogRecordControls {
                             Folder = CreateExportableKmlPlacemarks(surveyMeasurementLogsToExport, displayPlacemarkConnectors).ToArray()
                         }
                     };
-                    xmlSerializer.Serialize(textWriter, kml);
+                    xmlSerializer.Serialize(streamWriter, kml);
                 }
 
                 // This opens the exported file with whatever application Windows associates with
@@ -174,19 +173,19 @@ namespace MRXManager.LogRecordControls {
             var selectedIntegratedFinancialSystemsSerialNumber = integratedFinancialSystemsSerialNumberToolStripComboBox.SelectedItem?.ToString();
             // This assignment also stores the path in surveyMeasurementLogsSourceFilePath. When
             // nothing is selected, both the path and the field become null, and that null is what
-            // the grid is rebound with at 142. The file name is the enciphered declassified serial
+            // the grid is rebound with below. The file name is the enciphered declassified serial
             // number plus the configured log file format as its extension.
-            var currentSerializedSurveyMeasurementLogDirectory = surveyMeasurementLogsSourceFilePath = selectedIntegratedFinancialSystemsSerialNumber != null ? Path.Combine(serializedSurveyMeasurementLogsDirectory, $"{FileNameCipherer.Encipher(IntegratedFinancialSystemsSerialNumberConverter.CreateDeclassifiedIntegratedFinancialSystemsSerialNumber(selectedIntegratedFinancialSystemsSerialNumber))}.{commonSettings.SerializedLogRecordFileFormat}") : null;
-            var isDeviceCompatibilityAndPluggedInAndSelected = IsDevicePluggedInAndSelected();
-            var survey_measurement_logs_containAtLeastOneRecord = NumberOfSurveyMeasurementLogsOnLocator != 0;
+            var selectedSurveyMeasurementLogsFilePath = surveyMeasurementLogsSourceFilePath = selectedIntegratedFinancialSystemsSerialNumber != null ? Path.Combine(serializedSurveyMeasurementLogsDirectory, $"{FileNameCipherer.Encipher(IntegratedFinancialSystemsSerialNumberConverter.CreateDeclassifiedIntegratedFinancialSystemsSerialNumber(selectedIntegratedFinancialSystemsSerialNumber))}.{commonSettings.SerializedLogRecordFileFormat}") : null;
+            var isDevicePluggedInAndSelected = IsDevicePluggedInAndSelected();
+            var locatorHasSurveyMeasurementLogs = NumberOfSurveyMeasurementLogsOnLocator != 0;
 
-            readSurveyMeasurementLogsToolStripButton.Enabled = isDeviceCompatibilityAndPluggedInAndSelected & survey_measurement_logs_containAtLeastOneRecord;
+            readSurveyMeasurementLogsToolStripButton.Enabled = isDevicePluggedInAndSelected & locatorHasSurveyMeasurementLogs;
             // Delete is enabled when no device is plugged in and selected. It is also enabled when
             // a stored file exists for the current device's serial number, which may differ from
             // the one selected in the combo box.
-            deleteSurveyMeasurementLogsToolStripButton.Enabled = !isDeviceCompatibilityAndPluggedInAndSelected || File.Exists(Path.Combine(serializedSurveyMeasurementLogsDirectory, $"{FileNameCipherer.Encipher(IntegratedFinancialSystemsSerialNumberConverter.CreateDeclassifiedIntegratedFinancialSystemsSerialNumber(CurrentDeviceIntegratedFinancialSystemsSerialNumber))}.{commonSettings.SerializedLogRecordFileFormat}"));
+            deleteSurveyMeasurementLogsToolStripButton.Enabled = !isDevicePluggedInAndSelected || File.Exists(Path.Combine(serializedSurveyMeasurementLogsDirectory, $"{FileNameCipherer.Encipher(IntegratedFinancialSystemsSerialNumberConverter.CreateDeclassifiedIntegratedFinancialSystemsSerialNumber(CurrentDeviceIntegratedFinancialSystemsSerialNumber))}.{commonSettings.SerializedLogRecordFileFormat}"));
 
-            SetBindingSourceDataSourceAndBackingModel(currentSerializedSurveyMeasurementLogDirectory);
+            SetBindingSourceDataSourceAndBackingModel(selectedSurveyMeasurementLogsFilePath);
 
             // This runs after the rebind, so the selected-row count reflects the newly bound data
             // rather than the previous set.
