@@ -126,8 +126,8 @@ namespace MRXManager.LogRecordControls
 
                 Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData.Instance.ReadSurveyFile(szSurveyFileName);
 
-                var iDateFormat = MRXRegistry.Instance.GetDateFormat();
-                var iDistanceUnits = MRXRegistry.Instance.GetDistanceFormat();
+                var dateFormat = MRXRegistry.Instance.GetDateFormat();
+                var distanceFormat = MRXRegistry.Instance.GetDistanceFormat();
 
                 // add Survey values to MRXDataTable
                 foreach (var unitSurveyData in Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData.Instance.SurveyData.UnitSurveyData)
@@ -143,7 +143,7 @@ namespace MRXManager.LogRecordControls
                     surveyDataRow[surveyReferenceColumnName] = unitSurveyData.UserData.Description;
                     surveyDataRow[szSurveyModeColHdr] = (OperatingMode)unitSurveyData.LocatorData.Mode;
                     surveyDataRow[szSurveyGpsDistanceColHdr] = unitSurveyData.GpsDistance.ToString("0.00");
-                    surveyDataRow[szSurveyDepthColHdr] = ConvertToFormat(unitSurveyData.LocatorData.Depth, iDistanceUnits);
+                    surveyDataRow[szSurveyDepthColHdr] = ConvertToFormat(unitSurveyData.LocatorData.Depth, distanceFormat);
                     // Current is scaled by 1000 for display, e.g. 0.0125 gives "12.50".
                     surveyDataRow[szSurveyCurrentColHdr] = (unitSurveyData.LocatorData.Current * 1000).ToString("0.00");
                     surveyDataRow[szSurveyPhaseColHdr] = unitSurveyData.LocatorData.CDPhase.ToString("0.00");
@@ -182,16 +182,16 @@ namespace MRXManager.LogRecordControls
                     surveyDataRow[szSurveyOverloadFlagColHdr] = (NoYes)surveyAdditionalData.OverloadFlag;
                     surveyDataRow[szSurveyGpsModeColHdr] = (GpsMode)unitSurveyData.LocatorData.LocatorGpsMode;
                     surveyDataRow[szSurveyMarkerTypeColHdr] = (MarkerType)unitSurveyData.MrxData.Type;
-                    surveyDataRow[szSurveyMarkerDepthColHdr] = ConvertToFormat(unitSurveyData.MrxData.Depth, iDistanceUnits);
+                    surveyDataRow[szSurveyMarkerDepthColHdr] = ConvertToFormat(unitSurveyData.MrxData.Depth, distanceFormat);
                     surveyDataRow[szSurveyMarkerSignalColHdr] = unitSurveyData.MrxData.Signal.ToString("0.00");
                     surveyDataRow[szSurveyMarkerGainColHdr] = Convert.ToUInt32(unitSurveyData.MrxData.Gain).ToString();
-                    surveyDataRow[szSurveyRtcDateColHdr] = unitSurveyData.RtcData.Date.ConvertDateToString(iDateFormat);
+                    surveyDataRow[szSurveyRtcDateColHdr] = unitSurveyData.RtcData.Date.ConvertDateToString(dateFormat);
                     surveyDataRow[szSurveyRtcTimeColHdr] = unitSurveyData.RtcData.Time.AsString();
                     surveyDataRow[szSurveyRtcUpdatedColHdr] = (RtcUpdated)unitSurveyData.RtcData.GpsRtcUpdate;
                     // The GPS year is narrowed to short to build the Date used for formatting by
                     // the registry date format.
                     var gpsDate = new Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData.Date(unitSurveyData.GpsData.Day, unitSurveyData.GpsData.Month, (short)unitSurveyData.GpsData.Year);
-                    surveyDataRow[szSurveyGpsDateColHdr] = gpsDate.ConvertDateToString(iDateFormat);
+                    surveyDataRow[szSurveyGpsDateColHdr] = gpsDate.ConvertDateToString(dateFormat);
                     surveyDataRow[szSurveyUtcColHdr] = unitSurveyData.GpsData.UTC;
                     // The sign moves into the direction column, e.g. -33.865143 gives "33.865143"
                     // and SOUTH. The "n6" format follows the current culture and adds group
@@ -493,9 +493,9 @@ namespace MRXManager.LogRecordControls
 
                 RunPopulateSurveyMeasurementsThread();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                ExceptionLog.Instance.Write("SurveyForm.FieldEventHandler", f);
+                ExceptionLog.Instance.Write("SurveyForm.FieldEventHandler", ex);
             }
         }
 
@@ -515,9 +515,9 @@ namespace MRXManager.LogRecordControls
                     mFilterApplyToolStripButton_Click(sender, new EventArgs());
                 }
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                ExceptionLog.Instance.Write("SurveyForm.mFilterToolStripTextBox_KeyPress", f);
+                ExceptionLog.Instance.Write("SurveyForm.mFilterToolStripTextBox_KeyPress", ex);
             }
         }
 
@@ -530,9 +530,9 @@ namespace MRXManager.LogRecordControls
             {
                 RunPopulateSurveyMeasurementsThread();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                ExceptionLog.Instance.Write("SurveyForm.mFilterApplyToolStripButton_Click", f);
+                ExceptionLog.Instance.Write("SurveyForm.mFilterApplyToolStripButton_Click", ex);
             }
         }
 
@@ -554,9 +554,9 @@ namespace MRXManager.LogRecordControls
 
                 RunPopulateSurveyMeasurementsThread();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                ExceptionLog.Instance.Write("SurveyForm.mFilterCancelToolStripButton_Click", f);
+                ExceptionLog.Instance.Write("SurveyForm.mFilterCancelToolStripButton_Click", ex);
             }
         }
 
@@ -568,9 +568,9 @@ namespace MRXManager.LogRecordControls
                 // Enter, Cancel, a locator change or a new depth format.
                 mszFilterText = mFilterToolStripTextBox.Text;
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                ExceptionLog.Instance.Write("SurveyForm.mFilterToolStripTextBox_TextChanged", f);
+                ExceptionLog.Instance.Write("SurveyForm.mFilterToolStripTextBox_TextChanged", ex);
             }
         }
         #endregion mFilter event handlers

@@ -178,8 +178,6 @@ namespace MRXManager.LogRecordControls
 
         private void SaveSurveyMeasurementLogsAndPopulateDataGridView( IEnumerable<TaggableLog<SurveyMeasurementLogData>> surveyMeasurementLogsFromDevice )
         {
-            string localStorageDirectory = serializedSurveyMeasurementLogsDirectory;
-            Settings localCommonSettings = commonSettings;
             var thread = new Thread( SaveSurveyMeasurementLogsThread.Run ) { Name = "Save Survey Measurement Logs Thread" };
             // A new Thread is a foreground thread by default, so the process stays alive until the
             // save finishes.
@@ -187,7 +185,7 @@ namespace MRXManager.LogRecordControls
             (
                 new SaveSurveyMeasurementLogsThread.Parameter
                 (
-                    Path.Combine( localStorageDirectory, this.FileNameCipherer.Encipher( ConnectionManager.ConnectionManager.Instance.UnitHeader.DeclassifiedIdentifier ) + "." + localCommonSettings.SerializedLogRecordFileFormat ),
+                    Path.Combine( serializedSurveyMeasurementLogsDirectory, this.FileNameCipherer.Encipher( ConnectionManager.ConnectionManager.Instance.UnitHeader.DeclassifiedIdentifier ) + "." + commonSettings.SerializedLogRecordFileFormat ),
                     surveyMeasurementLogsFromDevice,
                     null,
                     ( surveyMeasurementLogsOnDisk, filePath, exception ) =>

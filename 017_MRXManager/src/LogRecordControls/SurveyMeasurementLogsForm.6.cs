@@ -40,7 +40,7 @@ namespace MRXManager.LogRecordControls
                 // values, or .Value throws.
                 double latitude, longitude;
                 float? altitude;
-                kmlDocumentPlacemark newPlacemark = new kmlDocumentPlacemark()
+                return new kmlDocumentPlacemark()
                 {
                     name = surveyMeasurementLog.LogRecordIdentifier,
                     Date = exportableSurveyMeasurementLog.RealTimeClockDateTime.ToString(),
@@ -65,8 +65,6 @@ namespace MRXManager.LogRecordControls
                     styleUrl = "#msn_pushpin",
                     description = CreateKmlPlacemarkDescriptor(exportableSurveyMeasurementLog)
                 };
-
-                return newPlacemark;
             }).ToArray();
 
             // When requested, one extra LineString placemark joins every point in log order, using

@@ -1,5 +1,3 @@
-using Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Properties; using Rentadex.Bellelor.Reflection;
-
 namespace MRXManager.LogRecordControls
 {
 	using System;
@@ -102,9 +100,7 @@ namespace MRXManager.LogRecordControls
 				// The starting selection comes from the saved visibility, so a field keeps the
 				// choice made in an earlier session.
 				bool isSelected = (bool) surveyMeasurementLogFieldKmlVisibilities[surveyMeasurementLogFieldKmlVisibility.Name];
-				SelectablePlacemarkDescriptorField selectablePlacemarkDescriptorField = new SelectablePlacemarkDescriptorField(placemarkDescriptorField, kmlFieldChartType, isSelected);
-				
-				return selectablePlacemarkDescriptorField;
+				return new SelectablePlacemarkDescriptorField(placemarkDescriptorField, kmlFieldChartType, isSelected);
 			}).ToArray();
 		/// <summary>
 		/// The lookup is keyed by field name, so names must be unique or ToDictionary throws while
