@@ -747,7 +747,7 @@ namespace MRXManager.LogRecordControls
                         Name = "Clear Thread",
                     };
 
-                    var DataLogClearThread_parameter = new MRXManager.MRXThread.DataLogClearThread.Parameter(
+                    var clearParameter = new MRXManager.MRXThread.DataLogClearThread.Parameter(
                         (Boolean wasDeletionSuccessful) =>
                         {
                             // Invoke throws when the control has no window handle, for example
@@ -768,7 +768,7 @@ namespace MRXManager.LogRecordControls
 
                     // The thread is started before ShowDialog, because ShowDialog blocks until
                     // ClearDeviceUsageLogsComplete closes the wait form.
-                    clearLogThread.Start(DataLogClearThread_parameter);
+                    clearLogThread.Start(clearParameter);
 
                     var deleteText = LanguageData.LanguageData.Instance.GetTagFromName("MRXManager.DataLogForm.ClearingDataLogDirectory", "Clearing Data Logs");
                     this.mPleaseWaitClearDataLogForm.SetText(deleteText);
@@ -1186,14 +1186,14 @@ namespace MRXManager.LogRecordControls
                         selectedItem = this.usageLogGroupIntegratedFinancialSystemsSerialNumberToolStripComboBox.SelectedItem.ToString();
                     }
 
-                    var mryIntegratedFinancialSystemsSerialNumber = ConnectionManager.ConnectionManager.Instance.UnitHeader.IntegratedFinancialSystemsSerialNumber;
-                    if (this.usageLogGroupIntegratedFinancialSystemsSerialNumberToolStripComboBox.Items.Contains(mryIntegratedFinancialSystemsSerialNumber))
+                    var connectedIntegratedFinancialSystemsSerialNumber = ConnectionManager.ConnectionManager.Instance.UnitHeader.IntegratedFinancialSystemsSerialNumber;
+                    if (this.usageLogGroupIntegratedFinancialSystemsSerialNumberToolStripComboBox.Items.Contains(connectedIntegratedFinancialSystemsSerialNumber))
                     {
-                        this.usageLogGroupIntegratedFinancialSystemsSerialNumberToolStripComboBox.SelectedItem = mryIntegratedFinancialSystemsSerialNumber;
+                        this.usageLogGroupIntegratedFinancialSystemsSerialNumberToolStripComboBox.SelectedItem = connectedIntegratedFinancialSystemsSerialNumber;
                         // Setting SelectedItem to the value it already holds raises no
                         // SelectedIndexChanged. The handler is therefore called directly so that
                         // the file list is reloaded and picks up the newly transferred files.
-                        if (String.Equals(selectedItem, mryIntegratedFinancialSystemsSerialNumber))
+                        if (String.Equals(selectedItem, connectedIntegratedFinancialSystemsSerialNumber))
                         {
                             this.UsageLogGroupIntegratedFinancialSystemsSerialNumberToolStripComboBox_SelectedIndexChanged(this, new EventArgs());
                         }
@@ -1338,14 +1338,14 @@ namespace MRXManager.LogRecordControls
                 fileNameDateRegex
             );
 
-            var f = this.usageLogGroupIntegratedFinancialSystemsSerialNumberToolStripComboBox.SelectedText;
+            var selectedSerialNumber = this.usageLogGroupIntegratedFinancialSystemsSerialNumberToolStripComboBox.SelectedText;
             var oldDate = oldFilePathInformation.FileNameDate;
             var newDate = newFilePathInformation.FileNameDate;
             // The old entry is removed only if it belonged to the shown serial and had a parseable
             // date. The new entry is added, at the end of the list, under the same two conditions.
             if (
                 String.Equals(
-                    f,
+                    selectedSerialNumber,
                     oldFilePathInformation.IntegratedFinancialSystemsSerialNumber,
                     StringComparison.OrdinalIgnoreCase
                 ) &&
@@ -1356,7 +1356,7 @@ namespace MRXManager.LogRecordControls
             }
             if (
                 String.Equals(
-                    f,
+                    selectedSerialNumber,
                     newFilePathInformation.IntegratedFinancialSystemsSerialNumber,
                     StringComparison.OrdinalIgnoreCase
                 ) &&
