@@ -4,7 +4,7 @@ using System.Threading;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 
-using MRXData3 = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData;
+using CommonMRXData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData;
 
 namespace MRXManager.MRXThread
 {
@@ -53,7 +53,7 @@ namespace MRXManager.MRXThread
 
                 systemMessageData.Text(language.GetTagFromName("MRXManager.MenuForm.LoadingConfiguration", "Loading the menu configuration from the web service"), SystemMessageData.SystemMessageData.Message.Information);
 
-                if (MRXData3.Instance.ReadConfigDatabase())
+                if (CommonMRXData.Instance.ReadConfigDatabase())
                 {
                     systemMessageData.Text(language.GetTagFromName("MRXManager.MenuForm.ConfigurationLoaded", "Menu configuration loaded"), SystemMessageData.SystemMessageData.Message.Information);
                     systemMessageData.Divider(SystemMessageData.SystemMessageData.Message.Information);

@@ -9,7 +9,7 @@ using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.ExceptionLog;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXOptionData;
 
-using MRXData3 = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData;
+using CommonMRXData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData;
 
 namespace MRXManager.MenuEditorForm
 {
@@ -54,7 +54,7 @@ namespace MRXManager.MenuEditorForm
             {
                 mModel = model ?? string.Empty;
                 mModelValueLabel.Text = mModel;
-                MRXData3.Instance.ReadOptionFile();
+                CommonMRXData.Instance.ReadOptionFile();
                 PopulateSettingList();
             }
             catch (Exception ex)
@@ -99,7 +99,7 @@ namespace MRXManager.MenuEditorForm
 
         private IEnumerable<MenuConfigurationValue> SettingsOfModel
         {
-            get { return MRXData3.Instance.OptionData.MenuData.Where(setting => string.Compare(setting.RDMDisplay, mModel, false) == 0); }
+            get { return CommonMRXData.Instance.OptionData.MenuData.Where(setting => string.Compare(setting.RDMDisplay, mModel, false) == 0); }
         }
 
         private void PopulateSettingList()
@@ -197,7 +197,7 @@ namespace MRXManager.MenuEditorForm
             try
             {
                 string name = mNameTextBox.Text.Trim();
-                var optionData = MRXData3.Instance.OptionData;
+                var optionData = CommonMRXData.Instance.OptionData;
                 // Saving under a name the model already has replaces that set.
                 optionData.DeleteSetting(name, mModel);
                 optionData.AddMenuData(CreateSettingFromMenuTab(name));
@@ -217,7 +217,7 @@ namespace MRXManager.MenuEditorForm
             {
                 string name = mSettingListBox.SelectedItem?.ToString();
                 string newName = mNameTextBox.Text.Trim();
-                var optionData = MRXData3.Instance.OptionData;
+                var optionData = CommonMRXData.Instance.OptionData;
                 if (name != null && !SettingsOfModel.Any(setting => setting.Name == newName))
                 {
                     optionData.RenameSetting(name, mModel, newName);
@@ -237,7 +237,7 @@ namespace MRXManager.MenuEditorForm
             try
             {
                 string name = mSettingListBox.SelectedItem?.ToString();
-                var optionData = MRXData3.Instance.OptionData;
+                var optionData = CommonMRXData.Instance.OptionData;
                 if (name != null)
                 {
                     optionData.DeleteSetting(name, mModel);

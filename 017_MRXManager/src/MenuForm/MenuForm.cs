@@ -28,8 +28,8 @@ using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXOptionData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities;
 using CustomFrequencies = CustomFrequenciesControl.CustomFrequencies;
-using MRXData3 = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData;
-using SystemMessageData3 = MRXManager.SystemMessageData.SystemMessageData;
+using CommonMRXData = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXData.MRXData;
+using SystemMessages = MRXManager.SystemMessageData.SystemMessageData;
 
 namespace MRXManager.MenuForm
 {
@@ -182,13 +182,13 @@ namespace MRXManager.MenuForm
             try
             {
                 SetLanguages(sender, e);
-                string poll = string.Empty;
-                MRXRegistry.Instance.GetConfigurationUpgrade(ref poll);
+                string configurationUpgrade = string.Empty;
+                MRXRegistry.Instance.GetConfigurationUpgrade(ref configurationUpgrade);
 
                 // A registry flag of "True", in any case, means the configuration has to be
                 // reloaded on a worker thread behind a modal wait dialog. Otherwise the config
                 // file is read directly.
-                if (string.Compare(poll, bool.TrueString, true) == 0)
+                if (string.Compare(configurationUpgrade, bool.TrueString, true) == 0)
                 {
                     //reconstruct config data structure
                     RunLoadMRXConfigThread();
@@ -196,7 +196,7 @@ namespace MRXManager.MenuForm
                 }
                 else
                 {
-                    MRXData3.Instance.ReadConfigFile();
+                    CommonMRXData.Instance.ReadConfigFile();
 
                     //reconstruct config data structure
                     CreateMenuEditorDataStructure();
@@ -276,15 +276,15 @@ namespace MRXManager.MenuForm
                 // A null exception from the write thread means success.
                 if (mainThreadException == null)
                 {
-                    SystemMessageData3.Instance.Text(LanguageData.Instance.GetTagFromName("MRXManager.MRXManagerForm.SettingWriteThread.SettingWriteComplete", "Settings Write Complete"), SystemMessageData3.Message.Information);
-                    SystemMessageData3.Instance.Divider(SystemMessageData3.Message.Information);
+                    SystemMessages.Instance.Text(LanguageData.Instance.GetTagFromName("MRXManager.MRXManagerForm.SettingWriteThread.SettingWriteComplete", "Settings Write Complete"), SystemMessages.Message.Information);
+                    SystemMessages.Instance.Divider(SystemMessages.Message.Information);
                 }
                 else
                 {
-                    SystemMessageData3.Instance.Text("Settings Write Failed", SystemMessageData3.Message.Error);
+                    SystemMessages.Instance.Text("Settings Write Failed", SystemMessages.Message.Error);
                     ExceptionLog.Instance.Write(mainThreadException);
-                    SystemMessageData3.Instance.Text(mainThreadException.Message, SystemMessageData3.Message.Error);
-                    SystemMessageData3.Instance.Divider(SystemMessageData3.Message.Error);
+                    SystemMessages.Instance.Text(mainThreadException.Message, SystemMessages.Message.Error);
+                    SystemMessages.Instance.Divider(SystemMessages.Message.Error);
                 }
                 this.mPleaseWaitWriteSettingForm.Close(true);
             }), exception));
@@ -454,7 +454,7 @@ namespace MRXManager.MenuForm
                 // Unlike AddMenuPanelControls, this rereads the config file and ignores saved
                 // registry values, so every option shows its configuration default.
                 MenuEditorData.Instance.MenuConfigurationValue.Clear();
-                MRXData3.Instance.ReadConfigFile();
+                CommonMRXData.Instance.ReadConfigFile();
                 CreateMenuEditorDataStructure();
                 MenuConfiguration menuConfiguration = MenuEditorData.Instance.MenuConfiguration.Find(cfg => (cfg.RDMDisplay == deviceModelComboBox.SelectedItem.ToString()));
 
@@ -589,14 +589,14 @@ namespace MRXManager.MenuForm
                         {
                             var uiFacingOptionName = nValue == 2 ? "EXTGPS" : (nValue == 1 ? "External" : "Unknown");
                             var errorText = uiFacingOptionName + " was the previously chosen value for this locator. Since that option is now unavailable, we are turning it off. To update the locator with the new value, please click on Write settings.";
-                            var systemMessageData = SystemMessageData3.Instance;
-                            systemMessageData.Text(errorText, SystemMessageData3.Message.Warning);
+                            var systemMessageData = SystemMessages.Instance;
+                            systemMessageData.Text(errorText, SystemMessages.Message.Warning);
                             
                             //treat option as if they had set it to off
                             nValue = 3;
                             MenuEditorData.Instance.MenuConfigurationValue.SetOptionValue(menuOption.ID, nValue);
 
-                            systemMessageData.Divider(SystemMessageData3.Message.Warning);
+                            systemMessageData.Divider(SystemMessages.Message.Warning);
                         }
                         // Stored GPS values 0 and 3 map to button indexes 0 and 1 (Internal and
                         // Off). Any other stored value passes through unchanged and then checks
@@ -949,7 +949,7 @@ namespace MRXManager.MenuForm
                 else
                 {
                     string errorString = string.Format("Invalid custom frequency {0} = {1}Hz", channelIndex, customFrequency.frequency);
-                    SystemMessageData3.Instance.Text(errorString, SystemMessageData3.Message.Warning);
+                    SystemMessages.Instance.Text(errorString, SystemMessages.Message.Warning);
                 }
                 channelIndex++;
             }
@@ -1050,13 +1050,13 @@ namespace MRXManager.MenuForm
                 // Everything is cleared before rebuilding. An exception part-way through leaves
                 // only the configurations added so far.
                 MenuEditorData.Instance.Clear();
-                foreach (ConfigData configData in MRXData3.Instance.ConfigData.ConfigData)
+                foreach (ConfigData configData in CommonMRXData.Instance.ConfigData.ConfigData)
                 {
                     MenuConfiguration menuConfiguration = new MenuConfiguration();
                     menuConfiguration.ID = configData.ID;
                     menuConfiguration.Product = configData.Product;
                     menuConfiguration.RDMDisplay = configData.RDMDisplay;
-                    foreach (ConfigFeatureLinkData configFeatureLinkData in MRXData3.Instance.ConfigData.ConfigFeatureLinkData)
+                    foreach (ConfigFeatureLinkData configFeatureLinkData in CommonMRXData.Instance.ConfigData.ConfigFeatureLinkData)
                     {
                         if (configData.ID == configFeatureLinkData.ConfigID)
                         {
@@ -1083,7 +1083,7 @@ namespace MRXManager.MenuForm
                         }
                     }
 
-                    foreach (ConfigMarkerLinkData configMarkerLinkData in MRXData3.Instance.ConfigData.ConfigMarkerLinkData)
+                    foreach (ConfigMarkerLinkData configMarkerLinkData in CommonMRXData.Instance.ConfigData.ConfigMarkerLinkData)
                     {
                         if (configData.ID == configMarkerLinkData.ConfigID)
                         {
@@ -1108,11 +1108,11 @@ namespace MRXManager.MenuForm
                         }
                     }
 
-                    foreach (ConfigModeLinkData configModeLinkData in MRXData3.Instance.ConfigData.ConfigModeLinkData)
+                    foreach (ConfigModeLinkData configModeLinkData in CommonMRXData.Instance.ConfigData.ConfigModeLinkData)
                     {
                         if (configData.ID == configModeLinkData.ConfigID)
                         {
-                            foreach (ConfigModeData configModeData in MRXData3.Instance.ConfigData.ConfigModeData)
+                            foreach (ConfigModeData configModeData in CommonMRXData.Instance.ConfigData.ConfigModeData)
                             {
                                 if (configModeLinkData.ModeID == configModeData.ID)
                                 {
@@ -1148,7 +1148,7 @@ namespace MRXManager.MenuForm
         {
             try
             {
-                MRXData3.Instance.ConfigData.FindMenuDetails(nMenuOptionID, ref szPage, ref szPageText, ref szPageTag, ref szOption, ref szWidget, ref szDefaultText, ref szLanguageTag, ref szDefaultOptionsText, ref szOptionsLanguageTag, ref szDefaultDisclaimerText, ref szDisclaimerLanguageTag);
+                CommonMRXData.Instance.ConfigData.FindMenuDetails(nMenuOptionID, ref szPage, ref szPageText, ref szPageTag, ref szOption, ref szWidget, ref szDefaultText, ref szLanguageTag, ref szDefaultOptionsText, ref szOptionsLanguageTag, ref szDefaultDisclaimerText, ref szDisclaimerLanguageTag);
             }
             catch (Exception ex)
             {
@@ -1167,8 +1167,8 @@ namespace MRXManager.MenuForm
 
                 MenuOption menuOption = (MenuOption)labelLink.Tag;
                 string szDisclaimerText = LanguageData.Instance.GetTagFromName(menuOption.DisclaimerLanguageTag, menuOption.DefaultDisclaimerText);
-                SystemMessageData3.Instance.Text(szDisclaimerText, SystemMessageData3.Message.Warning);
-                SystemMessageData3.Instance.Divider(SystemMessageData3.Message.Warning);
+                SystemMessages.Instance.Text(szDisclaimerText, SystemMessages.Message.Warning);
+                SystemMessages.Instance.Divider(SystemMessages.Message.Warning);
             }
             catch (Exception ex)
             {
@@ -1184,8 +1184,8 @@ namespace MRXManager.MenuForm
 
                 MenuOption menuOption = (MenuOption)warningImage.Tag;
                 string szDisclaimerText = LanguageData.Instance.GetTagFromName(menuOption.DisclaimerLanguageTag, menuOption.DefaultDisclaimerText);
-                SystemMessageData3.Instance.Text(szDisclaimerText, SystemMessageData3.Message.Warning);
-                SystemMessageData3.Instance.Divider(SystemMessageData3.Message.Warning);
+                SystemMessages.Instance.Text(szDisclaimerText, SystemMessages.Message.Warning);
+                SystemMessages.Instance.Divider(SystemMessages.Message.Warning);
             }
             catch (Exception ex)
             {
@@ -1550,7 +1550,7 @@ namespace MRXManager.MenuForm
         {
             try
             {
-                MRXData3.Instance.ReadConfigFile();
+                CommonMRXData.Instance.ReadConfigFile();
 
                 CreateMenuEditorDataStructure();
 
@@ -1568,7 +1568,7 @@ namespace MRXManager.MenuForm
                         szProduct = pcbSN.Substring(0, index);
                         // Find returns null when no configuration has this product, and the
                         // property access then throws into the catch below.
-                        string itemName = MRXData3.Instance.ConfigData.ConfigData.Find(cfg => (cfg.Product == szProduct)).RDMDisplay;
+                        string itemName = CommonMRXData.Instance.ConfigData.ConfigData.Find(cfg => (cfg.Product == szProduct)).RDMDisplay;
 
                         if (!string.IsNullOrEmpty(itemName) && deviceModelComboBox.Items.Contains(itemName))
                         {
@@ -1606,8 +1606,8 @@ namespace MRXManager.MenuForm
                 ClearMenuPanelControls();
                 //clear any current settings
                 ResetMenuEditorWidgets();
-                SystemMessageData3.Instance.Text(String.Format(LanguageData.Instance.GetTagFromName("MRXManager.MenuForm.DisplayReset", "Default Settings Loaded for {0}'s Setup Page"), this.deviceModelComboBox.SelectedItem?.ToString()), SystemMessageData3.Message.Information);
-                SystemMessageData3.Instance.Divider(SystemMessageData3.Message.Information);
+                SystemMessages.Instance.Text(String.Format(LanguageData.Instance.GetTagFromName("MRXManager.MenuForm.DisplayReset", "Default Settings Loaded for {0}'s Setup Page"), this.deviceModelComboBox.SelectedItem?.ToString()), SystemMessages.Message.Information);
+                SystemMessages.Instance.Divider(SystemMessages.Message.Information);
                 // The country warning is shown only while a device is connected.
                 if (this.CurrentDeviceUnitHeader != null)
                 {
