@@ -138,7 +138,7 @@ namespace MRXManager.FirmwareUpdates
             string strResponse = string.Empty;
 
             System.Threading.Thread.Sleep(1000);
-            string rfbta0 = "BTA0";
+            string bta0 = "BTA0";
             string rdfu = "RDFU";
             string memOk = "OK";
             NewProtocol.ReceiveReply(ref strResponse, overallFirmwareVersion, 512, 1000u, 1); 
@@ -149,7 +149,7 @@ namespace MRXManager.FirmwareUpdates
             {
                 // A BTA0 reply means the device is already in its boot loader: the next two queued
                 // steps are dropped and the third is run.
-                if (strResponse.Contains(rfbta0))
+                if (strResponse.Contains(bta0))
                 {
                     popCommand(); // pop text command _ DLL
                     popCommand(); // pop Driver

@@ -37,17 +37,17 @@ namespace MRXManager.MRXMessage
         private static uint ChecksumResponse(int nStartIndex, uint nCount)
         {
             // Same wrapping 32-bit sum as ChecksumCommand, but taken over the response buffer.
-            uint response = 0;
+            uint checksum = 0;
             int n = 0;
 
             while (n < nCount)
             {
-                response += USBInterface.GetResponseMessage(nStartIndex);
+                checksum += USBInterface.GetResponseMessage(nStartIndex);
                 n++;
                 nStartIndex++;
             }
 
-            return response;
+            return checksum;
         }
 
         /// <summary>
@@ -483,8 +483,7 @@ namespace MRXManager.MRXMessage
                 while (i64readTotal < lFileSize)
                 {
                     long i64readChunk = Math.Min(256, lFileSize - i64readTotal);
-                    byte[] tmpBuffer = new byte[i64readChunk];
-                    tmpBuffer = FirmwareReader.ReadBytes((int)i64readChunk);
+                    byte[] tmpBuffer = FirmwareReader.ReadBytes((int)i64readChunk);
                     for (i = 0; i < i64readChunk; i++)
                     {
                         FileArray[i64readTotal + i] = tmpBuffer[i];
@@ -559,8 +558,8 @@ namespace MRXManager.MRXMessage
                             // CRC is fed up1 then up2, so it runs over 16-bit words in the order
                             // the device stores them.
                             uint up1 = ((uint)au8Page[i] + ((uint)au8Page[i + 1] << 8));
-                            uint up2 = (((uint)au8Page[i + 2] + (uint)((uint)au8Page[i + 3] << 8)));
-                            USBInterface.SetCommandMessage(6 + j, (uint)(up1 + (up2 << 16)));
+                            uint up2 = (((uint)au8Page[i + 2] + ((uint)au8Page[i + 3] << 8)));
+                            USBInterface.SetCommandMessage(6 + j, up1 + (up2 << 16));
 
                             u32CRC = CRCAccum(up1, u32CRC);
                             u32CRC = CRCAccum(up2, u32CRC);
@@ -726,17 +725,17 @@ namespace MRXManager.MRXMessage
         {
             // This is a plain 32-bit sum that wraps modulo 2^32 on overflow. It is used as the
             // checksum of the version sector fields.
-            uint command = 0;
+            uint checksum = 0;
             int n = 0;
 
             while (n < nCount)
             {
-                command += USBInterface.GetCommandMessage(nStartIndex);
+                checksum += USBInterface.GetCommandMessage(nStartIndex);
                 n++;
                 nStartIndex++;
             }
 
-            return command;
+            return checksum;
         }
 
 
@@ -744,11 +743,11 @@ namespace MRXManager.MRXMessage
        /// The caller keeps nIndex + nLength within the array. Pages are 256-byte aligned, so a zero
        /// page means its full 256 bytes are zero.
        /// </summary>
-       private static bool IsByteArrayZero(byte[] b1, int nIndex, int nLength)
+       private static bool IsByteArrayZero(byte[] bytes, int nIndex, int nLength)
         {
             for (int i = 0; i < nLength; i++)
             {
-                if (b1[i + nIndex] != 0)
+                if (bytes[i + nIndex] != 0)
                     return false;
             }
             return true;
@@ -805,8 +804,7 @@ namespace MRXManager.MRXMessage
                 while (i64readTotal < lFileSize)
                 {
                     long i64readChunk = Math.Min(256, lFileSize - i64readTotal);
-                    byte[] tmpBuffer = new byte[i64readChunk];
-                    tmpBuffer = FirmwareReader.ReadBytes((int)i64readChunk);
+                    byte[] tmpBuffer = FirmwareReader.ReadBytes((int)i64readChunk);
                     for (int i = 0; i < i64readChunk; i++)
                     {
                         FileArray[i64readTotal + i] = tmpBuffer[i];
@@ -863,12 +861,12 @@ namespace MRXManager.MRXMessage
                              ((i < 256) || (j < 64)); i += 4, j++)
                         {
                             uint up1 = ((uint)au8Page[i] + ((uint)au8Page[i + 1] << 8));
-                            uint up2 = (((uint)au8Page[i + 2] + (uint)((uint)au8Page[i + 3] << 8)));
+                            uint up2 = (((uint)au8Page[i + 2] + ((uint)au8Page[i + 3] << 8)));
                             // This fills command slots 6 and up as a side effect. Any CRC
                             // calculation therefore has to run before a command is built in the
                             // shared buffer, which is why WriteFirmwareVersion computes all file
                             // CRCs before it resets the buffers.
-                            USBInterface.SetCommandMessage(6 + j, (uint)(up1 + (up2 << 16)));
+                            USBInterface.SetCommandMessage(6 + j, up1 + (up2 << 16));
 
                             u32CRC = CRCAccum(up1, u32CRC);
                             u32CRC = CRCAccum(up2, u32CRC);
