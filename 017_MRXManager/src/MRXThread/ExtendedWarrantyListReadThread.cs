@@ -56,9 +56,9 @@ namespace MRXManager.MRXThread
             try
             {
                 // Indicate that the extended warranty list has started
-                string tempString = LanguageData.Instance.GetTagFromName(
+                string startedText = LanguageData.Instance.GetTagFromName(
                     "MRXManager.UserAccountForm.ExtendedWarrantyListReadStarted", "Extended Warranty List Read Started");
-                SystemMessageData.SystemMessageData.Instance.Text(tempString, SystemMessageData.SystemMessageData.Message.Information);
+                SystemMessageData.SystemMessageData.Instance.Text(startedText, SystemMessageData.SystemMessageData.Message.Information);
 
                 // Read in the extended warranty list
                 ReadExtendedWarrantyList();
@@ -70,9 +70,9 @@ namespace MRXManager.MRXThread
             finally
             {
                 // Flag that the extended warranty list read has completed
-                string tempString = LanguageData.Instance.GetTagFromName(
+                string completeText = LanguageData.Instance.GetTagFromName(
                     "MRXManager.UserAccountForm.ExtendedWarrantyListReadComplete", "Extended Warranty List Read Complete");
-                SystemMessageData.SystemMessageData.Instance.Text(tempString, SystemMessageData.SystemMessageData.Message.Information);
+                SystemMessageData.SystemMessageData.Instance.Text(completeText, SystemMessageData.SystemMessageData.Message.Information);
                 SystemMessageData.SystemMessageData.Instance.Divider(SystemMessageData.SystemMessageData.Message.Information);
 
                 // Invoke is called only once the form's handle exists. Without a handle, Invoke

@@ -190,11 +190,11 @@ namespace MRXManager.OptionsForm
                 // Translated texts are applied at Load and replace the designer defaults.
                 SetLanguages(this, new EventArgs());
 
-                string bAuto = string.Empty;
-                MRXRegistry.Instance.GetSignInOnStartup(ref bAuto);
+                string szSignInOnStartup = string.Empty;
+                MRXRegistry.Instance.GetSignInOnStartup(ref szSignInOnStartup);
                 // The comparison ignores case, and any other value leaves the box unchecked.
                 // Checking it here raises CheckedChanged, which writes True back to the registry.
-                if (string.Compare(bAuto, Boolean.TrueString, true) == 0)
+                if (string.Compare(szSignInOnStartup, Boolean.TrueString, true) == 0)
                 {
                     this.mAutoSignInCheckBox.Checked = true;
                 }

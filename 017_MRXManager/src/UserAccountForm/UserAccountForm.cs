@@ -846,10 +846,10 @@ namespace MRXManager.UserAccountForm
                         // Hidden column 3 holds the numeric record ID and column 4 the owning
                         // user; both are filled in CreateExtendedWarrantyListViewItems. A
                         // non-numeric ID throws FormatException.
-                        int szID = Convert.ToInt32(selectedItem.SubItems[3].Text);
+                        int nID = Convert.ToInt32(selectedItem.SubItems[3].Text);
                         string szUser = selectedItem.SubItems[4].Text;
 
-                        WebServiceInterface.Instance.DeleteExtendedWarrantyRecord(szID, szUser, szSerialNumber, szPurchaseDate, szRegistrationDate, ref returnMessage);
+                        WebServiceInterface.Instance.DeleteExtendedWarrantyRecord(nID, szUser, szSerialNumber, szPurchaseDate, szRegistrationDate, ref returnMessage);
 
                         // The row is removed locally once the call returns, whatever returnMessage
                         // holds.
@@ -1284,14 +1284,14 @@ namespace MRXManager.UserAccountForm
                 foreach (ExtendedWarrantyListRecord extendedWarrantyListRecord in ExtendedWarrantyListData.Instance.ExtendedWarrantyList)
                 {
                     ListViewItem item = new ListViewItem(extendedWarrantyListRecord.SerialNumber);
-                    Date date1 = new Date(extendedWarrantyListRecord.PurchaseDate);
+                    Date purchaseDate = new Date(extendedWarrantyListRecord.PurchaseDate);
                     // Dates are shown through the registry date format and then
                     // GetLocalTimeShortDate. mDeleteToolStripButton_Click parses this text back
                     // with the current culture's ShortDatePattern, so both must produce the same
                     // layout or the parse throws.
-                    item.SubItems.Add(Date.GetLocalTimeShortDate(date1.ConvertDateToString(dateFormat)));
-                    Date date2 = new Date(extendedWarrantyListRecord.RegistrationDate);
-                    item.SubItems.Add(Date.GetLocalTimeShortDate(date2.ConvertDateToString(dateFormat)));
+                    item.SubItems.Add(Date.GetLocalTimeShortDate(purchaseDate.ConvertDateToString(dateFormat)));
+                    Date registrationDate = new Date(extendedWarrantyListRecord.RegistrationDate);
+                    item.SubItems.Add(Date.GetLocalTimeShortDate(registrationDate.ConvertDateToString(dateFormat)));
                     item.SubItems.Add(extendedWarrantyListRecord.ID.ToString());
                     item.SubItems.Add(extendedWarrantyListRecord.User);
                     item.ForeColor = System.Drawing.Color.Black;
