@@ -27,8 +27,8 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData
             {
                 if (File.Exists(szFile))
                 {
-                    string str;
-                    string str2;
+                    string valueXPath;
+                    string fieldName;
 
                     // Cleared only when the file exists, so a missing file keeps the previous
                     // entries.
@@ -46,15 +46,15 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData
                     XPathNodeIterator iterator = navigator.Select(expr);
                     while (iterator.MoveNext())
                     {
-                        str2 = iterator.Current.Clone().Value;
+                        fieldName = iterator.Current.Clone().Value;
                         // The name is inserted between single quotes, so a name with a quote
                         // breaks the XPath and aborts the read partway, leaving the entries added
                         // so far.
-                        str = string.Format("/Fields/Field[@name='{0}']/Value", str2);
+                        valueXPath = string.Format("/Fields/Field[@name='{0}']/Value", fieldName);
                         // With duplicate names each lookup returns the first match, so every
                         // duplicate gets the first one's value.
-                        string szTag = navigator.SelectSingleNode(str).Value;
-                        this.mTranslationList.Add(new LanguageTranslation(str2, szTag));
+                        string szTag = navigator.SelectSingleNode(valueXPath).Value;
+                        this.mTranslationList.Add(new LanguageTranslation(fieldName, szTag));
                     }
                     input.Close();
                 }
@@ -82,32 +82,32 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData
 
                 XmlElement documentElement = document.DocumentElement;
 
-                XmlNode node = documentElement.SelectSingleNode("/Fields");
+                XmlNode fieldsNode = documentElement.SelectSingleNode("/Fields");
                 ((XmlCDataSection) documentElement.SelectSingleNode("/Fields/Language").FirstChild).Value = this.Language;
                 foreach (LanguageTranslation translation in this.mTranslationList)
                 {
-                    string str = string.Format("/Fields/Field[@name='{0}']/Value", translation.Name);
+                    string valueXPath = string.Format("/Fields/Field[@name='{0}']/Value", translation.Name);
                     // Creates a new Field only when no matching Value exists, so repeated writes
                     // never duplicate entries.
-                    if (documentElement.SelectSingleNode(str) == null)
+                    if (documentElement.SelectSingleNode(valueXPath) == null)
                     {
-                        XmlElement newChild = document.CreateElement("Field");
+                        XmlElement fieldElement = document.CreateElement("Field");
 
-                        XmlAttribute node2 = document.CreateAttribute("name");
-                        node2.Value = translation.Name;
-                        newChild.Attributes.Append(node2);
+                        XmlAttribute nameAttribute = document.CreateAttribute("name");
+                        nameAttribute.Value = translation.Name;
+                        fieldElement.Attributes.Append(nameAttribute);
 
-                        XmlElement element2 = document.CreateElement("Value");
+                        XmlElement valueElement = document.CreateElement("Value");
 
                         XmlCDataSection section = document.CreateCDataSection(translation.Tag);
-                        element2.AppendChild(section);
-                        newChild.AppendChild(element2);
+                        valueElement.AppendChild(section);
+                        fieldElement.AppendChild(valueElement);
                         
-                        node.AppendChild(newChild);
+                        fieldsNode.AppendChild(fieldElement);
                     }
                     else
                     {
-                        ((XmlCDataSection) documentElement.SelectSingleNode(str).FirstChild).Value = translation.Tag;
+                        ((XmlCDataSection) documentElement.SelectSingleNode(valueXPath).FirstChild).Value = translation.Tag;
                     }
                 }
 
@@ -131,49 +131,45 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData
             {
                 document.Load(szFile);
 
-                XmlDocument document2 = new XmlDocument();
-                document2.XmlResolver = null;
-                // Two copies are taken: document2 is stripped and refilled, while the original
+                XmlDocument sortedDocument = new XmlDocument();
+                sortedDocument.XmlResolver = null;
+                // A copy is taken: sortedDocument is stripped and refilled, while the original
                 // supplies the nodes to sort.
-                document2.LoadXml(document.OuterXml);
+                sortedDocument.LoadXml(document.OuterXml);
 
-                XmlDocument document3 = new XmlDocument();
-                document3.XmlResolver = null;
-                document3.LoadXml(document.OuterXml);
-
-                XmlNode node = document2.SelectSingleNode("//Fields");
+                XmlNode fieldsNode = sortedDocument.SelectSingleNode("//Fields");
 
                 List<XmlNode> list;
 
                 // Removes every Field from the copy so the sorted ones can be appended back
                 // without duplicates.
-                foreach (XmlNode node2 in node.SelectNodes("//Field"))
+                foreach (XmlNode field in fieldsNode.SelectNodes("//Field"))
                 {
-                    node2.ParentNode.RemoveChild(node2);
+                    field.ParentNode.RemoveChild(field);
                 }
 
-                XmlNodeList list2 = document.SelectNodes("//Fields//Field");
+                XmlNodeList originalFields = document.SelectNodes("//Fields//Field");
 
                 list = new List<XmlNode>();
 
-                foreach (XmlNode node3 in list2)
+                foreach (XmlNode field in originalFields)
                 {
-                    list.Add(node3);
+                    list.Add(field);
                 }
 
                 // The comparer decides the order; List.Sort is not stable, so the order among
                 // equal names may change.
                 list.Sort(new XMLComparerByNameAscending());
 
-                foreach (XmlNode node4 in list)
+                foreach (XmlNode field in list)
                 {
                     // Nodes come from another document and must be imported before they can be
                     // appended.
-                    XmlNode newChild = document2.ImportNode(node4, true);
-                    node.AppendChild(newChild);
+                    XmlNode importedField = sortedDocument.ImportNode(field, true);
+                    fieldsNode.AppendChild(importedField);
                 }
                 document = null;
-                document2.Save(szFile);
+                sortedDocument.Save(szFile);
             }
             catch (Exception exception)
             {
