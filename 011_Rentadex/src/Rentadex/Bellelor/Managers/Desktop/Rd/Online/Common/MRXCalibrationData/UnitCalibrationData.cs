@@ -288,7 +288,6 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
 
 
                 DateTime dtIssueDate = IssueDate;
-                dtIssueDate.AddYears(1);
                 DateTime dtExpiryDate = ExpiryDate;
 
 
@@ -509,12 +508,12 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
         /// </summary>
         private string GetLocalShortDate(string inputString)
         {
-            DateTimeFormatInfo dtFromat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+            DateTimeFormatInfo dateTimeFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
 
             DateTime dtTemp;
-            DateTime.TryParse(inputString, dtFromat, System.Globalization.DateTimeStyles.None, out dtTemp);
+            DateTime.TryParse(inputString, dateTimeFormat, System.Globalization.DateTimeStyles.None, out dtTemp);
 
-            return (dtTemp.ToShortDateString()).ToString(System.Globalization.CultureInfo.CurrentCulture);
+            return dtTemp.ToShortDateString();
 
         }
 

@@ -911,16 +911,16 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
         private string GetLocalShortDate(string inputString)
         {
             // Get the current culture... 
-            DateTimeFormatInfo dptCurrentCulture =
+            DateTimeFormatInfo dateTimeFormat =
                 CultureInfo.CurrentCulture.DateTimeFormat;
             // Parse the string from the current culture format... 
             DateTime dt;
             // The return value is ignored on purpose. The fallback is the default date described
             // above.
-            DateTime.TryParse(inputString, dptCurrentCulture, DateTimeStyles.None, out dt);
+            DateTime.TryParse(inputString, dateTimeFormat, DateTimeStyles.None, out dt);
 
             // Return a current culture string formatted date...                     
-            return dt.ToShortDateString().ToString(CultureInfo.CurrentCulture);
+            return dt.ToShortDateString();
         }
 
         #endregion

@@ -442,7 +442,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
             // moves all stored preferences to a new key.
             var rootRegistryKeyPath = string.Format(rootRegistryKeyPathFormatString, thisAssembly.GetCompanyName(), productName)
                                           + AssemblyExtensions.BuildNameSuffix;
-            var tempRootRegistryKePath = $"Temp {productName}";
+            var tempRootRegistryKeyPath = $"Temp {productName}";
 
             try
             {
@@ -546,9 +546,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
                 // A "Temp <product>" key left in the current-user hive can carry a previous user
                 // name under "PreviousUser". The name is copied into Username, and the whole temp
                 // tree is then deleted so the copy happens only once.
-                if (KeyExists(currentUserKey, tempRootRegistryKePath))
+                if (KeyExists(currentUserKey, tempRootRegistryKeyPath))
                 {
-                    var previousUserKey = currentUserKey.OpenSubKey(Path.Combine(tempRootRegistryKePath, "PreviousUser"), true);
+                    var previousUserKey = currentUserKey.OpenSubKey(Path.Combine(tempRootRegistryKeyPath, "PreviousUser"), true);
                     if (previousUserKey != null)
                     {
                         // Only the unnamed default value is carried across. If it is missing,
@@ -557,7 +557,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
                     }
 
                     // DELETE TEMP REGISTRY KEY
-                    currentUserKey.DeleteSubKeyTree(tempRootRegistryKePath);
+                    currentUserKey.DeleteSubKeyTree(tempRootRegistryKeyPath);
                 }
 
                 // Flags are stored as the strings bool.TrueString or bool.FalseString, not as

@@ -149,8 +149,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData
 				{
                     mUnitSurveyData.RemoveAll(f => (f.RtcData.Date == item.Item1) && (f.RtcData.Time.AsString() == item.Item2) && (f.UserData.Description == item.Item3));
 				}
-				var ret = mUnitSurveyData.Count == 0;
-				return ret;
+				return mUnitSurveyData.Count == 0;
 			}
 			catch (Exception exc)
 			{

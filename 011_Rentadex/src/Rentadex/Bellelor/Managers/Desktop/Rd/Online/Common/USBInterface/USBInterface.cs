@@ -791,7 +791,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.USBInterface
             // FROM_SYSTEM. The system allocates the text and looks it up from the system message
             // table, and inserts like %1 are left as they are.
             const int nFormatMsgFlags = 0x00000100 | 0x00000200 | 0x00001000;
-            const int nMaizSize = 255;
+            const int nMaxSize = 255;
 
             int nRet = 0;
             string szMessage = string.Empty;
@@ -802,7 +802,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.USBInterface
                 nErrorCode,
                 0,
                 ref szMessage,
-                nMaizSize,
+                nMaxSize,
                 0);
 
             // FormatMessage returns the number of characters written, so zero means there is no

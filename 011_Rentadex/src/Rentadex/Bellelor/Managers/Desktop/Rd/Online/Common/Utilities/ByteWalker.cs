@@ -66,9 +66,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities
                 byte[] returningData = _dataToWalk.Skip(_position).Take(lenT).ToArray();
                 // Dispatch is by type name. A type not listed, such as byte or decimal, returns
                 // default and leaves the position where it is.
-                string t = typeof(T).ToString().ToLowerInvariant();
+                string typeName = typeof(T).ToString().ToLowerInvariant();
                 T returnVal = default(T);
-                switch (t)
+                switch (typeName)
                 {
                     case "system.double":
                         returnVal = (T)System.Convert.ChangeType(System.BitConverter.ToDouble(returningData, 0), typeof(T));

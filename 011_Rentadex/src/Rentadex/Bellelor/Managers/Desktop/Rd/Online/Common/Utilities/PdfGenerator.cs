@@ -36,13 +36,13 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities
                     {
                         fontProvider.AddFont(fontFilePath);
                     }
-                    catch (NullReferenceException tgeExc)
+                    catch (NullReferenceException nullReferenceException)
                     {
                         // The retry is not wrapped in its own try, so a second failure ends the
                         // save.
                         exceptionLog.Write(String.Format(@"A NullReferenceException occurred in iText when attempting to add the font file of ""{0}"".  The attempt to add the font will now re-occur (as 2nd attempts have been seen to work where the 1st attempt has failed!).", fontFilePath));
                         exceptionLog.Write("Stack Trace:");
-                        exceptionLog.Write(tgeExc.StackTrace);
+                        exceptionLog.Write(nullReferenceException.StackTrace);
                         exceptionLog.Write(String.Format("2nd attempt call to {0}.{1} returned {2}", "FontProvider", "AddFont", fontProvider.AddFont(fontFilePath)));
                     }
                 }

@@ -116,7 +116,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 			{
 				ExceptionLog.ExceptionLog.Instance.Write("WebServiceInterface.GetConfigSoundIDFromName", e);
 
-				szError = $"{string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, e.Message)}";
+				szError = string.Format(Resources.UnableToCommunicateWithWebServiceErrorMessageFormatString, productName, Environment.NewLine, e.Message);
 
 				// The interface disposes itself after a communication failure, so later calls on
 				// this instance rely on whatever Dispose leaves behind.

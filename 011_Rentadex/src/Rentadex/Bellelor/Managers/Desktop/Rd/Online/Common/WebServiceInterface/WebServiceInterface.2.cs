@@ -477,8 +477,8 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				}
 				user.UserName = user.mszUserName;
 				user.Password = user.mszPassword;
-				string emptyString = string.Empty;
-				UserExists(user.UserName, user.Password, ref userExists, ref emptyString, true);
+				string szError = string.Empty;
+				UserExists(user.UserName, user.Password, ref userExists, ref szError, true);
 				const ClientSoftware appType = ClientSoftware.AdministrativeTool;
 				user.GetUserRecord(appType, productVersion);
 				return userExists && (String.Equals(user.mszAccess, "SUPER") || String.Equals(user.mszAccess, "SUPPORT"));
@@ -493,9 +493,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 
         public int UserExists(String szEmailAddress, String szPassWord, ref bool bExists, ref String szError, bool alreadyEncryptedPassword = false)
 		{
-			var am = AccessProtection.AccessProtection.Instance;
+			var accessProtection = AccessProtection.AccessProtection.Instance;
 
-			if (!am.MRXManager && !am.MRXDBAdmistrator)
+			if (!accessProtection.MRXManager && !accessProtection.MRXDBAdmistrator)
 			{
 				szError = "Illegal Access";
 				return WS_ERROR;
@@ -507,14 +507,14 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				return WS_ERROR;
 			}
 
-		    var encodedEmailAddress = String.Empty;
+		    var encryptedEmailAddress = String.Empty;
 		    var encryptedPassword = String.Empty;
 
             const String methodBeingCalled = "WebServiceInterface.UserExists";
 
             try
 			{
-                Encryption.Encryption.Encrypt(szEmailAddress, ref encodedEmailAddress);
+                Encryption.Encryption.Encrypt(szEmailAddress, ref encryptedEmailAddress);
 
 				if (alreadyEncryptedPassword == false && szPassWord.Length < 64)
 				{
@@ -538,7 +538,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
 				= CallWebServiceSafely(() =>
 				{
 					var tempUserExists = false;
-                    var returnValue = webService.UserExists(encodedEmailAddress, encryptedPassword, ref tempUserExists);
+                    var returnValue = webService.UserExists(encryptedEmailAddress, encryptedPassword, ref tempUserExists);
 					return new
 						   {
 							   ReturnValue = returnValue,

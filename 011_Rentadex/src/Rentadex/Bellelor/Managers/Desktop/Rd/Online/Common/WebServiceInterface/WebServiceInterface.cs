@@ -144,7 +144,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterfac
                 // The SSL details are read from the static field written by the validation
                 // callback. It holds the most recent validation in the process, so it describes
                 // this call only when no other HTTPS validation ran in between.
-                if ((ex as WebException) is WebException webException
+                if (ex is WebException webException
                     && webException.InnerException is AuthenticationException
                     && lastCallSslPolicyErrorsInformation.PolicyErrors != SslPolicyErrors.None)
                 {
