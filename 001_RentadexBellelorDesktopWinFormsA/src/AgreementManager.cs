@@ -36,10 +36,10 @@ namespace Rentadex.Bellelor.Desktop.WinForms.AgreementPrompter
             }
 
             // store the settings in a generic collection.
-            var propertyNames = applicationSettings.Properties.Cast<SettingsProperty>().ToArray();
+            var settingsProperties = applicationSettings.Properties.Cast<SettingsProperty>().ToArray();
 
             // ensure that the current agreement version setting is in the applicationSettings.
-            if( !propertyNames.Any( settingsProperty => ( settingsProperty.Name == currentAgreementVersionSettingName ) ) ) {
+            if( !settingsProperties.Any( settingsProperty => ( settingsProperty.Name == currentAgreementVersionSettingName ) ) ) {
                 // An absent current-version setting means no agreement is required, so this
                 // returns before the last-accepted setting is checked or the dialog is touched.
                 return true; // if there is no current agreement we don't need to show the user anything.  They've "accepted" it, in essence.
@@ -49,7 +49,7 @@ namespace Rentadex.Bellelor.Desktop.WinForms.AgreementPrompter
             object currentAgreementVersionObj = applicationSettings[ currentAgreementVersionSettingName ];
 
             // ensure that the last accepted agreement version setting is in the applicationSettings.
-            if( !propertyNames.Any( settingsProperty => ( settingsProperty.Name == lastAcceptedAgreementVersionSettingName ) ) ) {
+            if( !settingsProperties.Any( settingsProperty => ( settingsProperty.Name == lastAcceptedAgreementVersionSettingName ) ) ) {
                 // throw an exception (you're just asking for trouble if there is no last accepted version setting, since this method requires that one is present.
                 throw new ArgumentOutOfRangeException( "lastAcceptedAgreementVersionSettingName", lastAcceptedAgreementVersionSettingName, "Could not find a setting named \"" + lastAcceptedAgreementVersionSettingName + "\" in the provided applicationSettings for the parameter lastAcceptedAgreementVersionSettingName." );
             }

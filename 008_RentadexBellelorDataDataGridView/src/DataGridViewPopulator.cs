@@ -152,7 +152,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
                 {
                     e.Value=DataLister.GetEnumFieldsDisplayString(valueType,
                                                                   cellValue,
-                                                                  dataGridView.Tag as string??(String)null);
+                                                                  dataGridView.Tag as string);
                     e.FormattingApplied=true;
                 }
             }

@@ -34,7 +34,7 @@ namespace Rentadex.Bellelor.Device.Communication
         #region Static Fields and Constants
 
         private static readonly Type deviceAttributesType = typeof(DeviceAttributes);
-        private static readonly Type deviceResponseErrorType = typeof(DeviceAttributeResponseError);
+        private static readonly Type deviceAttributeResponseErrorType = typeof(DeviceAttributeResponseError);
 
         #endregion
 
@@ -153,7 +153,7 @@ namespace Rentadex.Bellelor.Device.Communication
                 // receive values from replies without an error.
                 if (deviceAttributeError != DeviceAttributeResponseError.Ok)
                 {
-                    throw new UnexpectedResponseException(command, commandAsciiResponse, $"The device returned a \"{Enum.GetName(deviceResponseErrorType, deviceAttributeError)}\" {nameof(DeviceAttributeResponseError)} for the command of \"{command}\".");
+                    throw new UnexpectedResponseException(command, commandAsciiResponse, $"The device returned a \"{Enum.GetName(deviceAttributeResponseErrorType, deviceAttributeError)}\" {nameof(DeviceAttributeResponseError)} for the command of \"{command}\".");
                 }
 
                 return new DeviceAttributeCommandAndCommandResponse(deviceAttributeResult, new CommandAndCommandResponse<CommandAsciiResponse>(command, commandAsciiResponse));
@@ -231,7 +231,7 @@ namespace Rentadex.Bellelor.Device.Communication
         /// </summary>
         private static readonly int[] lineFrequencyModes = new int[] { 0, 2 };
         private static readonly Type deviceAttributeResponseErrorType = typeof(DeviceAttributeResponseError);
-        private static readonly Type locateModeTtype = typeof(Interfaces.Settings.Locators.Rx.Properties.LocateMode);
+        private static readonly Type locateModeType = typeof(Interfaces.Settings.Locators.Rx.Properties.LocateMode);
 
         /// <summary>
         /// Matches comma-separated triples. The enabled flag is any run of text without a comma and
@@ -248,7 +248,7 @@ namespace Rentadex.Bellelor.Device.Communication
             // The device is queried here at call time, but the parsing below runs only when the
             // result is enumerated. Format errors surface then, and again on every re-enumeration.
             var customFrequenciesString = DeviceAttributeCommands.GetDeviceAttribute(commandSender, DeviceAttributes.CustomFrequencies, overallFirmwareVersion).TrimEnd(fieldSeparationCharacter);
-            var typedCustomFrequency = customFrequencyRegex.Matches(customFrequenciesString).Cast<Match>().Select(customFrequencyMatch =>
+            var customFrequencies = customFrequencyRegex.Matches(customFrequenciesString).Cast<Match>().Select(customFrequencyMatch =>
                                        {
                                            var matchGroups = customFrequencyMatch.Groups;
                                            var frequencyMode = int.Parse(matchGroups[frequencyModeTag].Value);
@@ -274,12 +274,11 @@ namespace Rentadex.Bellelor.Device.Communication
 
                                            return result;
                                        });
-            var customFrequencies = typedCustomFrequency;
 
             return customFrequencies;
         }
 
-        public static DeviceAttributeResponseError SetCustomFrequencies(Func<string, CommandAsciiResponse> commandSender, Version overallFirmwareVerison, IEnumerable<Interfaces.Settings.Locators.Rx.PropertyGroups.CustomFrequency> customFrequencies)
+        public static DeviceAttributeResponseError SetCustomFrequencies(Func<string, CommandAsciiResponse> commandSender, Version overallFirmwareVersion, IEnumerable<Interfaces.Settings.Locators.Rx.PropertyGroups.CustomFrequency> customFrequencies)
         {
             #region CustomFrequency Count Guard Clause
 
@@ -301,11 +300,11 @@ namespace Rentadex.Bellelor.Device.Communication
             // Line frequency of 33000 that uses current direction gives "1,33000,2" with a comma
             // separator. A Sonde frequency ignores IsUsingCurrentDirection, and an undefined
             // LocateMode throws.
-            var customFrequencyStrings = customFrequencies.Select(customFrequency => string.Join(fieldSeparationCharacterString, new[] { System.Convert.ToUInt32(customFrequency.IsEnabled), customFrequency.Value, customFrequency.LocateMode == Interfaces.Settings.Locators.Rx.Properties.LocateMode.Line && customFrequency.IsUsingCurrentDirection ? (uint)currentDirectionFrequencyMode : Enum.IsDefined(locateModeTtype, customFrequency.LocateMode) ? System.Convert.ToUInt32(customFrequency.LocateMode) : throw new ExceptionManagement.Exceptions.EnumValueNotSupportedException(customFrequency.LocateMode) }));
+            var customFrequencyStrings = customFrequencies.Select(customFrequency => string.Join(fieldSeparationCharacterString, new[] { System.Convert.ToUInt32(customFrequency.IsEnabled), customFrequency.Value, customFrequency.LocateMode == Interfaces.Settings.Locators.Rx.Properties.LocateMode.Line && customFrequency.IsUsingCurrentDirection ? (uint)currentDirectionFrequencyMode : Enum.IsDefined(locateModeType, customFrequency.LocateMode) ? System.Convert.ToUInt32(customFrequency.LocateMode) : throw new ExceptionManagement.Exceptions.EnumValueNotSupportedException(customFrequency.LocateMode) }));
             // The triples are joined with the same separator, giving the flat list that
             // GetCustomFrequencies reads back.
             var customFrequenciesString = string.Join(fieldSeparationCharacterString, customFrequencyStrings);
-            var result = MessageInterpretter.GetDeviceAttributeResponseError(DeviceAttributeCommands.SetDeviceAttribute(commandSender, DeviceAttributes.CustomFrequencies, overallFirmwareVerison, customFrequenciesString));
+            var result = MessageInterpretter.GetDeviceAttributeResponseError(DeviceAttributeCommands.SetDeviceAttribute(commandSender, DeviceAttributes.CustomFrequencies, overallFirmwareVersion, customFrequenciesString));
 
             return result;
         }

@@ -18,15 +18,15 @@ namespace Rentadex.Bellelor.Device.Communication
         /// Gets the integrated financial systems serial number of the locator.
         /// </summary>
         /// <param name="commandSender">A delegate to execute the command.</param>
-        /// <param name="overallFirmareVersion">The overall firmware version of the locator</param>
+        /// <param name="overallFirmwareVersion">The overall firmware version of the locator</param>
         /// <returns>The serial number of the locator, including its region</returns>
-        public static string GetIntegratedFinancialSystemsSerialNumber(Func<string, CommandAsciiResponse> commandSender, Version overallFirmareVersion)
+        public static string GetIntegratedFinancialSystemsSerialNumber(Func<string, CommandAsciiResponse> commandSender, Version overallFirmwareVersion)
         {
             // The serial number and region come back in the usage log headers reply, so this
             // command is sent rather than a dedicated serial number query.
             string commandMessage = MessageGenerator.GenerateCommandMessage(CommandType.GetUsageLogHeaders);
             var commandResponse = commandSender(commandMessage);
-            var responseParameterValues = MessageInterpretter.GetValuesAfterResponseTypeIdentifier(commandResponse.ResponseMessage, ResponseType.GetUsageLogHeaders, overallFirmareVersion).ToArray();
+            var responseParameterValues = MessageInterpretter.GetValuesAfterResponseTypeIdentifier(commandResponse.ResponseMessage, ResponseType.GetUsageLogHeaders, overallFirmwareVersion).ToArray();
 
             int responseParameterCount = responseParameterValues.Length;
             const int expectedResponseParameterCount = 4;

@@ -31,7 +31,7 @@ namespace Rentadex.Bellelor.Device.Communication
         internal static IEnumerable<string> GenerateAttributeCommandParameters(DeviceAttributes? deviceAttributes = null) =>
             (deviceAttributes ?? (DeviceAttributes)int.MaxValue)
                 .SplitFlags<DeviceAttributes>()
-                .Select(deviceAttribute => (object)deviceAttributesType.GetAmbientValue(deviceAttribute))
+                .Select(deviceAttribute => deviceAttributesType.GetAmbientValue(deviceAttribute))
                 .Cast<string>();
 
         public static string GenerateCommandInvoker(CommandType commandType)
@@ -61,7 +61,7 @@ namespace Rentadex.Bellelor.Device.Communication
                     ? "SMR"
                     : (overallFirmwareVersion != null && responseType == ResponseType.ReadSurveyMesasurementLogsBackwards && (overallFirmwareVersion < new Version(1, 8) || overallFirmwareVersion == new Version(3, 0, 1)))
                         ? "SMLR"
-                        : (object)responseTypeType.GetAmbientValue(responseType)
+                        : responseTypeType.GetAmbientValue(responseType)
             );
         }
 

@@ -98,7 +98,7 @@ namespace Rentadex.Bellelor.Device.Communication
         private static int[] ParseLocatorDateIntoComponents(uint date, bool isMostSignificantDateComponentFirst)
         {
             const uint lowestTwoBytesMasked = 0x0000FFFF;   //0000 0000 0000 0000 1111 1111 1111 1111
-            const uint lowestNippleMasked = 0x0000000F;     //0000 0000 0000 0000 0000 0000 0000 1111
+            const uint lowestNibbleMasked = 0x0000000F;     //0000 0000 0000 0000 0000 0000 0000 1111
             const uint lowestByte = 0x000000FF;             //0000 0000 0000 0000 0000 0000 1111 1111
             const uint getHighestByteAfterShifting = 0x00FF;//0000 0000 0000 0000 0000 0000 1111 1111
             const int shiftCountXLeastSignificantByteTier2 = 16, shiftCountXMostSignificantByteTier2 = 8;
@@ -109,7 +109,7 @@ namespace Rentadex.Bellelor.Device.Communication
             return new[]
             {
                 (int)(isMostSignificantDateComponentFirst ? date >> shiftCountXLeastSignificantByteTier2 : date & lowestTwoBytesMasked),
-                (int)((isMostSignificantDateComponentFirst ? date >> shiftCountXMostSignificantByteTier2 : date >> shiftCountXLeastSignificantByteTier2) & (isMostSignificantDateComponentFirst ? getHighestByteAfterShifting : lowestNippleMasked)),
+                (int)((isMostSignificantDateComponentFirst ? date >> shiftCountXMostSignificantByteTier2 : date >> shiftCountXLeastSignificantByteTier2) & (isMostSignificantDateComponentFirst ? getHighestByteAfterShifting : lowestNibbleMasked)),
                 (int)(isMostSignificantDateComponentFirst ? date & lowestByte : date >> 24)
             };
         }
@@ -292,13 +292,13 @@ Arguments:
             var availableDeviceAttributes = deviceAttributesType.GetEnumValues().Cast<DeviceAttributes>();
             var availableDeviceAttributeAmbientEnumValues = availableDeviceAttributes.Select(GetDeviceAttributeAmbientValue);
 
-            if (!availableDeviceAttributeAmbientEnumValues.Any(deviceAttirbuteAmbientEnumValue => string.Equals(deviceAttirbuteAmbientEnumValue, value)))
+            if (!availableDeviceAttributeAmbientEnumValues.Any(deviceAttributeAmbientEnumValue => string.Equals(deviceAttributeAmbientEnumValue, value)))
                 throw new ArgumentException(
                     string.Concat("value is \"", value, "\" which is not in the available range of ambient enum values for DeviceAttributes.  The following are valid values: ", string.Join(", ", availableDeviceAttributeAmbientEnumValues), "."),
                     nameof(value)
                 );
 
-            return availableDeviceAttributes.Single(deviceAttirbute => string.Equals(GetDeviceAttributeAmbientValue(deviceAttirbute), value));
+            return availableDeviceAttributes.Single(deviceAttribute => string.Equals(GetDeviceAttributeAmbientValue(deviceAttribute), value));
         }
         /// <summary>
         /// Reads the digits between the Error identifier plus comma and the checksum. If no match
@@ -399,16 +399,16 @@ Arguments:
             // no attributes given, every attribute is included.
             string deviceAttributesRegexString = string.Join("|", MessageGenerator.GenerateAttributeCommandParameters(deviceAttributes));
 
-            var read_write_regex = new System.Text.RegularExpressions.Regex(@"(?<=(\" + MessageGenerator.GenerateResponseIdentifier(ResponseType.AttributeRead, overallFirmwareVersion) + @"|\" + MessageGenerator.GenerateResponseIdentifier(ResponseType.AttributeWrite, overallFirmwareVersion) + @"),)" +
+            var attributeReadOrWriteRegex = new System.Text.RegularExpressions.Regex(@"(?<=(\" + MessageGenerator.GenerateResponseIdentifier(ResponseType.AttributeRead, overallFirmwareVersion) + @"|\" + MessageGenerator.GenerateResponseIdentifier(ResponseType.AttributeWrite, overallFirmwareVersion) + @"),)" +
                 "(?<DeviceAttribute>" + deviceAttributesRegexString + ")" +
                 "," +
                 "(?<DeviceAttributeValues>" + ".*" + ")" +
                 "(?=" + checkSumRegexString + ")");
 
-            var match = read_write_regex.Matches(responseMessage);
+            var matches = attributeReadOrWriteRegex.Matches(responseMessage);
             // ToDictionary throws if the same attribute appears twice in one message. The values
             // are split on commas, so an empty value gives one empty string.
-            return match.Cast<Match>().ToDictionary(
+            return matches.Cast<Match>().ToDictionary(
                 v => ParseDeviceAttribute(v.Groups[deviceAttributeRegexGroupName].Value),
                 v => v.Groups[deviceAttributeValuesRegexGroupName].Value.Split(',')
             );
@@ -444,8 +444,8 @@ Arguments:
         public static IEnumerable<string> GetValuesAfterResponseTypeIdentifier(this string responseMessage, ResponseType? responseType = null, Version overallFirmwareVersion = null)
         {
             var responseParametersRegex = new Regex(@"(?<=\" + (responseType != null ? MessageGenerator.GenerateResponseIdentifier(responseType.Value, overallFirmwareVersion) : MessageGenerator.GenericResponseIdentifierRegexString) + @",).*(?=" + checkSumRegexString + ")");
-            var match = responseParametersRegex.Matches(responseMessage);
-            return match.Cast<Match>().SelectMany(m => m.Value.Split(','));
+            var matches = responseParametersRegex.Matches(responseMessage);
+            return matches.Cast<Match>().SelectMany(m => m.Value.Split(','));
         }
 
         public static string ReplaceIntegratedFinancialSystemsSerialNumberRegion(string integratedFinancialSystemsSerialNumber, DeviceRegion region)

@@ -7,5 +7,5 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyTrademark("Data monitoring and collection and analysis software.")]
 [assembly: ComVisible(false)]
 [assembly: AssemblyCompany("Bellelor")]
-// This indicates the version number for cross-solution strame-name integration and identification.
+// This indicates the version number for cross-solution strong-name integration and identification.
 [assembly: AssemblyVersion("1.4.4.2")]

@@ -40,8 +40,7 @@ namespace Rentadex.Bellelor.Data
         {
             if (obj is DataMember)
             {
-                var caster = (DataMember)obj;
-                return Equals(caster);
+                return Equals((DataMember)obj);
             }
             else return base.Equals(obj);
         }

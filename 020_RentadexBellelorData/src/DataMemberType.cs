@@ -155,8 +155,7 @@ namespace Rentadex.Bellelor.Data
         {
             if (obj is DataMemberType)
             {
-                var caster = (DataMemberType)obj;
-                return Equals(caster);
+                return Equals((DataMemberType)obj);
             }
             else return base.Equals(obj);
         }

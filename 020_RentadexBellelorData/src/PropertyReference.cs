@@ -50,8 +50,7 @@ namespace Rentadex.Bellelor.Data
         {
             if (obj is PropertyReference)
             {
-                var caster = (PropertyReference)obj;
-                return Equals(caster);
+                return Equals((PropertyReference)obj);
             }
             else return base.Equals(obj);
         }

@@ -64,7 +64,7 @@ namespace Rentadex.Bellelor.InputOutput {
 
 			ShellSizeIcon = 0x000000004,
 
-			PathAsPersonalizedInformationDescriptionLanguage = 0x000000008,
+			Pidl = 0x000000008,
 
 			UseFileInformationAttributes = 0x000000010,
 

@@ -41,7 +41,7 @@ namespace Rentadex.Bellelor.Serialization {
                 JsonSerializer jsonSerializer = null) {
             jsonSerializer = jsonSerializer ?? new JsonSerializer();
             // Only used when the file is missing, to create its parent folder before writing.
-            var path = Path.GetDirectoryName(filePath);
+            var directoryPath = Path.GetDirectoryName(filePath);
             if (objects == null)
                 objects = Enumerable.Empty<T>();
             if (equalityComparer == null)
@@ -62,8 +62,8 @@ namespace Rentadex.Bellelor.Serialization {
                         .OrderBy(orderingKeySelector)
                         .ToArray();
                 }
-            } else if (!string.IsNullOrEmpty(path) && !Directory.Exists(path))
-                Directory.CreateDirectory(path);
+            } else if (!string.IsNullOrEmpty(directoryPath) && !Directory.Exists(directoryPath))
+                Directory.CreateDirectory(directoryPath);
 
             using (StreamWriter writer = File.CreateText(filePath))
                 jsonSerializer.Serialize(writer, objects);

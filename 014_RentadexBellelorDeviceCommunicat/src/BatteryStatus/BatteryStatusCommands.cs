@@ -9,7 +9,7 @@ using Rentadex.Bellelor.Device.Communication.Exceptions;
 using Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.Properties;
 
 using GenericBatteryInformation = Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.PropertyGroups.BatteryInformation;
-using SpecifcBatteryInformation = Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.PropertyGroups.DepletableBatteryInformation;
+using SpecificBatteryInformation = Rentadex.Bellelor.Device.Interfaces.Logs.Locators.Rx.PropertyGroups.DepletableBatteryInformation;
 
 namespace Rentadex.Bellelor.Device.Communication.BatteryStatus
 {
@@ -113,7 +113,7 @@ namespace Rentadex.Bellelor.Device.Communication.BatteryStatus
         /// <param name="commandSender">The object to use for sending commands and receiving responses.</param>
         /// <param name="overallFirmwareVersion">The current overall firmware version.</param>
         /// <returns>The device's current main battery information.</returns>
-        public static SpecifcBatteryInformation GetMainBatteryInformation(
+        public static SpecificBatteryInformation GetMainBatteryInformation(
             Func<string, CommandAsciiResponse> commandSender,
             Version overallFirmwareVersion)
         {
@@ -127,7 +127,7 @@ namespace Rentadex.Bellelor.Device.Communication.BatteryStatus
             // The voltage is parsed as a decimal byte and the percentage as hex, so each field has
             // to keep its own number style. A voltage above 255 or any fractional text makes
             // Byte.Parse throw.
-            return new SpecifcBatteryInformation(
+            return new SpecificBatteryInformation(
                 BatteryTargets.Main,
                 Byte.Parse(attributes[DeviceAttributes.MainBatteryVoltage]),
                 ParseBatteryState(attributes[DeviceAttributes.MainBatteryState]),

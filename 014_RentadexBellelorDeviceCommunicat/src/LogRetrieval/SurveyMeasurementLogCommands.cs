@@ -173,7 +173,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
             });
             // The range is inclusive, so 10..19 expects 10 lines. The count is of regex-matched
             // lines, and any shortfall triggers a reattempt.
-            return retrievedSurveyMeasurementLogLines.Length==expectedIndexRange.End+1-expectedIndexRange.Start ? retrievedSurveyMeasurementLogs : ReattemptLogRetriveal(commandSender,setLogPointerCommandSender,retrievedSurveyMeasurementLogs,expectedIndexRange,maximumNumberOfLogRetrievalReattempts,overallFirmwareVersion,fieldSeparationCharacter,lineSeparationCharacter,expectedFieldCount,readBatchSize);
+            return retrievedSurveyMeasurementLogLines.Length==expectedIndexRange.End+1-expectedIndexRange.Start ? retrievedSurveyMeasurementLogs : ReattemptLogRetrieval(commandSender,setLogPointerCommandSender,retrievedSurveyMeasurementLogs,expectedIndexRange,maximumNumberOfLogRetrievalReattempts,overallFirmwareVersion,fieldSeparationCharacter,lineSeparationCharacter,expectedFieldCount,readBatchSize);
         }
 
         #pragma warning disable CA1508 // This problem (not being smart enough) is being tracked by Microsoft in https://github.com/dotnet/roslyn-analyzers/issues/5690
@@ -184,7 +184,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
         /// real-time-clock time and may hold duplicates. When no attempts remain while records are
         /// missing, it throws ArgumentException with the number still missing.
         /// </summary>
-        private static IEnumerable<LocatorSurveyMeasurementLogData> ReattemptLogRetriveal(Func<string,uint,CommandAsciiResponse> commandSender,Func<string,CommandAsciiResponse> setLogPointerCommandSender,IEnumerable<LocatorSurveyMeasurementLogData> retrievedSurveyMeasurementLogs,Unsigned32BitIntegerRange expectedIndexRange,int remainingNumberOfReattempts,Version overallFirmwareVersion,char fieldSeparationCharacter,char lineSeparationCharacter,int expectedFieldCount,uint? readBatchSize=null)=>
+        private static IEnumerable<LocatorSurveyMeasurementLogData> ReattemptLogRetrieval(Func<string,uint,CommandAsciiResponse> commandSender,Func<string,CommandAsciiResponse> setLogPointerCommandSender,IEnumerable<LocatorSurveyMeasurementLogData> retrievedSurveyMeasurementLogs,Unsigned32BitIntegerRange expectedIndexRange,int remainingNumberOfReattempts,Version overallFirmwareVersion,char fieldSeparationCharacter,char lineSeparationCharacter,int expectedFieldCount,uint? readBatchSize=null)=>
             remainingNumberOfReattempts>0 ?
                 retrievedSurveyMeasurementLogs.Concat
                 (

@@ -25,7 +25,7 @@ namespace Rentadex.Bellelor.Desktop.WinForms.Kml
     {
         #region Private Class Member Variables
 
-        private const string placemarkDescirptorColorOptionsControlName = "placemarkDescirptorColorOptionsControl";
+        private const string placemarkDescriptorColorOptionsControlName = "placemarkDescirptorColorOptionsControl";
         private const string placemarkDescriptorFieldSettingNameFormatString = "Is{0}PlacemarkDescriptorFieldVisible";
         private const string displayedMapDataControlName = "surveyMeasurementLogDisplayedMapDataControl";
 
@@ -124,10 +124,10 @@ namespace Rentadex.Bellelor.Desktop.WinForms.Kml
             get
             {
                 // The control is found only by its Name, and the setter does not assign one. A
-                // control whose Name differs from placemarkDescirptorColorOptionsControlName is
+                // control whose Name differs from placemarkDescriptorColorOptionsControlName is
                 // added but never found or replaced afterwards. SingleOrDefault throws if two
                 // controls on the page share that name.
-                return (ColorOptionsControl)this.placemarkDescriptorColorsTabPage.Controls.Cast<Control>().SingleOrDefault(control => control.Name == placemarkDescirptorColorOptionsControlName);
+                return (ColorOptionsControl)this.placemarkDescriptorColorsTabPage.Controls.Cast<Control>().SingleOrDefault(control => control.Name == placemarkDescriptorColorOptionsControlName);
             }
 
             set
@@ -136,7 +136,7 @@ namespace Rentadex.Bellelor.Desktop.WinForms.Kml
 
                 if (this.PlacemarkDescriptorColorOptionsControl != null)
                 {
-                    controls.RemoveByKey(placemarkDescirptorColorOptionsControlName);
+                    controls.RemoveByKey(placemarkDescriptorColorOptionsControlName);
                 }
 
                 // A null value throws here, after any existing control has already been removed.
