@@ -511,13 +511,13 @@ static bool digits(const char *text)
 /* Writes the attribute's value text; false if the locator has no such attribute. */
 static bool attribute_value(const char *name, char **args, int count, char *value, size_t size)
 {
-    char a[32];
+    char text[32];
     if (!strcmp(name, "BATT"))
         snprintf(value, size, "%s", battery_state(state.battery_percent));
     else if (!strcmp(name, "BATTPERCENT"))
         snprintf(value, size, "%02X", state.battery_percent);
     else if (!strcmp(name, "BATTVOLT"))
-        snprintf(value, size, "%s", fixed(a, state.battery_centivolts, 2));
+        snprintf(value, size, "%s", fixed(text, state.battery_centivolts, 2));
     else if (!strcmp(name, "BUBATTVOLT"))
         snprintf(value, size, "%02X", state.rtc_battery);
     else if (!strcmp(name, "PRODUCT"))

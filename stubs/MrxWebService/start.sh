@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Stand-in for the online MrxWebService (issue 6): starts it on 127.0.0.1:<port> with its records and
+# Stand-in for the online MrxWebService: starts it on 127.0.0.1:<port> with its records and
 # files/ in <data-dir> (a new data directory is seeded). Build it first (dotnet build MRXManager.sln).
 set -euo pipefail
 if [ $# -ne 2 ]; then

@@ -1,4 +1,4 @@
-// Stand-in for the mail server of EmailWorker (issue 6): an SMTP sink on 127.0.0.1 that accepts every
+// Stand-in for the mail server of EmailWorker: an SMTP sink on 127.0.0.1 that accepts every
 // message and keeps it as a .eml file. No relaying, no authentication. Not product code.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Stand-in for EmailWorker's mail server (issue 6): an SMTP sink on 127.0.0.1:<port> that keeps each
+# Stand-in for EmailWorker's mail server: an SMTP sink on 127.0.0.1:<port> that keeps each
 # message as a .eml file in <mail-dir>. Build it first (dotnet build MRXManager.sln).
 set -euo pipefail
 if [ $# -ne 2 ]; then

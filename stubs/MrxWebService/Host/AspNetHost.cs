@@ -1,4 +1,4 @@
-// Stand-in for the online MrxWebService (issue 6): runs requests through ASP.NET (System.Web) in the web
+// Stand-in for the online MrxWebService: runs requests through ASP.NET (System.Web) in the web
 // root's application domain, in place of xsp4. Not product code.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the online MrxWebService (issue 6): the HTTP side. Serves MrxWebService.asmx through
+// Stand-in for the online MrxWebService: the HTTP side. Serves MrxWebService.asmx through
 // ASP.NET and the data directory's files/ folder (LiveMrxWebServiceDirectoryUrl) on 127.0.0.1 only.
 // Not product code.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the online MrxWebService (issue 6): the service's store. Not product code.
+// Stand-in for the online MrxWebService: the service's store. Not product code.
 using System;
 using System.Data;
 using System.IO;

@@ -1,4 +1,4 @@
-// Stand-in for the online MrxWebService (issue 6): the web methods that MRXManager's and the updater's
+// Stand-in for the online MrxWebService: the web methods that MRXManager's and the updater's
 // jobs call. Not product code.
 using System;
 using System.ComponentModel;
@@ -113,13 +113,13 @@ namespace MrxWebServiceStandIn
         public int GetUserRecord(ref string emailAddress, ref string passWord, ref string realName, ref string access, ref string company, ref string addressLine1, ref string addressLine2, ref string postCode, ref string countyState, ref string countryRegion, ref string telephoneNumber, ref string mobileNumber, ref string ecertCount, ref string privilege, ref string notification, ref string marketingNotification, ClientSoftware software, int clientVersionMajor, int clientVersionMinor, int clientVersionBuild, int clientVersionRevision)
         {
             // Copies: a lambda cannot use ref parameters.
-            string e = emailAddress, p = passWord;
-            if (Read(database => FindUser(e, null)) == null)
+            string emailAddressCopy = emailAddress, passWordCopy = passWord;
+            if (Read(database => FindUser(emailAddressCopy, null)) == null)
             {
                 return Refuse("GetUserRecord", "unknown user");
             }
 
-            var row = Read(database => FindUser(e, p));
+            var row = Read(database => FindUser(emailAddressCopy, passWordCopy));
             if (row == null)
             {
                 return Refuse("GetUserRecord", "wrong password");

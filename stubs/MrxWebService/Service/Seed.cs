@@ -1,4 +1,4 @@
-// Stand-in for the online MrxWebService (issue 6): what a new data file starts with. Not product code.
+// Stand-in for the online MrxWebService: what a new data file starts with. Not product code.
 using System;
 using System.CodeDom.Compiler;
 using System.IO;

@@ -229,11 +229,11 @@ namespace MRXManager.Tests.Account
 
                 program.WaitForMessage("Message Sent Successfully to: support@localhost", 60, 2);
                 string[] sent = Directory.GetFiles(mailServer.DataDirectory, "*.eml").Select(File.ReadAllText).ToArray();
-                var mails = program.WaitForData(data => true, "the data");
+                var records = program.WaitForData(data => true, "the data");
                 Assert.Contains(sent, mail => mail.Contains("To: eve@site.test") && mail.Contains("Subject: Hello Eve"));
                 Assert.Contains(sent, mail => mail.Contains("To: support@localhost") && mail.Contains("Subject: Customer Support"));
                 Assert.Contains(sent, mail => mail.Contains("Subject: Service Request") && mail.Contains("10/82MRXSG-424242"));
-                Assert.Equal(2, Rows(mails, "T_MESSAGE_TO").Count(row => ProgramSession.Decrypt(row["Username"]) == "eve@site.test"));
+                Assert.Equal(2, Rows(records, "T_MESSAGE_TO").Count(row => ProgramSession.Decrypt(row["Username"]) == "eve@site.test"));
             }
         }
     }

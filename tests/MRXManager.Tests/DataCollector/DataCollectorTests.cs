@@ -208,7 +208,7 @@ namespace MRXManager.Tests.DataCollector
 
                 try
                 {
-                    form.Receive(Message.Create(form.Handle, 0x004A, IntPtr.Zero, copyDataPointer));
+                    form.Receive(Message.Create(form.Handle, MRXDataCollector.NativeMethods.WM_COPYDATA, IntPtr.Zero, copyDataPointer));
                 }
                 finally
                 {
