@@ -51,8 +51,8 @@ namespace LocatorLogDatas
             string[] fieldsNames = logFields.Replace(LogDataConstants.LOG_FIELD_SEPARATOR + ",", "").
                 Replace("*4D\r\n", "").Split(',');
             translatedLogData.Headers.AddRange(fieldsNames);
-            string TranslatedValue = "";
-            string RawValue = "";
+            string translatedString = "";
+            string rawLogsString = "";
             foreach (string record in logsRecords)
             {
                 try
@@ -100,36 +100,36 @@ namespace LocatorLogDatas
                         }
 
                         var bComposite = false;
-                        int j = 0;
+                        int bitFieldIndex = 0;
                         string header_composite = "";
 
                         if (schemaModel.composite && schemaModel.bit_fields != null)
                         {
-                            bool BBComposite = bComposite = true;
+                            bool isLastBitFieldOfLastPart = bComposite = true;
 
-                            for (int k2 = 0; k2 < schemaModel.composite_fields.Count; k2++)
+                            for (int compositePartIndex = 0; compositePartIndex < schemaModel.composite_fields.Count; compositePartIndex++)
                             {
-                                j = 0;
+                                bitFieldIndex = 0;
 
                                 foreach (SchemaModel schModel in schemaModel.bit_fields)
                                 {
                                     // In a composite with bit fields, every bit field is produced
                                     // for each composite part, and only the final combination ends
                                     // the field.
-                                    BBComposite = k2 == schemaModel.composite_fields.Count - 1 && j == schemaModel.bit_fields.Count - 1 ? true : false;
+                                    isLastBitFieldOfLastPart = compositePartIndex == schemaModel.composite_fields.Count - 1 && bitFieldIndex == schemaModel.bit_fields.Count - 1 ? true : false;
 
-                                    header_composite = bComposite ? schemaModel.composite_fields[k2].name : string.Empty;
+                                    header_composite = bComposite ? schemaModel.composite_fields[compositePartIndex].name : string.Empty;
 
                                     compositeFieldIndex = CompositeFieldIndex(schModel, translatedLogData, 
                                         compositeFieldIndex, cleanfieldName, fieldsNames, 
                                         ref  translatedValues, ref translatedValue, ref fieldIndex, 
-                                        fieldValue, BBComposite, header_composite);
-                                    j++;
+                                        fieldValue, isLastBitFieldOfLastPart, header_composite);
+                                    bitFieldIndex++;
                                 }
 
                                 // Each composite part after the first reads the next raw value, so
                                 // the outer loop index moves forward here too.
-                                if (!BBComposite)
+                                if (!isLastBitFieldOfLastPart)
                                 {
                                     ++i;
                                     fieldValue = fieldsValues[i];
@@ -152,12 +152,12 @@ namespace LocatorLogDatas
                     }
 
                     translatedLogData.TranslatedLogs.Add(translatedValues.ToArray());
-                    TranslatedValue = TranslatedValue + String.Join(",", translatedValues);
+                    translatedString = translatedString + String.Join(",", translatedValues);
                     // The separator that follows a line-ending value is removed, so every
                     // translated log line starts cleanly.
-                    TranslatedValue = TranslatedValue.Replace("\n,", "\n");
-                    RawValue = RawValue + LogDataConstants.LOG_ENTRY_SEPARATOR + ",";
-                    RawValue = RawValue + String.Join(",", fieldsValues);
+                    translatedString = translatedString.Replace("\n,", "\n");
+                    rawLogsString = rawLogsString + LogDataConstants.LOG_ENTRY_SEPARATOR + ",";
+                    rawLogsString = rawLogsString + String.Join(",", fieldsValues);
                 }
                 catch (Exception ex)
                 {
@@ -166,8 +166,8 @@ namespace LocatorLogDatas
                     log.Info(ex);
                 }
             }
-            translatedLogData.RawLogsString = RawValue;
-            translatedLogData.TranslatedString = TranslatedValue;
+            translatedLogData.RawLogsString = rawLogsString;
+            translatedLogData.TranslatedString = translatedString;
             return translatedLogData;
         }
 
@@ -181,11 +181,11 @@ namespace LocatorLogDatas
             ref string translatedValue,
             ref int fieldIndex,
             string fieldValue,            
-            bool increment = false, string compouse = "")
+            bool increment = false, string compositePartName = "")
         {
-            if (compouse != "")
+            if (compositePartName != "")
             {
-                cleanfieldName = compouse + " " + vSchemaModel.display_name;
+                cleanfieldName = compositePartName + " " + vSchemaModel.display_name;
             }
             else
             {
@@ -252,23 +252,23 @@ namespace LocatorLogDatas
             return compositeFieldIndex;
         }
 
-        private string getPartValue(string fieldValue, int pos, int bUsed)
+        private string getPartValue(string fieldValue, int pos, int bitsUsed)
         {
-            UInt32 goodValue = 0u;
+            UInt32 partValue = 0u;
             // The hex value is read as a UInt32 and split into bits least significant first, so
             // position 0 is the lowest bit. "NAN" is treated as zero.
             BitArray fullValue = new BitArray(System.BitConverter.GetBytes(fieldValue != "NAN" ? System.Convert.ToUInt32(fieldValue, 16) : 0));
-            for (int i = pos; i < pos + bUsed; i++)
+            for (int i = pos; i < pos + bitsUsed; i++)
             {
                 if (fullValue[i])
                 {
                     // Example: for value "1C", position 2 and 3 bits used, bits 2, 3 and 4 are
                     // set, which gives 1+2+4 = 7.
-                    goodValue += (UInt32)Math.Pow(2, i - pos);
+                    partValue += (UInt32)Math.Pow(2, i - pos);
                 }
             }
 
-            return Convert.ToString(goodValue);
+            return Convert.ToString(partValue);
 
         }
         private string GetTranslatedValue(string fieldValue, SchemaModel vSchemaModel)
@@ -287,12 +287,12 @@ namespace LocatorLogDatas
             //if there's not value, use an equation
             else
             {
-                result = TranslateDateType(fieldValue, vSchemaModel);
+                result = TranslateDataType(fieldValue, vSchemaModel);
             }
             return result;
         }
         
-        private string TranslateDateType(string fieldValue, SchemaModel vSchemaModel)
+        private string TranslateDataType(string fieldValue, SchemaModel vSchemaModel)
         {
             try
             {
@@ -327,12 +327,12 @@ namespace LocatorLogDatas
             // The packed date is read little-endian: the low byte is the day, the next byte is the
             // month, and the top two bytes are the year. Example: 0x07E80C1F gives day 31, month
             // 12, year 2024.
-            byte[] bv = System.BitConverter.GetBytes(Convert.ToInt32(hexValue, 16));
-            int day = Convert.ToInt32(bv[0]);
-            int month = Convert.ToInt32(bv[1]);
-            int year = System.BitConverter.ToInt16(new byte[2] { bv[2], bv[3] }, 0);
+            byte[] dateBytes = System.BitConverter.GetBytes(Convert.ToInt32(hexValue, 16));
+            int day = Convert.ToInt32(dateBytes[0]);
+            int month = Convert.ToInt32(dateBytes[1]);
+            int year = System.BitConverter.ToInt16(new byte[2] { dateBytes[2], dateBytes[3] }, 0);
             // If the day or month is out of range, this constructor throws, and the exception
-            // propagates to TranslateDateType, which returns the raw value.
+            // propagates to TranslateDataType, which returns the raw value.
             DateTime myDate = new DateTime(year, month, day);
             if (DateTime.TryParse(string.Format("{0}/{1}/{2}", year, month, day), CultureInfo.InvariantCulture, DateTimeStyles.None, out myDate))
             {
