@@ -1005,10 +1005,10 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                 ) : 
                 Enumerable.Empty<string>();
             var downloadableSourceAndDestinationFilePaths = sourceAndDestinationFilePaths.Where(
-                sourceFilePath => preservedExistingNonDatabaseFilePaths.All(
+                sourceAndDestinationFilePath => preservedExistingNonDatabaseFilePaths.All(
                     preservedExistingNonDatabaseFilePath => !string.Equals(
                         preservedExistingNonDatabaseFilePath, 
-                        sourceFilePath.DestinationFilePath, 
+                        sourceAndDestinationFilePath.DestinationFilePath, 
                         StringComparison.OrdinalIgnoreCase
                     )
                 )
@@ -1059,7 +1059,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                 };
             var downloadedSourceAndDestinationFilePaths = new List<string>(downloadableSourceAndDestinationFilePaths.Count());
             var overallBytesDownloaded = 0L;
-            var overallSizeBytes = (long)downloadableSizedSourceAndDestinationFilePaths.Sum(
+            var overallSizeBytes = downloadableSizedSourceAndDestinationFilePaths.Sum(
                 downloadableSizedSourceAndDestinationFilePath => downloadableSizedSourceAndDestinationFilePath.SourceFileSize
             );
 

@@ -19,7 +19,6 @@ using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.LanguageData;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.WebServiceInterface;
-using Rentadex.Bellelor.Text;
 
 using Version = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData.Version;
 
@@ -177,15 +176,15 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 lv.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
 
                 // Adjust for headers being longer
-                int szTextLength;
-                ListView.ColumnHeaderCollection coll = lv.Columns;
+                int headerTextWidth;
+                ListView.ColumnHeaderCollection columns = lv.Columns;
 
-                for(int i = 0; i<coll.Count; i++) {
-                    szTextLength = TextRenderer.MeasureText(coll[i].Text,
+                for(int i = 0; i<columns.Count; i++) {
+                    headerTextWidth = TextRenderer.MeasureText(columns[i].Text,
                                                             lv.Font).Width + 10;
 
-                    if(szTextLength>coll[i].Width) {
-                        coll[i].Width = szTextLength;
+                    if(headerTextWidth>columns[i].Width) {
+                        columns[i].Width = headerTextWidth;
                     }
                 }
             } catch(Exception ex) {
@@ -457,7 +456,6 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
                 var downloadedComponentVersion = product.Downloaded;
                 var installedComponentVersion = product.Installed;
                 var availableComponentVersion = product.Available;
-                var downloadedDateColumnKey = "Downloaded" + "date".ToPascalCase();
                 var listViewItemKey =
                     product.ProductType;
                 var componentListViewItem = new ListViewItem(listViewItemKey) {
@@ -613,7 +611,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
             Refresh();
         }
 
-        private void mComponentListView_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e) {}
+        private void DownloadableComponentsListView_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e) {}
 
         private void UpdateManagerForm_MouseEnter(object sender, EventArgs e) {
             Focus();
@@ -909,7 +907,7 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater {
             this.downloadableComponentsListView.View = System.Windows.Forms.View.Details;
             this.downloadableComponentsListView.ColumnWidthChanging +=
                 new System.Windows.Forms.ColumnWidthChangingEventHandler(
-                    this.mComponentListView_ColumnWidthChanging);
+                    this.DownloadableComponentsListView_ColumnWidthChanging);
             // 
             // productHeader
             // 
