@@ -2,7 +2,7 @@
  * Stand-in for the locator and its USB driver library (DelphiUsbInterfaceDll).
  *
  * The programs reach the cable locator only through the native library DelphiUsbInterfaceDll
- * (011 USBInterface.cs, cdecl imports). This library exports the same functions and behaves as
+ * (Common USBInterface.cs, cdecl imports). This library exports the same functions and behaves as
  * ONE locator connected over USB, so that every device job can run on a machine without the
  * locator, its driver or Windows.
  *
@@ -11,8 +11,8 @@
  *   WriteBytesToDevice is answered with lines "$RD<RSP>,field,...*HH\r\n", HH being the two
  *   upper-case hex digits of the XOR of the characters between '$' and '*'. Replies that list
  *   records (DRC, LFC, LBC, SMLBC) end with "$RDEOT*48". A command the locator refuses is
- *   answered "$RDERR,n*HH" (n as in 014 DeviceResponseError); an attribute value it refuses is
- *   answered "BTS0n" in place of the value (014 DeviceAttributeResponseError).
+ *   answered "$RDERR,n*HH" (n as in Device.Communication DeviceResponseError); an attribute value it refuses is
+ *   answered "BTS0n" in place of the value (Device.Communication DeviceAttributeResponseError).
  *   ReadBytesFromDevice and ReadBytes return the reply one line (one USB transfer) at a time,
  *   at most the bytes asked for. Writing a new command drops what was left unread of the last
  *   reply.
@@ -57,7 +57,7 @@
 #define USB_INTERFACE_TIMEOUT 54
 #define USB_BAD_RESPONSE 62
 
-/* 014 DeviceResponseError */
+/* Device.Communication DeviceResponseError */
 #define ERR_SYNTAX 0
 #define ERR_PARAMETER_COUNT 1
 #define ERR_NOT_AVAILABLE 7
@@ -87,13 +87,13 @@ typedef struct
 typedef struct
 {
     int64_t time;       /* seconds since 1970, UTC */
-    int mode;           /* 015 OperatingMode */
+    int mode;           /* Device.Interfaces OperatingMode */
     int frequency;      /* Hz */
     int depth;          /* mm */
     int current;        /* mA */
     int signal;         /* hundredths */
     int gain;           /* hundredths of a dB */
-    int gps_fix;        /* 015 GpsFix */
+    int gps_fix;        /* Device.Interfaces GpsFix */
     int latitude;       /* millionths of a degree */
     int longitude;
     int altitude;       /* dm */
@@ -645,7 +645,7 @@ static void write_attribute(char **args, int count)
 
 /* ------------------------------------------------------------------------------ survey logs */
 
-/* 34 decimal fields, in the order 014 SurveyMeasurementLogCommands reads them. */
+/* 34 decimal fields, in the order Device.Communication SurveyMeasurementLogCommands reads them. */
 static void survey_reply(int identifier)
 {
     static const char *codes[] = { "INVA", "ACTV", "RADI", "POWE" };
@@ -754,7 +754,7 @@ static size_t decimal(char *buffer, long long value, int decimals)
     return (size_t)sprintf(buffer, "%s,", fixed(text, value, decimals));
 }
 
-/* 102 fields, in the order 014 UsageLogGroupCommands reads them: whole numbers in hexadecimal,
+/* 102 fields, in the order Device.Communication UsageLogGroupCommands reads them: whole numbers in hexadecimal,
    except the time of day (field 99); fractions in decimal. */
 static void usage_reply(const char *identifier, int index)
 {

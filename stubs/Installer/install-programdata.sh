@@ -3,9 +3,9 @@
 # in FileManagement.SourceDataDirectory (the machine-wide application data folder + Bellelor\MRXManager;
 # Mono's is /usr/share, so /usr/share/Bellelor/MRXManager), and MRXManager copies it from there into the
 # user's data folder at every start (MRXRegistry.Create). This copies that data from the source tree:
-#   Languages/  the interface texts and the licence and privacy agreement texts (011 .../Common/LanguageData/Languages)
-#   Firmware/   the firmware packages the firmware tab writes to the locator (017_MRXManager/ProgramData/Firmware)
-#   CertificateResources/  the calibration certificate's stylesheet and logo (017_MRXManager/ProgramData/CertificateResources)
+#   Languages/  the interface texts and the licence and privacy agreement texts (src/Rentadex/.../Common/LanguageData/Languages)
+#   Firmware/   the firmware packages the firmware tab writes to the locator (src/MRXManager/ProgramData/Firmware)
+#   CertificateResources/  the calibration certificate's stylesheet and logo (src/MRXManager/ProgramData/CertificateResources)
 # It also marks a "Configuration Upgrade" for the user who runs it (registry value HKCU\Software\Bellelor\
 # MRXManager [(Debug)]\Configuration Upgrade = True, in Mono's registry files), as an installation does: the menu
 # tab then loads the menu configuration tables from the web service at its first start and keeps them in
@@ -18,9 +18,9 @@ set -euo pipefail
 root="$(cd "$(dirname "$0")/../.." && pwd)"
 target="${1:-/usr/share/Bellelor/MRXManager}"
 mkdir -p "$target"
-cp -r "$root/011_Rentadex/src/Rentadex/Bellelor/Managers/Desktop/Rd/Online/Common/LanguageData/Languages" "$target/"
-cp -r "$root/017_MRXManager/ProgramData/Firmware" "$target/"
-cp -r "$root/017_MRXManager/ProgramData/CertificateResources" "$target/"
+cp -r "$root/src/Rentadex/Bellelor/Managers/Desktop/Rd/Online/Common/LanguageData/Languages" "$target/"
+cp -r "$root/src/MRXManager/ProgramData/Firmware" "$target/"
+cp -r "$root/src/MRXManager/ProgramData/CertificateResources" "$target/"
 for product in "mrxmanager" "mrxmanager (debug)"; do
     key="${MONO_REGISTRY_PATH:-$HOME/.mono/registry}/CurrentUser/software/bellelor/$product/configuration upgrade"
     mkdir -p "$key"

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the two functions of Windows' user32.dll that MRXManager calls itself
- * (017 NativeMethods: FindWindow, SendMessage with WM_COPYDATA, used by the options window to
+ * (MRXManager NativeMethods: FindWindow, SendMessage with WM_COPYDATA, used by the options window to
  * tell a running Data Collector that the depth format changed). Mono has no user32 on this
  * machine; its windows are X11 windows that these functions cannot find, so FindWindow finds no
  * window and SendMessage delivers nothing. Built as libuser32.so, which Mono loads for

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the one function of Windows' wininet.dll the programs call:
- * InternetGetConnectedState (011 WebServiceInterface.TestInternetConnection, polled by MRXManager's
+ * InternetGetConnectedState (Common WebServiceInterface.TestInternetConnection, polled by MRXManager's
  * InternetConnectionThread for the "Internet" status). It answers as Windows does for a machine
  * on a local network: connected, through the LAN. Whether the web service itself answers is told
  * apart by its Ping, not here. Built as libwininet.so, which Mono loads for "wininet.dll".

@@ -129,7 +129,7 @@ namespace MrxWebServiceStandIn
             var filePath = Path.GetFullPath(Path.Combine(filesDirectory, relativePath));
             if (!filePath.StartsWith(filesDirectory + Path.DirectorySeparatorChar, StringComparison.Ordinal) || !File.Exists(filePath))
             {
-                // An error page as a web server sends it: 016 shows it in its HtmlErrorMessageDialog.
+                // An error page as a web server sends it: the updater shows it in its HtmlErrorMessageDialog.
                 var page = Encoding.UTF8.GetBytes(
                     "<!DOCTYPE html>\r\n<html><head><title>404 - File or directory not found.</title></head>\r\n" +
                     "<body><h1>Server Error</h1>\r\n<h2>404 - File or directory not found.</h2>\r\n" +

@@ -8,8 +8,8 @@ namespace MrxWebServiceStandIn
 {
     /// <summary>
     /// The records of the stand-in: one DataSet, kept as XML in the data directory. Tables and columns
-    /// are in the order the programs read them by position (WebServiceInterface, 011 MRXData, 016
-    /// DownloadThread, 017 forms and threads). A new data file starts from <see cref="Seed"/>.
+    /// are in the order the programs read them by position (WebServiceInterface, Common MRXData, the updater
+    /// DownloadThread, MRXManager forms and threads). A new data file starts from <see cref="Seed"/>.
     /// </summary>
     public sealed class Database
     {

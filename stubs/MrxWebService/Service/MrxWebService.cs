@@ -520,7 +520,7 @@ namespace MrxWebServiceStandIn
             return Find("T_USER", row => Equals(row["EmailAddress"], emailAddress) && (passWord == null || Equals(row["PassWord"], passWord)));
         }
 
-        /// <summary>The user's registration of a unit; the user name is compared ignoring case, as 017 lists them.</summary>
+        /// <summary>The user's registration of a unit; the user name is compared ignoring case, as MRXManager lists them.</summary>
         private static DataRow FindRegistration(string user, string serialNumber)
         {
             return Find("T_EXTENDED_WARRANTY", row => string.Equals(row["User"] as string, user, StringComparison.OrdinalIgnoreCase) && Equals(row["SerialNumber"], serialNumber));

@@ -11,20 +11,20 @@ namespace MrxWebServiceStandIn
     /// The seed of a new data file: the products and their version records (with the setup file the
     /// MRXManager record names, written under files/), the SUPPORTEMAIL system record, and a small
     /// consistent configuration of two locator models (menu pages, options and widgets, configuration,
-    /// mode, link, lookup and marker rows) that 016 DownloadThread and 011 MRXData turn into the
-    /// configuration file and 017 MenuForm into the menu editor.
+    /// mode, link, lookup and marker rows) that the updater DownloadThread and Common MRXData turn into the
+    /// configuration file and MRXManager MenuForm into the menu editor.
     /// </summary>
     internal static class Seed
     {
         /// <summary>Product of the main program (the AssemblyProduct of MRXManager.exe).</summary>
         internal const string MainProduct = "MRXManager";
 
-        /// <summary>Product of the locator configuration tables, asked for by 011 MRXData and 016.</summary>
+        /// <summary>Product of the locator configuration tables, asked for by Common MRXData and the updater.</summary>
         internal const string ConfigurationProduct = "M-CONFIGURATION";
 
         /// <summary>
         /// Product of the firmware package of MRXManager's program data, which the installation leaves with its
-        /// Version.xml (017_MRXManager/ProgramData/Firmware/RD8200).
+        /// Version.xml (src/MRXManager/ProgramData/Firmware/RD8200).
         /// </summary>
         internal const string FirmwareProduct = "RD8200";
 
@@ -32,20 +32,20 @@ namespace MrxWebServiceStandIn
         internal const string SetupFilePath = "MRXManager/setup.exe";
 
         /// <summary>
-        /// The configuration file's path in the configuration version's installer: 016 DownloadThread does
+        /// The configuration file's path in the configuration version's installer: the updater DownloadThread does
         /// not download this path but builds the configuration file from the tables (its
         /// ServerConfigurationSourceFilePath setting).
         /// </summary>
         internal const string ConfigurationSourceFilePath = "M-CONFIGURATION/MRXConfig.dat";
 
         /// <summary>
-        /// Path under files/ of the configuration version's Version.xml, which 016 downloads into the
+        /// Path under files/ of the configuration version's Version.xml, which the updater downloads into the
         /// configuration's download folder and lists as its downloaded version.
         /// </summary>
         internal const string ConfigurationVersionXmlPath = "M-CONFIGURATION/Version.xml";
 
         /// <summary>
-        /// Installer field of the configuration version: its files, separated by ';' (016's
+        /// Installer field of the configuration version: its files, separated by ';' (the updater's
         /// SourceFileDelimitationCharacter setting).
         /// </summary>
         internal const string ConfigurationInstaller = ConfigurationVersionXmlPath + ";" + ConfigurationSourceFilePath;
@@ -61,8 +61,8 @@ namespace MrxWebServiceStandIn
             // Product, BitCount, Major, Minor, Build, Revision, Day, Month, Year, Installer, Description, LocalDownloadSubdirectory
             database.Insert("T_VERSION", MainProduct, 32, 1, 1, 0, 0, 2, 6, 2025, SetupFilePath, "MRXManager 1.1 (32-bit)", "MRXManager");
             database.Insert("T_VERSION", MainProduct, 64, 1, 1, 0, 0, 2, 6, 2025, SetupFilePath, "MRXManager 1.1 (64-bit)", "MRXManager");
-            // Bit count 0 is the record 011 MRXData and 016 DownloadThread read for the configuration file;
-            // 32 and 64 are the ones 016's list asks for, by the bit count of the updater's process.
+            // Bit count 0 is the record Common MRXData and the updater DownloadThread read for the configuration file;
+            // 32 and 64 are the ones the updater's list asks for, by the bit count of the updater's process.
             foreach (var bitCount in new[] { 0, 32, 64 })
             {
                 database.Insert("T_VERSION", ConfigurationProduct, bitCount, 1, 0, null, null, 2, 6, 2025, ConfigurationInstaller, "Locator configuration 1.0", "Configuration");
@@ -77,7 +77,7 @@ namespace MrxWebServiceStandIn
             WriteSetupFile(Path.Combine(database.FilesDirectory, SetupFilePath), "1.1.0.0");
             WriteVersionXmlFile(Path.Combine(database.FilesDirectory, ConfigurationVersionXmlPath), ConfigurationProduct, 1, 0, 2, 6, 2025, "Locator configuration 1.0", ConfigurationInstaller, "Configuration");
 
-            // Widgets as 017 MenuForm draws them.
+            // Widgets as MRXManager MenuForm draws them.
             database.Insert("T_MENU_WIDGET", "LIST", 0);
             database.Insert("T_MENU_WIDGET", "RADIOPAIR", 1);
             database.Insert("T_MENU_WIDGET", "CHECKBOX", 2);
@@ -91,7 +91,7 @@ namespace MrxWebServiceStandIn
             database.Insert("T_MENU_PAGE", "FREQUENCIES", 3, "Custom Frequencies", "MRXManager.MenuForm.FrequenciesPage.Text");
 
             // Option, Value, Text, Tag, OptionsText, OptionsTag, DisclaimerText, DisclaimerTag; options 6
-            // and 7 are the markers (017 MenuForm looks marker IDs up as menu option IDs).
+            // and 7 are the markers (MRXManager MenuForm looks marker IDs up as menu option IDs).
             database.Insert("T_MENU_OPTION", "VOLUME", 0, "Volume", "MRXManager.MenuForm.Volume.Text", "Off|Low|Medium|High", "MRXManager.MenuForm.Volume.Options", "", "");
             database.Insert("T_MENU_OPTION", "BACKLIGHT", 1, "Backlight", "MRXManager.MenuForm.Backlight.Text", "Auto|On", "MRXManager.MenuForm.Backlight.Options", "", "");
             database.Insert("T_MENU_OPTION", "BLUETOOTH", 2, "Bluetooth", "MRXManager.MenuForm.Bluetooth.Text", "Enabled", "MRXManager.MenuForm.Enabled.Text", "", "");
@@ -190,7 +190,7 @@ namespace MrxWebServiceStandIn
         }
 
         /// <summary>
-        /// Writes a product's Version.xml (the format 011 ProductVersionInformation reads).
+        /// Writes a product's Version.xml (the format Common ProductVersionInformation reads).
         /// </summary>
         private static void WriteVersionXmlFile(string path, string product, int major, int minor, int day, int month, int year, string description, string installer, string localDownloadSubdirectory)
         {

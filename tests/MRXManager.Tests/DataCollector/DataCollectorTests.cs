@@ -15,7 +15,7 @@ using static MRXManager.Tests.Libraries.WinFormsDriver;
 namespace MRXManager.Tests.DataCollector
 {
     /// <summary>
-    /// 012, the Data Collector: its window on the sample usage-log file (nine logs of three sessions
+    /// MRXDataCollector, the Data Collector: its window on the sample usage-log file (nine logs of three sessions
     /// on two dates; log 5 has no GPS position, logs 3 and 6 fewer than eight satellites) and the
     /// rule its filter tree is sorted by.
     /// </summary>

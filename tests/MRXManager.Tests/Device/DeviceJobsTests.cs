@@ -12,7 +12,7 @@ using Xunit;
 namespace MRXManager.Tests.Device
 {
     /// <summary>
-    /// The device error paths, through 014's command classes over the locator stand-in, which starts each test with
+    /// The device error paths, through Device.Communication's command classes over the locator stand-in, which starts each test with
     /// its first-use state: five survey logs, usage logs in directories 0 (logs 0-3) and 1 (logs 4-6).
     /// </summary>
     [Collection("Locator")]

@@ -12,7 +12,7 @@ using static MRXManager.Tests.LanguageEditor.LanguageEditorSession;
 namespace MRXManager.Tests.LanguageEditor
 {
     /// <summary>
-    /// 009, the language editor: each job as the user does it, on the editor's own windows.
+    /// MRXLanguage, the language editor: each job as the user does it, on the editor's own windows.
     /// </summary>
     [Collection("WinForms")]
     public class LanguageEditorJobsTests

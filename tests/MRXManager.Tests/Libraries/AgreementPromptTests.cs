@@ -9,7 +9,7 @@ using static MRXManager.Tests.Libraries.WinFormsDriver;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// 001: the agreement prompt and the acceptance check around it.
+    /// AgreementPrompter: the agreement prompt and the acceptance check around it.
     /// </summary>
     [Collection("WinForms")]
     public class AgreementPromptTests : System.IDisposable
@@ -77,7 +77,7 @@ namespace MRXManager.Tests.Libraries
         }
 
         /// <summary>
-        /// 001's check, as Common's AgreementManager makes it, with the user's part played by
+        /// AgreementPrompter's check, as Common's AgreementManager makes it, with the user's part played by
         /// <paramref name="userActions"/> if the dialog comes up.
         /// </summary>
         private bool IsAgreementAccepted(System.Action<Form> userActions)

@@ -8,7 +8,7 @@ using Xunit;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// 002: the custom-frequency boxes' ranges and the warnings shown while a value is edited.
+    /// CustomFrequenciesControl: the custom-frequency boxes' ranges and the warnings shown while a value is edited.
     /// </summary>
     [Collection("WinForms")]
     public class CustomFrequenciesTests : IDisposable

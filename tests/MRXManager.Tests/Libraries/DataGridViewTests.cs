@@ -20,7 +20,7 @@ using Xunit;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// The grid library (008): filling a DataGridView from objects and from a DataTable, reading it
+    /// The grid library (Data.DataGridView): filling a DataGridView from objects and from a DataTable, reading it
     /// back, exporting it to CSV, and the DataLister rules the columns rest on.
     /// </summary>
     public class DataGridViewTests

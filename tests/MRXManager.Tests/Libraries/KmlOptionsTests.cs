@@ -9,7 +9,7 @@ using static MRXManager.Tests.Libraries.WinFormsDriver;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// 022: the KML options dialog and the placemark settings it edits.
+    /// Desktop.WinForms: the KML options dialog and the placemark settings it edits.
     /// </summary>
     [Collection("WinForms")]
     public class KmlOptionsTests : System.IDisposable

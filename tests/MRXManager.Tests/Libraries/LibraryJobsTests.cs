@@ -16,7 +16,7 @@ using Xunit;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// One test for each job of the small libraries (003, 004, 007, 021, 027, 029, 030, 031).
+    /// One test for each job of the small libraries (Managers.Desktop.Encoding, Rentadex.Bellelor.DateTime, Regional, Data.Security.Ciphering, Linq, Recursion, Serialization, Text).
     /// </summary>
     public class LibraryJobsTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// 010: LogDataTranslator translates raw locator log text with the schema of LogStructure.
+    /// LocatorLogDatas: LogDataTranslator translates raw locator log text with the schema of LogStructure.
     /// </summary>
     public class LogDataTranslatorTests
     {

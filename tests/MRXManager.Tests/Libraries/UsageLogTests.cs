@@ -22,8 +22,8 @@ using RxUtility = Rentadex.Bellelor.Device.Interfaces.Settings.Locators.Rx.Prope
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// Usage log groups: reading their JSON in two passes (008), re-timing them by dated session
-    /// (023), and their CSV rows (015), which rest on the DataLister rules.
+    /// Usage log groups: reading their JSON in two passes (Data.DataGridView), re-timing them by dated session
+    /// (Device.TemporalDistorter), and their CSV rows (Device.Interfaces), which rest on the DataLister rules.
     /// </summary>
     public class UsageLogTests
     {

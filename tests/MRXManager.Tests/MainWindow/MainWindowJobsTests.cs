@@ -221,9 +221,9 @@ namespace MRXManager.Tests.MainWindow
         }
 
         /// <summary>
-        /// The package MRXManager ships (017_MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
+        /// The package MRXManager ships (src/MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
         /// </summary>
-        private static string ShippedFirmwarePackage => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainWindowJobsTests).Assembly.Location), "..", "..", "..", "..", "..", "017_MRXManager", "ProgramData", "Firmware", "RD8200"));
+        private static string ShippedFirmwarePackage => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainWindowJobsTests).Assembly.Location), "..", "..", "..", "..", "..", "src", "MRXManager", "ProgramData", "Firmware", "RD8200"));
 
         [Fact]
         public void UsageLogs_AreTransferredToDailyJsonFilesAndThenClearedOnTheLocator()

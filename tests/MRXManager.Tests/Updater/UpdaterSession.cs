@@ -127,7 +127,7 @@ namespace MRXManager.Tests.Updater
         }
 
         /// <summary>Copies the firmware package of MRXManager's program data into the installation's data folder, as the installer does.</summary>
-        public void PutFirmwarePackage() => StandInProcess.CopyDirectory(Path.Combine(repositoryRoot, "017_MRXManager", "ProgramData", "Firmware"), Path.Combine(InstallationDataFolder, "Firmware"));
+        public void PutFirmwarePackage() => StandInProcess.CopyDirectory(Path.Combine(repositoryRoot, "src", "MRXManager", "ProgramData", "Firmware"), Path.Combine(InstallationDataFolder, "Firmware"));
 
         /// <summary>The stand-in's file of this path under its files folder.</summary>
         public string ServerFile(string relativePath) => Path.Combine(StandIn.DataDirectory, "files", relativePath);
