@@ -236,19 +236,13 @@ namespace MRXDataCollector
         #region Private Methods
 
         /// <summary>
-        /// Fills the grid with the objects' rows. DataGridViewPopulator first adds a placeholder
-        /// row for each object and then its data row, so the placeholders are removed.
+        /// Fills the grid with the objects' rows.
         /// </summary>
         private static void PopulateDataGridView<T>(IEnumerable<T> objects, DataGridView dataGridView)
         {
             T[] objectArray = objects.ToArray();
 
             objectArray.PopulateDataGridView(dataGridView, " / ", "N/A", "Yes", "No");
-
-            for (int placeholderIndex = 0; placeholderIndex < objectArray.Length; placeholderIndex++)
-            {
-                dataGridView.Rows.RemoveAt(0);
-            }
         }
 
         private static string FormatEnum<TEnum>(TEnum enumField) where TEnum : struct, Enum

@@ -468,10 +468,10 @@ namespace MRXCommon.MRXCalibrationData
 				string szM90Low = LanguageData.LanguageData.Instance.GetTagFromName("MRXManager.MRXManagerForm.Certificate.M90Low", "M90 Low");
 				string szM90LowResult = LowFrequencyData.MeasuredM90HighStatus && LowFrequencyData.MeasuredM90LowStatus ? szPass : szFail;
 				sb.Append("<tr><td align=\"center\">" + szM90Low + "</td>");
-				sb.Append(string.Format("<td align=\"center\">{0}</td>", LowFrequencyData.FactoryM90LowResult));
 				sb.Append(string.Format("<td align=\"center\">{0}</td>", LowFrequencyData.FactoryM90HighResult));
-				sb.Append(string.Format("<td align=\"center\">{0}</td>", LowFrequencyData.MeasuredM90LowResult));
+				sb.Append(string.Format("<td align=\"center\">{0}</td>", LowFrequencyData.FactoryM90LowResult));
 				sb.Append(string.Format("<td align=\"center\">{0}</td>", LowFrequencyData.MeasuredM90HighResult));
+				sb.Append(string.Format("<td align=\"center\">{0}</td>", LowFrequencyData.MeasuredM90LowResult));
 				sb.AppendLine("<td align=\"center\">" + szM90LowResult + "</td></tr>");
 
 				sb.AppendLine("</table><hr>");

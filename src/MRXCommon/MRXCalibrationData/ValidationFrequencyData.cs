@@ -74,6 +74,7 @@ namespace MRXCommon.MRXCalibrationData
             float factoryVerticalTopResult,
             float factoryVerticalBottomResult,
             float factoryM90HighResult,
+            float factoryM90LowResult,
 
             float measuredHorizontalTopResult,
             float measuredHorizontalBottomResult,
@@ -93,7 +94,7 @@ namespace MRXCommon.MRXCalibrationData
             _factoryVerticalTopResult = factoryVerticalTopResult;
             _factoryVerticalBottomResult = factoryVerticalBottomResult;
             _factoryM90HighResult = factoryM90HighResult;
-            _factoryM90LowResult = FactoryM90LowResult;
+            _factoryM90LowResult = factoryM90LowResult;
 
             _measuredHorizontalTopResult = measuredHorizontalTopResult;
             _measuredHorizontalBottomResult = measuredHorizontalBottomResult;

@@ -20,7 +20,11 @@ namespace MRXManager.FirmwareUpdates
             // Generate the LocatorCommands
             LocatorCommand[][] commands = UpdateRunner.GenerateCommands(update, overallFirmwareVersion);
 
-            UpdateRunner.RunUpdate(commands, overallFirmwareVersion, locatorIdentificationManualResetEvent);
+            // A failed update ends in the caller's catch, which reports no success.
+            if (UpdateRunner.RunUpdate(commands, overallFirmwareVersion, locatorIdentificationManualResetEvent) != 0)
+            {
+                throw new InvalidOperationException("The firmware update failed: see the log.");
+            }
         }
     }
 }

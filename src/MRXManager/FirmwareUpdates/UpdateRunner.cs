@@ -99,6 +99,9 @@ namespace MRXManager.FirmwareUpdates
 
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
+        // How long a locator may take to restart and be identified again between installation sets.
+        private static readonly TimeSpan LocatorRestartWait = TimeSpan.FromMinutes(5);
+
         /// <summary>
         /// This function is used in the automatic firmwareupdate
         /// </summary>
@@ -118,7 +121,11 @@ namespace MRXManager.FirmwareUpdates
             {
                 // Sends one installation set's commands before deciding whether to wait for a
                 // reboot.
-                liteMachine.runUpdate(commands[indexOfInstallationSet], overallFirmwareVersion);
+                if (!liteMachine.runUpdate(commands[indexOfInstallationSet], overallFirmwareVersion))
+                {
+                    log.Error("The locator refused a firmware update command or did not answer.  Firmware update failed.");
+                    return -1;
+                }
 
                 if (indexOfInstallationSet < lastElement)
                 {
@@ -132,9 +139,8 @@ namespace MRXManager.FirmwareUpdates
                     string rebootText = LanguageData.Instance.GetTagFromName("UpdateRunner.RebootText", "Waiting for locator to reboot and be re-identified before continuing with firmware update...");
                     systemMessageData.Text(rebootText, SystemMessageData.SystemMessageData.Message.Information);
 
-                    // WaitOne with no timeout blocks until the locator is identified again, so
-                    // this thread can hang if it never reappears.
-                    if (!locatorIdentificationManualResetEvent.WaitOne())
+                    // A locator that does not reappear within the wait fails the update.
+                    if (!locatorIdentificationManualResetEvent.WaitOne(LocatorRestartWait))
                     {
                         log.Error("Locator failed to re-identify.  Firmware update failed.");
                         return -1;

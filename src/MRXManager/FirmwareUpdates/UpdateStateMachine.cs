@@ -18,13 +18,20 @@ namespace MRXManager.FirmwareUpdates
     {
 
         private Queue<LocatorCommand> queue = new Queue<LocatorCommand>();
+        // Set when a reply ends the chain while commands are left to run.
+        private bool isChainStopped;
         static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private void resetStateMachine()
         {
             queue.Clear();
+            isChainStopped = false;
         }
-        public void runUpdate(LocatorCommand[] newCommands, Version overallFirmwareVersion)
+        /// <summary>
+        /// Returns false when the locator answered a command with an error or not at all, so that
+        /// the commands after it were not run.
+        /// </summary>
+        public bool runUpdate(LocatorCommand[] newCommands, Version overallFirmwareVersion)
         {
             // Clearing first keeps commands left over from an earlier, stopped run from being sent
             // after the new ones.
@@ -35,6 +42,7 @@ namespace MRXManager.FirmwareUpdates
             }
             LocatorCommand currentCommand = popCommand();
             evaluateCommand(currentCommand, overallFirmwareVersion);
+            return !isChainStopped;
         }
         private LocatorCommand popCommand()
         {
@@ -165,7 +173,7 @@ namespace MRXManager.FirmwareUpdates
                     return;
                 }
             }
-           
+            isChainStopped = queue.Count > 0;
         }
     }
 }

@@ -343,10 +343,9 @@ namespace MRXManager.MRXData
 		{
 			get
 			{
-				// Counts options, not pages: every option whose Page is exactly PASSIVE, ACTIVE,
-				// CD or SONDE adds one. The match is ordinal and case-sensitive, and an option on
-				// another page counts zero.
-				return mMenuOption.Count(menuOption => new[] { "PASSIVE", "ACTIVE", "CD", "SONDE" }.Any(page => string.Equals(page, menuOption.Page)));
+				// Counts the pages whose name is exactly PASSIVE, ACTIVE, CD or SONDE. The match is
+				// ordinal and case-sensitive, and another page counts zero.
+				return mMenuPage.Count(menuPage => new[] { "PASSIVE", "ACTIVE", "CD", "SONDE" }.Any(page => string.Equals(page, menuPage.Page)));
 			}
 		}
 

@@ -6,6 +6,7 @@ namespace MRXManager.MRXThread
     using System.Linq;
     using System.Text;
 
+    using Rentadex.Bellelor.Data.DataGridView;
     using Rentadex.Bellelor.Processing;
 
     /// <summary>
@@ -19,8 +20,8 @@ namespace MRXManager.MRXThread
         /// <param name="unparsedParameter">The <see cref="Parameter"/> of the export.</param>
         internal static void Run(object unparsedParameter)
         {
-            // Cells and records are written as plain text. Values are not quoted or escaped, so a
-            // caption or value that contains a comma or a line break moves the later cells along.
+            // Cells and records are written as text. A caption or value that holds a comma, a
+            // double quote or a line break is quoted, as DataGridViewExporter quotes its cells.
             var cellSeperator = ",";
             // Sizes are counted in UTF-8 bytes, but the file is written with Encoding.Default. The
             // length set later is an estimate of the total, used for progress.
@@ -108,7 +109,7 @@ namespace MRXManager.MRXThread
 
                 foreach (var visibleSurveyMeasurementLogColumn in visibleSurveyMeasurementLogColumns)
                 {
-                    inFileDataSerializer.Write(visibleSurveyMeasurementLogColumn.caption);
+                    inFileDataSerializer.Write(DataGridViewExporter.EscapeListSeparatorAndDoubleQuoteLiterals(visibleSurveyMeasurementLogColumn.caption, cellSeperator));
                     // Columns are matched by their original index, which is unique, so only the
                     // final visible column gets no trailing separator.
                     if (visibleSurveyMeasurementLogColumn.index != visibleSurveyMeasurementLogColumns[lastColumnIndex].index)
@@ -124,7 +125,7 @@ namespace MRXManager.MRXThread
                     inFileDataSerializer.Write(recordSeperator);
                     foreach (var columnCell in resolvedRow.ColumnCells)
                     {
-                        inFileDataSerializer.Write(columnCell.value);
+                        inFileDataSerializer.Write(DataGridViewExporter.EscapeListSeparatorAndDoubleQuoteLiterals(Convert.ToString(columnCell.value), cellSeperator));
 
                         if (!columnCell.IsLastColumn)
                         {

@@ -63,6 +63,12 @@ namespace MRXManager.PleaseWaitForm
 
                 // Start timer.
                 mTimer.Enabled = true;
+
+                // A close asked for before the form had a window closes it as soon as it is shown.
+                if (mClose)
+                {
+                    BeginInvoke(new MethodInvoker(base.Close));
+                }
             }
             catch (Exception ex)
             {
@@ -161,7 +167,8 @@ namespace MRXManager.PleaseWaitForm
 
         /// <summary>
         /// Sets mClose and stops the timer before closing, so no tick fires on a closing form. It
-        /// is callable from any thread and does nothing if the handle does not exist yet.
+        /// is callable from any thread. Before the form has a window it is not closed (that would
+        /// dispose it): Load then closes it when it is shown.
         /// </summary>
         public void Close(bool bClose)
         {
@@ -188,7 +195,10 @@ namespace MRXManager.PleaseWaitForm
                 {
                     mClose = bClose;
                     mTimer.Enabled = false;
-                    base.Close();
+                    if (this.IsHandleCreated)
+                    {
+                        base.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -202,7 +212,8 @@ namespace MRXManager.PleaseWaitForm
         private void PleaseWaitForm_FormClosing(object sender, 
             FormClosingEventArgs e)
         {
-
+            // The close asked for is done, so the form's next showing stays open.
+            mClose = false;
         }
 
         private void mTimer_Tick(object sender,

@@ -1,5 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData;
 using Xunit;
 using Utilities = Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.Utilities.Utilities;
@@ -56,6 +63,95 @@ namespace MRXManager.Tests.Common
 
             Assert.Equal("good survey", File.ReadAllText(file));
             Directory.Delete(directory, true);
+        }
+
+        /// <summary>
+        /// A type that notes that the formatter made it.
+        /// </summary>
+        [Serializable]
+        public sealed class NotASurveyType : ISerializable
+        {
+            internal static bool WasMade;
+
+            public NotASurveyType()
+            {
+            }
+
+            private NotASurveyType(SerializationInfo info, StreamingContext context)
+            {
+                WasMade = true;
+            }
+
+            public void GetObjectData(SerializationInfo info, StreamingContext context)
+            {
+            }
+        }
+
+        [Fact]
+        public void ASurveyFileIsReadBackAndOneHoldingAnotherTypeIsRefusedBeforeThatTypeIsMade()
+        {
+            var file = Path.GetTempFileName();
+            try
+            {
+                var surveyData = new MRXSurveyData();
+                surveyData.UnitSurveyData.Add(new UnitSurveyData());
+                surveyData.Write(file);
+                var readSurveyData = new MRXSurveyData();
+
+                Assert.True(MRXSurveyData.Read(file, ref readSurveyData));
+                Assert.Single(readSurveyData.UnitSurveyData);
+
+                using (var stream = File.Create(file))
+                {
+                    new BinaryFormatter().Serialize(stream, new List<NotASurveyType> { new NotASurveyType() });
+                }
+                NotASurveyType.WasMade = false;
+
+                Assert.False(MRXSurveyData.Read(file, ref readSurveyData));
+                Assert.False(NotASurveyType.WasMade);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// The user's data folder follows the installation's (MRXRegistry.Create); a listing of the installation's
+        /// folder that fails and is given up (Cancel) is no empty folder, so nothing of the user's is deleted.
+        /// </summary>
+        [Fact]
+        public void ADataFolderListingGivenUpDeletesNothingInTheUsersFolder()
+        {
+            var directory = Path.Combine(Path.GetTempPath(), "CommonUtilitiesTests-" + Guid.NewGuid().ToString("N"));
+            var userFile = Path.Combine(directory, "user", "Settings.xml");
+            var userFolder = Path.Combine(directory, "user", "Maps");
+            Directory.CreateDirectory(userFolder);
+            File.WriteAllText(userFile, "kept");
+            var synchronize = typeof(MRXRegistry).GetMethod("SynchronizeDestinationDirectoryToSourceDirectory", BindingFlags.NonPublic | BindingFlags.Static);
+            Func<SystemException, DialogResult> cancel = exception => DialogResult.Cancel;
+
+            // The installation's folder cannot be listed: here it does not exist.
+            synchronize.Invoke(null, new object[] { new DirectoryInfo(Path.Combine(directory, "installation")), new DirectoryInfo(Path.Combine(directory, "user")), new string[0], new string[0], new string[0], cancel });
+
+            Assert.True(File.Exists(userFile));
+            Assert.True(Directory.Exists(userFolder));
+            Directory.Delete(directory, true);
+        }
+
+        /// <summary>
+        /// A "Temp" key that an earlier installation left with a PreviousUser key but no user name in it is removed,
+        /// and the registry keys after it are made.
+        /// </summary>
+        [Fact]
+        public void CreateRemovesATemporaryKeyWhosePreviousUserHoldsNoName()
+        {
+            var tempKeyPath = "Temp " + typeof(MRXRegistry).Assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
+            Registry.CurrentUser.CreateSubKey(tempKeyPath + @"\PreviousUser").Close();
+
+            MRXRegistry.Instance.Create();
+
+            Assert.Null(Registry.CurrentUser.OpenSubKey(tempKeyPath));
         }
     }
 }

@@ -85,11 +85,10 @@ namespace MRXManager.Tests.Libraries
             Assert.Equal(new[] { "realTimeClockDateTime", "bargraphPoint" }, dataTable.Columns.Cast<DataColumn>().Select(column => column.ColumnName));
             Assert.Equal(new[] { "Real-Time Clock Date-Time", "Bargraph Point" }, dataTable.Columns.Cast<DataColumn>().Select(column => column.Caption));
             Assert.False(dataGridView.Columns["wasRealTimeClockDateTimeCalculated"].Visible);
-            // The structure step first adds one placeholder row per object that keeps only the
-            // record key, then the data rows follow.
-            Assert.Equal(new object[] { firstTime, DBNull.Value }, dataTable.Rows[0].ItemArray);
-            Assert.Equal(new object[] { firstTime, (byte)7 }, dataTable.Rows[2].ItemArray);
-            Assert.Equal(new object[] { secondTime, (byte)9 }, dataTable.Rows[3].ItemArray);
+            // One row per object: the structure step's placeholder rows are gone.
+            Assert.Equal(2, dataGridView.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
+            Assert.Equal(new object[] { firstTime, (byte)7 }, dataTable.Rows[0].ItemArray);
+            Assert.Equal(new object[] { secondTime, (byte)9 }, dataTable.Rows[1].ItemArray);
         }
 
         [Fact]
@@ -117,7 +116,8 @@ namespace MRXManager.Tests.Libraries
             Assert.Equal("0.##########\\ \\m", dataGridView.Columns["depth"].DefaultCellStyle.Format);
             Assert.Equal(new[] { "Point ID", "Depth" }, readBack.Columns.Cast<DataColumn>().Select(column => column.Caption));
             Assert.True(DataSymbolFormatter.ContainsDataSymbol<MetresDataSymbolAttribute>(readBack.Columns["depth"].ExtendedProperties, "IDataSymbol"));
-            Assert.Equal(new object[] { 2, 3.5 }, readBack.Rows[3].ItemArray);
+            Assert.Equal(2, dataGridView.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
+            Assert.Equal(new object[] { 2, 3.5 }, readBack.Rows[1].ItemArray);
         }
 
         [Fact]
@@ -130,7 +130,7 @@ namespace MRXManager.Tests.Libraries
             };
             var dataGridView = new DataGridView();
             points.PopulateDataGridView(dataGridView, " / ", null, null, null);
-            dataGridView.Rows[3].Selected = true;
+            dataGridView.Rows[1].Selected = true;
             string csvFilePath = Path.GetTempFileName();
             var reports = new List<Progress>();
 
@@ -199,7 +199,7 @@ namespace MRXManager.Tests.Libraries
             holders.PopulateDataGridView(dataGridView, " / ", null, null, null);
 
             Assert.Equal("Spare / Battery", dataGridView.Columns[0].HeaderText);
-            Assert.Equal(BatteryTargets.RealTimeClock, dataGridView.Rows[1].Cells[0].Value);
+            Assert.Equal(BatteryTargets.RealTimeClock, dataGridView.Rows[0].Cells[0].Value);
         }
     }
 }

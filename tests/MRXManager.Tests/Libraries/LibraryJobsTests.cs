@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Rentadex.Bellelor.Data.Security.Ciphering;
 using Rentadex.Bellelor.DateTime;
+using Rentadex.Bellelor.InputOutput;
 using Rentadex.Bellelor.Linq;
 using Rentadex.Bellelor.Managers.Desktop.Encoding;
 using Rentadex.Bellelor.Recursion;
@@ -16,7 +17,7 @@ using Xunit;
 namespace MRXManager.Tests.Libraries
 {
     /// <summary>
-    /// One test for each job of the small libraries (Managers.Desktop.Encoding, Rentadex.Bellelor.DateTime, Regional, Data.Security.Ciphering, Linq, Recursion, Serialization, Text).
+    /// One test for each job of the small libraries (Managers.Desktop.Encoding, Rentadex.Bellelor.DateTime, Regional, Data.Security.Ciphering, Linq, Recursion, Serialization, InputOutput, Text).
     /// </summary>
     public class LibraryJobsTests
     {
@@ -115,6 +116,13 @@ namespace MRXManager.Tests.Libraries
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void FileAssociatedObjectsWithoutAPathAreEqualOnlyWithEqualObjects()
+        {
+            Assert.NotEqual(new FileAssociatedObject<string>(null, "a"), new FileAssociatedObject<string>(null, "b"));
+            Assert.Equal(new FileAssociatedObject<int[]>(null, new[] { 1, 2 }), new FileAssociatedObject<int[]>(null, new[] { 1, 2 }));
         }
 
         [Fact]

@@ -221,6 +221,26 @@ namespace MRXManager.Tests.MainWindow
         }
 
         /// <summary>
+        /// The locator is unplugged before the update: its first command gets no answer, so the update fails (the
+        /// write thread then reports no success) and the locator keeps its version.
+        /// </summary>
+        [Fact]
+        public void FirmwareUpdate_ToALocatorThatDoesNotAnswerFails()
+        {
+            using (var locator = new LocatorSession())
+            using (var mainWindow = new MRXManagerForm())
+            using (MenuTab(mainWindow))
+            {
+                Identify(mainWindow);
+                Environment.SetEnvironmentVariable("MRX_LOCATOR_PLUGGED", "0");
+
+                Assert.Throws<InvalidOperationException>(() => MRXManager.FirmwareUpdates.FUpdate.Update(ShippedFirmwarePackage, ConnectedVersion, new ManualResetEvent(true)));
+
+                Assert.Equal("3002004", ReadState(locator)["version"].Single());
+            }
+        }
+
+        /// <summary>
         /// The package MRXManager ships (src/MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
         /// </summary>
         private static string ShippedFirmwarePackage => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainWindowJobsTests).Assembly.Location), "..", "..", "..", "..", "..", "src", "MRXManager", "ProgramData", "Firmware", "RD8200"));

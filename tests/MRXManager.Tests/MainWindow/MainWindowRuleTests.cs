@@ -1,5 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 using MRXManager.MRXMessage;
+using MRXManager.Tests.Libraries;
 using MRXManager.Tests.Survey;
 using Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.CommonData;
 using Xunit;
@@ -60,6 +63,32 @@ namespace MRXManager.Tests.MainWindow
                 // Unplugged: nothing to write to.
                 menuForm.CurrentDeviceUnitHeader = null;
                 Assert.False(writeSettingsToolStripButton.Enabled);
+            }
+        }
+
+        /// <summary>
+        /// A job that ends before its wait dialog is shown closes it then: the dialog is not disposed, and it
+        /// closes as soon as it is shown. Shown again for the next job, it stays open until that job closes it.
+        /// </summary>
+        [Fact]
+        public void AWaitDialogClosedBeforeItIsShownClosesWhenShownAndStaysOpenTheNextTime()
+        {
+            using (var pleaseWaitForm = new MRXManager.PleaseWaitForm.PleaseWaitForm())
+            {
+                pleaseWaitForm.Close(true);
+                var stopwatch = Stopwatch.StartNew();
+                using (WinFormsDriver.Attach(pleaseWaitForm, dialog => { }))
+                {
+                    pleaseWaitForm.ShowDialog();
+                }
+                Assert.True(stopwatch.Elapsed < TimeSpan.FromSeconds(10));
+
+                bool wasOpen = false;
+                using (WinFormsDriver.Attach(pleaseWaitForm, dialog => { wasOpen = dialog.Visible; pleaseWaitForm.Close(true); }))
+                {
+                    pleaseWaitForm.ShowDialog();
+                }
+                Assert.True(wasOpen);
             }
         }
     }

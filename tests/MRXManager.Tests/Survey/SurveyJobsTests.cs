@@ -38,10 +38,11 @@ namespace MRXManager.Tests.Survey
         /// <summary>
         /// Keeps the locator's survey logs on the PC as the tab's Read does, through the survey log threads.
         /// </summary>
-        private static void StoreTheLocatorsLogs(SurveyTabSession session)
+        private static void StoreTheLocatorsLogs(SurveyTabSession session, string lastLogReference = null)
         {
             TaggableLog<SurveyMeasurementLogData>[] logs = null;
             SurveyMeasurementLogsThread.Read(new SurveyMeasurementLogsThread.ReadParameter(session.NumberOfSurveyMeasurementLogsOnLocator, false, null, (readLogs, toBeDeleted, deleted, exception) => logs = readLogs.ToArray(), session.FirmwareVersion, 1));
+            logs.Single(log => log.Value.LogRecordIdentifier == 4).Reference = lastLogReference;
             Directory.CreateDirectory(Path.GetDirectoryName(session.LogFile));
             logs.WriteToDisk(session.LogFile);
         }
@@ -190,7 +191,8 @@ namespace MRXManager.Tests.Survey
             using (new LocatorSession())
             using (var session = new SurveyTabSession())
             {
-                StoreTheLocatorsLogs(session);
+                // A reference that holds the CSV's separator.
+                StoreTheLocatorsLogs(session, "North, gate 2");
                 string folder = Path.Combine(Path.GetTempPath(), "SurveyJobsTests-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(folder);
                 // The KML joins the placemarks with a line (KML options, connectors tab), in memory only.
@@ -213,6 +215,7 @@ namespace MRXManager.Tests.Survey
                 Assert.Equal(6, csv.Length);
                 Assert.StartsWith("Log Record Identifier,", csv[0]);
                 Assert.Equal("33000", csv[1].Split(',')[Array.IndexOf(csv[0].Split(','), "Frequency")]);
+                Assert.Contains(csv, line => line.Contains("\"North, gate 2\""));
 
                 using (var xlsx = File.OpenRead(Path.Combine(folder, "logs.xlsx")))
                 {

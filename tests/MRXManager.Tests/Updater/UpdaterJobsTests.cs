@@ -96,6 +96,7 @@ namespace MRXManager.Tests.Updater
                 Assert.Equal(new[] { "GENERAL", "MODES", "MARKERS", "FREQUENCIES" }, configuration.MenuPageData.Select(page => page.Page));
                 Assert.Equal(new[] { "FAULT FIND", "SONDE" }, configuration.MarkerData.Select(marker => marker.Marker));
                 Assert.Equal(2, configuration.MarkerModeData.Count);
+                Assert.Equal(new[] { (32, 1), (64, 2) }, configuration.MarkerModeData.Select(markerMode => (markerMode.AdcSample, markerMode.RepeatControl)));
             }
         }
 

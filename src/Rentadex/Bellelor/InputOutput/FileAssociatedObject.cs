@@ -22,10 +22,10 @@ namespace Rentadex.Bellelor.InputOutput {
 		}
 
 		public bool Equals(FileAssociatedObject<TObject> other) {
-			// With a null path, equality only asks whether the other path is also null; the
-			// objects are not compared.
+			// With a null path, the other path must be null too, and the objects are compared
+			// as they are with a path.
 			if(null == this.FilePath) {
-				return null == other.FilePath;
+				return null == other.FilePath && new FileAssociatedObject<TObject>(string.Empty, this.Object).Equals(new FileAssociatedObject<TObject>(string.Empty, other.Object));
 			}
 			else { // this.FilePath != null
 				bool filePathPropertyEquals = this.FilePath.Equals(other.FilePath),

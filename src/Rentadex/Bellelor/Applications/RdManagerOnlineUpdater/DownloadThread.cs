@@ -855,8 +855,8 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                         markerModeData.ID = Convert.ToInt32(dataRow[0]);
                         markerModeData.ModeID = Convert.ToInt32(dataRow[1]);
                         markerModeData.MarkerID = Convert.ToInt32(dataRow[2]);
-                        markerModeData.AdcSample = Convert.ToInt32(dataRow[2]);
-                        markerModeData.RepeatControl = Convert.ToInt32(dataRow[2]);
+                        markerModeData.AdcSample = Convert.ToInt32(dataRow[3]);
+                        markerModeData.RepeatControl = Convert.ToInt32(dataRow[4]);
 
                         MRXData.Instance.ConfigData.AddMarkerModeData(markerModeData);
                     }
@@ -1120,7 +1120,13 @@ namespace Rentadex.Bellelor.Applications.RdManagerOnlineUpdater
                         {                            
                             var bytesToRead = (int)(bytesLeftToRead < bufferSize ? bytesLeftToRead : bufferSize);
                             bytesRead = responseStream.Read(buffer, 0, bytesToRead);
-                            
+
+                            // The stream has ended before the announced length: the file is incomplete.
+                            if (bytesRead == 0)
+                            {
+                                throw new EndOfStreamException(string.Format("The server closed the connection with {0} of the file's {1} bytes not received.", bytesLeftToRead, fileSize));
+                            }
+
                             if (bytesRead != bytesToRead)
                             {
                                 log.Info(

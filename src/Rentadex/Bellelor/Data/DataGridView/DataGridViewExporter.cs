@@ -16,7 +16,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
         /// A value holding the separator, a double quote or a line break is wrapped in quotes with inner quotes
         /// doubled, so a"b becomes "a""b". Null passes through and joins as an empty field.
         /// </summary>
-        private static string EscapeListSeparatorAndDoubleQuoteLiterals(string cellValue, string listSeparator) => cellValue != null && (cellValue.Contains(listSeparator) || cellValue.Contains('"') || cellValue.Contains('\n') || cellValue.Contains('\r')) ? "\"" + cellValue.Replace("\"", "\"\"") + "\"" : cellValue;
+        internal static string EscapeListSeparatorAndDoubleQuoteLiterals(string cellValue, string listSeparator) => cellValue != null && (cellValue.Contains(listSeparator) || cellValue.Contains('"') || cellValue.Contains('\n') || cellValue.Contains('\r')) ? "\"" + cellValue.Replace("\"", "\"\"") + "\"" : cellValue;
 
         public static void ExportToCsv(this System.Windows.Forms.DataGridView dataGridView, string csvFilePath, Action<Progress> progressReporter = null)
         {

@@ -238,7 +238,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
 
                 // These rows are placeholders: one per table row. Record-key columns keep their
                 // real value. Other cells get false for booleans, the default DateTime for dates,
-                // and null otherwise. PopulateDataGridView adds the real data rows after these.
+                // and null otherwise. PopulateDataGridView replaces them with the data rows.
                 dataGridView.Rows.AddRange(dataTable.Rows.Cast<DataRow>()
                                                          .Select(row =>
                                                                  {
@@ -501,6 +501,8 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                 trueString,
                                                 falseString,
                                                 CultureInfo.CurrentCulture.DateTimeFormat);
+                // The structure step's placeholder rows give way to the data rows added below.
+                dataGridView.Rows.Clear();
 
                 // The column count comes from the headed properties of the first object. The row
                 // data comes from EnumerateDataProperties. Both must line up index by index.
@@ -588,6 +590,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                 nullValueFallbackText,
                                                 trueString,
                                                 falseString);
+                dataGridView.Rows.Clear();
                 dataGridView.Rows.AddRange(dataTable.Rows.Cast<DataRow>()
                                                          .Select(dataRow =>
                                                                  {

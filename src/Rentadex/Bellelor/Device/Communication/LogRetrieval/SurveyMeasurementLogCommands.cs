@@ -113,7 +113,7 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 DateTime? autonomousGpsDateTime=autonomousGpsFixReceived ? (DateTime?)ParseAutonomousGpsDateTime(unparsedFieldValues.ParseUint(19,false),unparsedFieldValues.ParseFloat(20)) : null;
                 // Only for a differential fix. Each unit of field 24 is 1000 ticks (100 µs), so 5
                 // gives 5000 ticks = 0.5 ms.
-                DateTime? differentialGpsDateTime=gpsFix==GpsFix.Differential ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000u) : null;
+                DateTime? differentialGpsDateTime=gpsFix==GpsFix.Differential ? (DateTime?)new DateTime(unparsedFieldValues.ParseUint(24,false)*1000L) : null;
                 uint? differentialGpsIdentityValue=autonomousGpsFixReceived ? (uint?)unparsedFieldValues.ParseUint(25,false) : null;
                 float? horizontalDilutionOfPrecisionValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(21) : null;
                 float? altitudeValue=autonomousGpsFixReceived ? (float?)unparsedFieldValues.ParseFloat(22) : null;
@@ -171,9 +171,9 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 // Stored with no tag; the real-time-clock time is what reattempts sort on.
                 return new LocatorSurveyMeasurementLogData(realTimeClockDateTime,surveyMeasurementLogData,null);
             });
-            // The range is inclusive, so 10..19 expects 10 lines. The count is of regex-matched
-            // lines, and any shortfall triggers a reattempt.
-            return retrievedSurveyMeasurementLogLines.Length==expectedIndexRange.End+1-expectedIndexRange.Start ? retrievedSurveyMeasurementLogs : ReattemptLogRetrieval(commandSender,setLogPointerCommandSender,retrievedSurveyMeasurementLogs,expectedIndexRange,maximumNumberOfLogRetrievalReattempts,overallFirmwareVersion,fieldSeparationCharacter,lineSeparationCharacter,expectedFieldCount,readBatchSize);
+            // The range is inclusive, so 10..19 expects 10 lines. The count is of the lines that
+            // become records, and any shortfall triggers a reattempt.
+            return retrievedSurveyMeasurementLogLines.Count(retrievedSurveyMeasurementLogLine=>logFieldDataRegex.Matches(retrievedSurveyMeasurementLogLine).Count==expectedFieldCount)==expectedIndexRange.End+1-expectedIndexRange.Start ? retrievedSurveyMeasurementLogs : ReattemptLogRetrieval(commandSender,setLogPointerCommandSender,retrievedSurveyMeasurementLogs,expectedIndexRange,maximumNumberOfLogRetrievalReattempts,overallFirmwareVersion,fieldSeparationCharacter,lineSeparationCharacter,expectedFieldCount,readBatchSize);
         }
 
         #pragma warning disable CA1508 // This problem (not being smart enough) is being tracked by Microsoft in https://github.com/dotnet/roslyn-analyzers/issues/5690

@@ -295,7 +295,8 @@ namespace Rentadex.Bellelor.Device.Communication.LogRetrieval
                 })
                 .Select((unparsedFieldValues) => ConvertUsageLogGroupDataComponentsIntoUsageLogGroup(unparsedFieldValues, ref subTicketReferenceId, ref previousRxTicketingReferenceNumber, millisecondsPerSecond, fiveFramesPerSecond, twentyFiveFramesPerSecond, expectedFieldCount)).ToArray();
 
-            var numberOfLogGroupsRead = usageLogGroupDataLineMatches.Length;
+            // A line with the wrong field count is not read: it is read again below.
+            var numberOfLogGroupsRead = usageLogGroupDataLineMatches.Count(usageLogGroupLine => logFieldDataRegex.Matches(usageLogGroupLine).Count == expectedFieldCount);
             // The expected count is End + 1 − Start; for example, range 10–19 expects 10 lines.
             if (numberOfLogGroupsRead != expectedIndexRange.End + 1 - expectedIndexRange.Start)
             {

@@ -60,7 +60,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
             try
             {
                 FileStream fs = new FileStream(szFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                BinaryFormatter bf = new BinaryFormatter();
+                BinaryFormatter bf = new BinaryFormatter { Binder = new DataFileSerializationBinder() };
                 if (fs.Length > 0)
                 {
                     data = (MRXCalibrationData)bf.Deserialize(fs);

@@ -682,10 +682,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
                     ? passText
                     : failText;
                 szHtml.Append("<tr><td align=\"center\">" + M90LowTxt + "</td>");
-                szHtml.Append($"<td align=\"center\">{LowFrequencyData.FactoryM90LowResult}</td>");
                 szHtml.Append($"<td align=\"center\">{LowFrequencyData.FactoryM90HighResult}</td>");
-                szHtml.Append($"<td align=\"center\">{LowFrequencyData.MeasuredM90LowResult}</td>");
+                szHtml.Append($"<td align=\"center\">{LowFrequencyData.FactoryM90LowResult}</td>");
                 szHtml.Append($"<td align=\"center\">{LowFrequencyData.MeasuredM90HighResult}</td>");
+                szHtml.Append($"<td align=\"center\">{LowFrequencyData.MeasuredM90LowResult}</td>");
                 szHtml.AppendLine("<td align=\"center\">" + M90LowPassFail + "</td></tr>");
 
                 szHtml.AppendLine("</table><hr>");

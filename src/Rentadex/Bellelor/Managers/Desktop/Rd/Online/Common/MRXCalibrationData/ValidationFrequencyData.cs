@@ -77,7 +77,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
         /// </summary>
         public ValidationFrequencyData(uint divisor, int preScalar,
             float factoryHorizontalTopResult, float factoryHorizontalBottomResult, float factoryVerticalTopResult,
-            float factoryVerticalBottomResult, float factoryM90HighResult,
+            float factoryVerticalBottomResult, float factoryM90HighResult, float factoryM90LowResult,
             float measuredHorizontalTopResult, float measuredHorizontalBottomResult, float measuredVerticalTopResult,
             float measuredVerticalBottomResult, float measuredM90HighResult, float measuredM90LowResult, bool status)
         {
@@ -89,7 +89,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXCalibrationData
             this._factoryVerticalTopResult = factoryVerticalTopResult;
             this._factoryVerticalBottomResult = factoryVerticalBottomResult;
             this._factoryM90HighResult = factoryM90HighResult;
-            this._factoryM90LowResult = FactoryM90LowResult;
+            this._factoryM90LowResult = factoryM90LowResult;
 
 
             this._measuredHorizontalTopResult = measuredHorizontalTopResult;

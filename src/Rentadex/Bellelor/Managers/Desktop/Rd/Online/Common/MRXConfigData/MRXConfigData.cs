@@ -232,7 +232,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXConfigData
             try
             {
                 FileStream fsRead = new FileStream(szFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bfRead = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bfRead = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new Utilities.DataFileSerializationBinder() };
 
                 if (fsRead.Length > 0)
                 {

@@ -1108,10 +1108,8 @@ public class MRXData
                     markerModeData.ID = Convert.ToInt32(instanceDataRow[0]);
                     markerModeData.ModeID = Convert.ToInt32(instanceDataRow[1]);
                     markerModeData.MarkerID = Convert.ToInt32(instanceDataRow[2]);
-                    // AdcSample and RepeatControl are read from column 2 in the same way as
-                    // MarkerID.
-                    markerModeData.AdcSample = Convert.ToInt32(instanceDataRow[2]);
-                    markerModeData.RepeatControl = Convert.ToInt32(instanceDataRow[2]);
+                    markerModeData.AdcSample = Convert.ToInt32(instanceDataRow[3]);
+                    markerModeData.RepeatControl = Convert.ToInt32(instanceDataRow[4]);
 
                     Instance.ConfigData.AddMarkerModeData(markerModeData);
                 }

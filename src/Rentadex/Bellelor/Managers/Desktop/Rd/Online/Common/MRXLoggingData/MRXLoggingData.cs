@@ -163,7 +163,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXLoggingData
             try
             {
                 System.IO.FileStream fileStream = new System.IO.FileStream(szFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter s = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter s = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new DataFileSerializationBinder() };
                 if (fileStream.Length > 0)
                 {
                     data = (MRXLoggingData)s.Deserialize(fileStream);
@@ -378,7 +378,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXLoggingData
             try
             {
                 System.IO.FileStream fileStream = new System.IO.FileStream(szFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter s = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter s = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new DataFileSerializationBinder() };
                 if (fileStream.Length > 0)
                 {
                     data = (MRXLoggingIndexData)s.Deserialize(fileStream);

@@ -82,7 +82,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXOptionData
             {
                
                 System.IO.FileStream fileStream = new System.IO.FileStream(szFile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter s = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter s = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter { Binder = new DataFileSerializationBinder() };
                 if (fileStream.Length > 0)
                 {
                     data = (MRXOptionData)s.Deserialize(fileStream);

@@ -178,7 +178,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
         {
             // If no handler is given, the exception filter lets errors propagate to the caller.
             // With a handler, Retry repeats the call with no limit, and any other answer yields an
-            // empty list.
+            // empty list and marks the listing as given up.
+            var wasFileListingGivenUp = false;
+            var wasSubDirectoryListingGivenUp = false;
             FileInfo[] fileInformationRetriever(DirectoryInfo directoryInformation)
             {
                 try
@@ -194,8 +196,9 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
                         case DialogResult.Yes:
                             return fileInformationRetriever(directoryInformation);
                         default:
-                            // An empty source listing makes every non-generated destination file
-                            // look extra in the step below, so those files are deleted.
+                            // A listing given up is no empty folder: the step below then deletes
+                            // no destination file.
+                            wasFileListingGivenUp = true;
                             return Enumerable.Empty<FileInfo>().ToArray();
                     }
                 }
@@ -217,6 +220,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
                         case DialogResult.Yes:
                             return subDirectoryInformationRetriever(directoryInformation);
                         default:
+                            wasSubDirectoryListingGivenUp = true;
                             return Enumerable.Empty<DirectoryInfo>().ToArray();
                     }
                 }
@@ -322,7 +326,8 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
                 // Names are compared case-insensitively, matching Windows file names. A file is
                 // removed only if it is neither a generated file nor present in the source.
                 var destinationDirectoryExtraFileInformations = destinationDirectoryFileInformations
-                    .Where(file => applicationGeneratedFileNames.Any(fileName => string.Equals(fileName, file.Name, StringComparison.OrdinalIgnoreCase)) == false
+                    .Where(file => wasFileListingGivenUp == false
+                                && applicationGeneratedFileNames.Any(fileName => string.Equals(fileName, file.Name, StringComparison.OrdinalIgnoreCase)) == false
                                 && sourceDirectoryFileInformations.Any(sourceDirectoryFileInformation => string.Equals(sourceDirectoryFileInformation.Name, file.Name, StringComparison.OrdinalIgnoreCase)) == false);
 
                 foreach (var extraDestinationDirectoryFileInformation in destinationDirectoryExtraFileInformations)
@@ -333,7 +338,8 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
                 // Subdirectories are listed lazily here, after the file deletions have run.
                 var destinationDirectoryExtraSubDirectoryInformations = destinationDirectoryInformation
                     .EnumerateDirectories()
-                    .Where(subDirectory => sourceDirectorySubDirectoryInformations.Any(sourceDirectorySubDirectoryInformation => string.Equals(sourceDirectorySubDirectoryInformation.Name, subDirectory.Name, StringComparison.OrdinalIgnoreCase)) == false
+                    .Where(subDirectory => wasSubDirectoryListingGivenUp == false
+                                        && sourceDirectorySubDirectoryInformations.Any(sourceDirectorySubDirectoryInformation => string.Equals(sourceDirectorySubDirectoryInformation.Name, subDirectory.Name, StringComparison.OrdinalIgnoreCase)) == false
                                         && folderNamesToIgnore.Any(folderNameToIgnore => string.Equals(folderNameToIgnore, subDirectory.Name, StringComparison.OrdinalIgnoreCase)) == false);
 
                 foreach (var extraDestinationDirectorySubDirectoryInformation in destinationDirectoryExtraSubDirectoryInformations)
@@ -549,10 +555,10 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXRegistry
                 if (KeyExists(currentUserKey, tempRootRegistryKeyPath))
                 {
                     var previousUserKey = currentUserKey.OpenSubKey(Path.Combine(tempRootRegistryKeyPath, "PreviousUser"), true);
-                    if (previousUserKey != null)
+                    if (previousUserKey != null && previousUserKey.GetValue("") != null)
                     {
                         // Only the unnamed default value is carried across. If it is missing,
-                        // Username receives null as read back from GetValue.
+                        // Username keeps its own.
                         mUserNameKey.SetValue("", previousUserKey.GetValue(""));
                     }
 

@@ -196,7 +196,7 @@ namespace Rentadex.Bellelor.Managers.Desktop.Rd.Online.Common.MRXSurveyData
 			try
 			{
 				FileStream fs = new FileStream(szFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-				BinaryFormatter formatter = new BinaryFormatter();
+				BinaryFormatter formatter = new BinaryFormatter { Binder = new DataFileSerializationBinder() };
 
 				if (fs.Length > 0)
 				{
