@@ -18,18 +18,15 @@ namespace MRXManager.FirmwareUpdates
     {
 
         private Queue<LocatorCommand> queue = new Queue<LocatorCommand>();
-        // Set when a reply ends the chain while commands are left to run.
-        private bool isChainStopped;
         static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private void resetStateMachine()
         {
             queue.Clear();
-            isChainStopped = false;
         }
         /// <summary>
         /// Returns false when the locator answered a command with an error or not at all, so that
-        /// the commands after it were not run.
+        /// the commands after it were not run and are still queued.
         /// </summary>
         public bool runUpdate(LocatorCommand[] newCommands, Version overallFirmwareVersion)
         {
@@ -42,7 +39,7 @@ namespace MRXManager.FirmwareUpdates
             }
             LocatorCommand currentCommand = popCommand();
             evaluateCommand(currentCommand, overallFirmwareVersion);
-            return !isChainStopped;
+            return queue.Count == 0;
         }
         private LocatorCommand popCommand()
         {
@@ -173,7 +170,7 @@ namespace MRXManager.FirmwareUpdates
                     return;
                 }
             }
-            isChainStopped = queue.Count > 0;
+           
         }
     }
 }
