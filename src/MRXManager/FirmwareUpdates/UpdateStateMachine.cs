@@ -84,8 +84,6 @@ namespace MRXManager.FirmwareUpdates
 
         private void sendFile(string path, Version overallFirmwareVersion)
         {
-            string strResponse = string.Empty;
-
             FileStream filestream = File.OpenRead(path);
 
             // Create byte array that is same size of file 
@@ -126,10 +124,6 @@ namespace MRXManager.FirmwareUpdates
                 NewProtocol.SendBin(protocolBin);
                 System.Threading.Thread.Sleep(20);
             }
-
-            // The reply is read here and then read again by receiveResponse, so the file's own
-            // reply is consumed before that check.
-            NewProtocol.ReceiveReply(ref strResponse, overallFirmwareVersion, 512, 1000u, 1);
         }
 
         public void sendBytes(byte[] array)
@@ -149,7 +143,7 @@ namespace MRXManager.FirmwareUpdates
             NewProtocol.ReceiveReply(ref strResponse, overallFirmwareVersion, 512, 1000u, 1); 
             log.Info(String.Format("Received response -  {0}", strResponse));
             
-            // For file steps bOk forces a pass, so the next command runs whatever the reply says.
+            // For file steps (bOk) the reply need not carry RDFU, but it must still carry OK.
             if (strResponse.Contains(rdfu) | bOk)
             {
                 // A BTA0 reply means the device is already in its boot loader: the next two queued
@@ -163,7 +157,7 @@ namespace MRXManager.FirmwareUpdates
                     return;
                 }
 
-                if (strResponse.Contains(memOk) | bOk)
+                if (strResponse.Contains(memOk))
                 {
                     LocatorCommand command = popCommand(); // pop text command _ PAR
                     evaluateCommand(command, overallFirmwareVersion);

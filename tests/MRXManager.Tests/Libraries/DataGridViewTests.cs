@@ -41,7 +41,7 @@ namespace MRXManager.Tests.Libraries
             public double Depth { get; set; }
 
             [DisplayName("Battery Level"), PercentageDataSymbol]
-            public decimal BatteryLevel { get; set; }
+            public byte BatteryLevel { get; set; }
 
             [DisplayName("Raw Phase"), Hidden]
             public ushort RawPhase { get; set; }
@@ -105,8 +105,12 @@ namespace MRXManager.Tests.Libraries
             depthColumn.ExtendedProperties.Add("Nullable", false);
             depthColumn.ExtendedProperties.Add("IsRecordKey", false);
             depthColumn.ExtendedProperties.Add("IDataSymbol", new IDataSymbol[] { new MetresDataSymbolAttribute() });
-            dataTable.Rows.Add(1, 1.25);
-            dataTable.Rows.Add(2, 3.5);
+            DataColumn batteryColumn = dataTable.Columns.Add("battery", typeof(byte));
+            batteryColumn.ExtendedProperties.Add("Nullable", true);
+            batteryColumn.ExtendedProperties.Add("IsRecordKey", false);
+            batteryColumn.ExtendedProperties.Add("IDataSymbol", new IDataSymbol[] { new PercentageDataSymbolAttribute() });
+            dataTable.Rows.Add(1, 1.25, (byte)80);
+            dataTable.Rows.Add(2, 3.5, (byte)25);
             var dataGridView = new DataGridView();
 
             dataTable.PopulateDataGridView(dataGridView, "-");
@@ -114,10 +118,11 @@ namespace MRXManager.Tests.Libraries
 
             Assert.False(dataGridView.Columns["identifier"].Visible);
             Assert.Equal("0.##########\\ \\m", dataGridView.Columns["depth"].DefaultCellStyle.Format);
-            Assert.Equal(new[] { "Point ID", "Depth" }, readBack.Columns.Cast<DataColumn>().Select(column => column.Caption));
+            Assert.Equal(0.25, dataGridView.Rows[1].Cells["battery"].Value);
+            Assert.Equal(new[] { "Point ID", "Depth", "battery" }, readBack.Columns.Cast<DataColumn>().Select(column => column.Caption));
             Assert.True(DataSymbolFormatter.ContainsDataSymbol<MetresDataSymbolAttribute>(readBack.Columns["depth"].ExtendedProperties, "IDataSymbol"));
             Assert.Equal(2, dataGridView.Rows.Cast<DataGridViewRow>().Count(row => !row.IsNewRow));
-            Assert.Equal(new object[] { 2, 3.5 }, readBack.Rows[1].ItemArray);
+            Assert.Equal(new object[] { 2, 3.5 }, readBack.Rows[1].ItemArray.Take(2));
         }
 
         [Fact]
@@ -125,8 +130,8 @@ namespace MRXManager.Tests.Libraries
         {
             var points = new[]
             {
-                new SurveyPoint { Identifier = 1, Depth = 1.5, BatteryLevel = 80m, RawPhase = 3 },
-                new SurveyPoint { Identifier = 2, Depth = 2.25, BatteryLevel = 25m, RawPhase = 4 }
+                new SurveyPoint { Identifier = 1, Depth = 1.5, BatteryLevel = 80, RawPhase = 3 },
+                new SurveyPoint { Identifier = 2, Depth = 2.25, BatteryLevel = 25, RawPhase = 4 }
             };
             var dataGridView = new DataGridView();
             points.PopulateDataGridView(dataGridView, " / ", null, null, null);

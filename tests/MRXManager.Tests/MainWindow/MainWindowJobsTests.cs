@@ -241,6 +241,28 @@ namespace MRXManager.Tests.MainWindow
         }
 
         /// <summary>
+        /// A module sent to a locator that was told of no update is refused packet by packet: the chain stops at the
+        /// file, so the step after it is not sent.
+        /// </summary>
+        [Fact]
+        public void FirmwareUpdate_AFileTheLocatorRefusesStopsTheUpdate()
+        {
+            using (var locator = new LocatorSession())
+            using (var mainWindow = new MRXManagerForm())
+            using (MenuTab(mainWindow))
+            {
+                Identify(mainWindow);
+                var commands = new MRXManager.FirmwareUpdates.models.LocatorCommand[]
+                {
+                    new MRXManager.FirmwareUpdates.models.FileCommand(Path.Combine(ShippedFirmwarePackage, "loc_usb.bin")),
+                    new MRXManager.FirmwareUpdates.models.TextCommand("$RDFUEC,1\n")
+                };
+
+                Assert.False(new MRXManager.FirmwareUpdates.UpdateStateMachine().runUpdate(commands, ConnectedVersion));
+            }
+        }
+
+        /// <summary>
         /// The package MRXManager ships (src/MRXManager/ProgramData), from the test's bin/Debug/net48 folder.
         /// </summary>
         private static string ShippedFirmwarePackage => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MainWindowJobsTests).Assembly.Location), "..", "..", "..", "..", "..", "src", "MRXManager", "ProgramData", "Firmware", "RD8200"));

@@ -534,9 +534,8 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                                                                              bool isPercentage=DataSymbolFormatter.ContainsDataSymbol<PercentageDataSymbolAttribute>((IDictionary)column.Tag,"IDataSymbol");
                                                                                                              bool isEnumType=dataType.IsEnum;
 
-                                                                                                             // A stored percentage is divided by 100, e.g. 25.0
-                                                                                                             // becomes 0.25. Because of dynamic, the runtime type
-                                                                                                             // of the item chooses the division operator.
+                                                                                                             // A stored percentage is divided by 100 as a double,
+                                                                                                             // so that an integer 25 becomes 0.25, not 0.
                                                                                                              return FormatCellFont(dataGridViewFont,
                                                                                                                                    (Font)dataGridView.Tag,
                                                                                                                                    new DataGridViewTextBoxCell
@@ -546,7 +545,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                                                                                                                       Enum.ToObject(dataType,item)
                                                                                                                                                       :
                                                                                                                                                       (isPercentage?
-                                                                                                                                                           ((dynamic)item/100)
+                                                                                                                                                           (Convert.ToDouble(item)/100)
                                                                                                                                                            :
                                                                                                                                                            item)) // Return the item as is.
                                                                                                                                                    :
@@ -616,7 +615,7 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                                                                                                                                Enum.ToObject(dataType,item)
                                                                                                                                                                :
                                                                                                                                                                (isPercentage?
-                                                                                                                                                                   ((dynamic)item/100)
+                                                                                                                                                                   (Convert.ToDouble(item)/100)
                                                                                                                                                                    :
                                                                                                                                                                    item)) // Return the item as is.
                                                                                                                                                            :
@@ -656,9 +655,11 @@ namespace Rentadex.Bellelor.Data.DataGridView
                                                            .Where(dataGridViewColumn => !columnMustBeVisible||dataGridViewColumn.Visible)
                                                            .Select(dataGridViewColumn =>
                                                                {
-                                                                   // Column names and types are taken from the grid. A
-                                                                   // boolean column therefore comes back typed Int32.
-                                                                   DataColumn dataColumn=new DataColumn(dataGridViewColumn.Name,dataGridViewColumn.ValueType)
+                                                                   // Column names and types are taken from the grid, a
+                                                                   // nullable type as the type under it (DataColumn takes
+                                                                   // no Nullable). A boolean column therefore comes back
+                                                                   // typed Int32.
+                                                                   DataColumn dataColumn=new DataColumn(dataGridViewColumn.Name,Nullable.GetUnderlyingType(dataGridViewColumn.ValueType)??dataGridViewColumn.ValueType)
                                                                                         {
                                                                                             Caption=dataGridViewColumn.HeaderText
                                                                                         };
