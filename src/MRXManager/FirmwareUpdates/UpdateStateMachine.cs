@@ -76,13 +76,13 @@ namespace MRXManager.FirmwareUpdates
             {
                 FileCommand fileCommand = (FileCommand)command;
                 log.Info(String.Format("executing FileCommand  -  {0}", fileCommand.path));
-                sendFile(fileCommand.path, overallFirmwareVersion);
+                sendFile(fileCommand.path);
                 System.Threading.Thread.Sleep(1000);
                 receiveResponse(overallFirmwareVersion, true);
             }
         }
 
-        private void sendFile(string path, Version overallFirmwareVersion)
+        private void sendFile(string path)
         {
             FileStream filestream = File.OpenRead(path);
 
